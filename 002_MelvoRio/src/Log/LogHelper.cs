@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace MelvoRio.Log
+{
+    public class LogHelper
+    {
+        /// <summary>
+        /// Appends a timestamped line to log\yyyyMMdd.txt under the startup folder, one file per
+        /// day. Every exception is caught and ignored, so a failed write loses the line.
+        /// </summary>
+        public static void WriteInfo(string s)
+        {
+            string path = Application.StartupPath + "\\log\\" + @DateTime.Now.ToString("yyyyMMdd") + ".txt";
+            try
+            {
+                if (!Directory.Exists(Application.StartupPath + "\\log\\"))    //判断是否是目录
+                {
+                    Directory.CreateDirectory(Application.StartupPath + "\\log\\");
+                }
+                if (!File.Exists(path))
+                {
+                    FileStream fileStream = File.Create(path);
+                    fileStream.Dispose();
+                }
+                using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\log\\" + @DateTime.Now.ToString("yyyyMMdd") + ".txt", true))
+                {
+                    sw.WriteLine("[" + @DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + "] " + s);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

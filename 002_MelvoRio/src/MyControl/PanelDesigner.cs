@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+namespace MelvoRio.MyControl
+{
+    public class PanelDesigner : System.Windows.Forms.Design.ControlDesigner
+    {
+        protected override void PostFilterProperties(System.Collections.IDictionary properties)
+        {
+            // Locked and DoubleBuffered are taken out of the grid before the base designer
+            // finishes filtering.
+            properties.Remove("Locked");
+            properties.Remove("DoubleBuffered");
+            base.PostFilterProperties(properties);
+        }
+    }
+}

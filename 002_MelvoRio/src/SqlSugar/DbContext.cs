@@ -1,0 +1,12 @@
+namespace MelvoRio.SqlSugar
+{
+    /// <summary>
+    /// Holds no state; creating one has no side effects.
+    /// </summary>
+    public class DbContext
+    {
+        public DbContext()
+        {
+        }
+    }
+}
