@@ -25,7 +25,7 @@ namespace TorraVex
         /// 运行
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             CommonHelper.AppLogger.InfoFormat("PluLoadJob Begin...");
 
@@ -154,6 +154,7 @@ namespace TorraVex
             }
 
             CommonHelper.AppLogger.InfoFormat("PluLoadJob End");
+            return Task.CompletedTask;
         }
 
         /// <summary>
