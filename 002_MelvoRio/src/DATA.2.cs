@@ -2,7 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using EasyHttp.Http;
 
 
 namespace MelvoRio

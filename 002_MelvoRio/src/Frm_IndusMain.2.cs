@@ -8,7 +8,7 @@ using System.IO;
 
 namespace MelvoRio
 {
-    public partial class frm_IndusMain : Form
+    public partial class frm_Main : Form
     {
         #region 翻译
         #region 商品管理

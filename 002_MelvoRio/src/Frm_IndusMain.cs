@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using MelvoRio.Comm;
 namespace MelvoRio
 {
-    public partial class frm_IndusMain : Form
+    public partial class frm_Main : Form
     {
         private void CreateDataBase()
         {
@@ -967,11 +966,15 @@ namespace MelvoRio
                             // "20190423", so the menu upgrade below runs on the same start.
                             t.Select("insert into USERS_VER(version_name)values('20190422');");
                         }
-                        // MENUTYPE has to exist before the version step, because that step writes
-                        // it. This check is placed ahead of the version step for that reason.
+                        // MENUTYPE and ROLETYPE have to exist before the version step, because that
+                        // step writes them. These checks are placed ahead of it for that reason.
                         if (!columExsist(cnn, "TAB_MENU", "MENUTYPE"))
                         {
                             t.Select("ALTER TABLE TAB_MENU ADD COLUMN MENUTYPE VARCHAR;");
+                        }
+                        if (!columExsist(cnn, "USERS_ROLE", "ROLETYPE"))
+                        {
+                            t.Select("ALTER TABLE USERS_ROLE ADD COLUMN ROLETYPE VARCHAR;");
                         }
                         // The version is compared as an integer. For example, "20190422" parses to
                         // 20190422, which is less than 20190423, so the block runs once. After
@@ -1015,12 +1018,6 @@ namespace MelvoRio
                                 // the rows and the new version are both saved, or neither is.
                                 t.Select("UPDATE  users_ver SET version_name='" + version + "'");
                             }
-                        }
-                        // ROLETYPE is added after the version step. On a database that lacks the
-                        // column, the UPDATE above runs before this ALTER.
-                        if (!columExsist(cnn, "USERS_ROLE", "ROLETYPE"))
-                        {
-                            t.Select("ALTER TABLE USERS_ROLE ADD COLUMN ROLETYPE VARCHAR;");
                         }
                         // SCALES, TAB_CATEGORY_A, TAB_PRODUCT, TAB_DEPARTMENT, TAB_USER, TAB_SALE
                         // and TAB_BAR_REPORT are not created in this method. They come from the

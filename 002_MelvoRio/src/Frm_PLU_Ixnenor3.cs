@@ -128,19 +128,19 @@ namespace MelvoRio
                     {
                         if (dgv.Rows[e.RowIndex].Cells[columnName_Type].Value != null && (dgv.Rows[e.RowIndex].Cells[columnName_Type].Value.ToString() == "" || dgv.Rows[e.RowIndex].Cells[columnName_Type].Value.ToString() == "0"))
                         {
-                            e.Value = IP20.IPCommon.ToolProduct.C_String_Weight._text;
+                            e.Value = ScaleLibrary.ToolProduct.C_String_Weight._text;
                         }
                         else
                         {
-                            e.Value = IP20.IPCommon.ToolProduct.C_String_Pcs._text;
+                            e.Value = ScaleLibrary.ToolProduct.C_String_Pcs._text;
                         }
                     }
                     else
                     {
                         // A null type is written into the cell as the weight name, so an unset row
                         // is stored as weighed.
-                        dgv.Rows[e.RowIndex].Cells[columnName_Type].Value = IP20.IPCommon.ToolProduct.C_String_Weight._name;
-                        e.Value = IP20.IPCommon.ToolProduct.C_String_Weight._text;
+                        dgv.Rows[e.RowIndex].Cells[columnName_Type].Value = ScaleLibrary.ToolProduct.C_String_Weight._name;
+                        e.Value = ScaleLibrary.ToolProduct.C_String_Weight._text;
                     }
                 }
             }
@@ -642,7 +642,7 @@ namespace MelvoRio
 
         private void btn_Rules_Click(object sender, EventArgs e)
         {
-            Frm_Client_Data dataFrm = new Frm_Client_Data();
+            IP20.IP_ProductFieldDefine dataFrm = new IP20.IP_ProductFieldDefine(new List<string>(dic.Values));
             dataFrm.ShowDialog();
         }
 

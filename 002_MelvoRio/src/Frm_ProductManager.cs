@@ -473,7 +473,9 @@ namespace MelvoRio
         /// <param name="e"></param>
         void dgv_SelectionChange(object sender, EventArgs e)
         {
-            if (dgv.Rows.Count > 0)
+            // Mono's grid clears the selection before it sets the new current cell, so the event
+            // can come with no current row.
+            if (dgv.Rows.Count > 0 && dgv.CurrentRow != null)
             {
                 int rowIndex = dgv.CurrentRow.Index;
                 String value;
@@ -794,7 +796,7 @@ namespace MelvoRio
             if (tDataTable != null)
             {
                 // The transfer dialog runs after the copy table has been filled.
-                Frm_Trans trans = new Frm_Trans(this, "Send", "t_Product", null, TDataCommon.GetProductField(), "", "", "");
+                Industry.Indus_Trans trans = new Industry.Indus_Trans(this, "Send", "t_Product", null, TDataCommon.GetProductField(), "", "", "");
 
                 trans.StartPosition = FormStartPosition.CenterScreen;
                 trans.ShowDialog();
@@ -804,7 +806,7 @@ namespace MelvoRio
 
         private void btn_scaleTopc_Click(object sender, EventArgs e)
         {
-            Frm_Trans trans = new Frm_Trans(this, TDataCommon.Transfer_Type_Receive, "t_Product", null, TDataCommon.GetProductField(), "", "", "");
+            Industry.Indus_Trans trans = new Industry.Indus_Trans(this, TDataCommon.Transfer_Type_Receive, "t_Product", null, TDataCommon.GetProductField(), "", "", "");
  
             trans.StartPosition = FormStartPosition.CenterScreen;
             // The grid is reloaded only when the receive dialog ends with OK.
@@ -836,6 +838,9 @@ namespace MelvoRio
 
             // The grid must be built before LoadData, which fills cells by column name. ShowFiled
             // runs last because it needs every column present.
+            // t_Product and t_Category are made on first use, as the IP20 windows make theirs (CommonData.CreateTable).
+            TMySQLite.ExeSql("create table if not exists " + TableName + "(" + ModelProduct.Field_ID + " integer primary key autoincrement," + TDataCommon.GetProductField().Replace(",", " text,") + " text);");
+            TMySQLite.ExeSql("create table if not exists t_Category(" + ModelCategory.Field_ID + " integer primary key autoincrement," + ModelCategory.Field_CategoryID + " text," + ModelCategory.Field_CategoryName + " text);");
             dataGridView_Initialize();
 
             LoadData();

@@ -28,8 +28,8 @@ namespace MelvoRio
         SynchronizationContext sc1 = new SynchronizationContext();
 
         INI Ini = new INI(Application.StartupPath + @"\Config.ini");
-        List<String> Row = new List<string>();
-        List<String> RowDbField = new List<string>();
+        internal List<String> Row = new List<string>();
+        internal List<String> RowDbField = new List<string>();
 
         private static string scale = string.Empty;
         int minutes = 0;

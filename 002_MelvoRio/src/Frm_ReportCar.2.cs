@@ -3,14 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SQLite;
-using CSkin;
 using Newtonsoft.Json;
-using MelvoRio.IDGroups;
 using System.Drawing.Printing;
 using MySql.Data.MySqlClient;
 using System.Text;
 using System.Net.NetworkInformation;
-using Printing;
 
 namespace MelvoRio
 {

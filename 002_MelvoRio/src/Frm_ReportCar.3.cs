@@ -10,7 +10,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Text;
-using CSkin;
 #endregion
 
 namespace MelvoRio
@@ -53,13 +52,13 @@ namespace MelvoRio
                 pnl_Client_Detail_Center.Height, pnl_Client_Detail_Center.Top, pnl_Client_Detail_Center.Left, false);
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "Client", rm.GetString("Client"), "Client", true, 185,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "TotalItems", rm.GetString("Total items"), "TotalItems",
                 true, 185, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "TotalWeight", rm.GetString("Total Weight"), "TotalWeight", true,
                 185, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
 
 
             using (var cn = new SQLiteConnection(Config.DataSource))
@@ -130,22 +129,22 @@ namespace MelvoRio
                 pnl_Client_Detail_Detail_gv.Left, false);
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "_id", rm.GetString("Number"), "No", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "client", rm.GetString("Client") + "↑", "Product", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "exit_date", rm.GetString("Date"), "exit_date", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "entry_wgt", "Inbound(kg)", "entry_wgt", true, 125,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "exit_wgt", "Outbound(kg)", "exit_wgt", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "Net", "Net(kg)", "Net", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
 
             using (var cn = new SQLiteConnection(Config.DataSource))
             using (var cmd = new SQLiteCommand())
@@ -342,16 +341,16 @@ namespace MelvoRio
                 false);
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "IDGroups", rm.GetString("ID Groups"), "IDGroups", true, 185,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "TotalItems", rm.GetString("Total items"), "TotalItems",
                 true, 185, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "TotalWeight", rm.GetString("Total Weight"), "TotalWeight", true,
                 185, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv, ControlTypes.TextBox, "TotalPcs", rm.GetString("Total pcs"), "TotalPcs", true, 185,
               DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-              DataGridViewContentAlignment.MiddleCenter, Color.White);
+              DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
 
             using (var cn = new SQLiteConnection(Config.DataSource))
             using (var cmd = new SQLiteCommand())
@@ -413,22 +412,22 @@ namespace MelvoRio
                 pnl_IDGroups_Detail_Detail_Center.Left, false);
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "_id", rm.GetString("Number"), "No", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "IDGroups", rm.GetString("ID Groups") + "↑", "Product", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "exit_date", rm.GetString("Date"), "exit_date", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
              DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "entry_wgt", "Inbound(kg)", "entry_wgt", true, 125,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "exit_wgt", "Outbound(kg)", "exit_wgt", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
             DGV.Templatecolumn(dgv1, ControlTypes.TextBox, "Net", "Net(kg)", "Net", true, 123,
                 DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter,
-                DataGridViewContentAlignment.MiddleCenter, Color.White);
+                DataGridViewContentAlignment.MiddleCenter, Color.White, null, "", "", Color.Black, "");
 
             using (var cn = new SQLiteConnection(Config.DataSource))
             using (var cmd = new SQLiteCommand())

@@ -2,7 +2,6 @@ namespace MelvoRio
 {
     using System;
     using System.Drawing;
-    using CSkin;
     using System.Data;
     using System.Linq;
     using System.Text;

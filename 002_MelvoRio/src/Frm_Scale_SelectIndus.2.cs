@@ -31,7 +31,7 @@ namespace MelvoRio
     /// 選択したPeldeRixにデータを送信してアップデートを行うメインフォーム
     /// </summary>
     /// <seealso cref="System.Windows.Forms.Form" />
-    public partial class Frm_Scale_SelectIndus : Form
+    public partial class Frm_Scale_Select : Form
     {
         /// <summary>
         /// スケールにデータを送信しアップデートを行う

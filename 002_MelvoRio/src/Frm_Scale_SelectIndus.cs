@@ -10,10 +10,265 @@ using System.Text;
 using System.Web;
 using Ionic.Zip;
 using System.Threading;
+using System.Data.SQLite;
 namespace MelvoRio
 {
-    public partial class Frm_Scale_SelectIndus : Form
+    public partial class Frm_Scale_Select : Form
     {
+        #region Fields, start and view
+        // What to send or receive, as the callers pass it (see btn_Start_Click for the branches):
+        // a table, its column list, the ids, the key column and the key values; for files the
+        // 4th and 5th are the file paths (or "NULL"), for a download the 2nd is the target folder.
+        string TableName, sqls, ids, col, row, rowImage;
+        ResourceManager rm = new ResourceManager(typeof(frm_Main));
+        INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
+        string scale = string.Empty;
+        string path = Config.DataBaseDirectory;
+        string message = "";
+        List<int> rows = new List<int>();
+        DataGridView dgv = new DataGridView();
+        SynchronizationContext sc1;
+        Thread t;
+        ZipFile zip;
+        bool run = true;
+        int p = 0, num1 = 0, num2 = 0;
+        // The scales' own transfer port (the same 1000 that Frm_Scale sends the clock to).
+        int portNum = 1000;
+        // Server mode (OPTIONS/ISSERVER TRUE): the scales connect to this port and are kept by
+        // their "address:port", as in Frm_Online.
+        List<string> lst1 = new List<string>();
+        Dictionary<string, Socket> dictConn = new Dictionary<string, Socket>();
+        Socket listener;
+        List<string> paths = new List<string>();
+        List<string> files = new List<string>();
+
+        public Frm_Scale_Select(string TableName, string sqls, string ids, string col, string row)
+        {
+            InitializeComponent();
+            this.TableName = TableName;
+            this.sqls = sqls;
+            this.ids = ids;
+            this.col = col;
+            this.row = rowImage = row;
+        }
+
+        private void Frm_Scale_Select_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                sc1 = SynchronizationContext.Current;
+                scale = Ini.ReadValue("OPTIONS", "SCALE");
+                Text = rm.GetString("Scale Select") ?? Text;
+                btn_Start.Text = rm.GetString("Start") ?? btn_Start.Text;
+                btn_Exit.Text = rm.GetString("Exit") ?? btn_Exit.Text;
+                DGV.Layouts(dgv, Color.White, Color.White, Color.White, false, Color.FromArgb(44, 129, 195), false, false, false, Color.White, 45, 45, "small");
+                DGV.Generategrid(dgv, pnl1, pnl1.Width, pnl1.Height, pnl1.Top, pnl1.Left, false);
+                DGV.Templatecolumn(dgv, ControlTypes.CheckBox, "Select", rm.GetString("Select"), "select", true, 80, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleCenter, Color.Transparent, null, "", "", Color.Black, "");
+                DGV.Templatecolumn(dgv, ControlTypes.TextBox, "pos_no", rm.GetString("Scale No"), "pos_no", true, 120, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleCenter, Color.Transparent, null, "", "", Color.Black, "");
+                DGV.Templatecolumn(dgv, ControlTypes.TextBox, "scalename", rm.GetString("Scale Name"), "scalename", true, 200, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleCenter, Color.Transparent, null, "", "", Color.Black, "");
+                DGV.Templatecolumn(dgv, ControlTypes.TextBox, "ipaddress", rm.GetString("IPAddress"), "ipaddress", true, 200, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleCenter, Color.Transparent, null, "", "", Color.Black, "");
+                DGV.Templatecolumn(dgv, ControlTypes.TextBox, "remark", "remark", "remark", false, 50, DataGridViewTriState.True, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleCenter, Color.Transparent, null, "", "", Color.Black, "");
+                for (int i = 1; i < dgv.ColumnCount; i++) dgv.Columns[i].ReadOnly = true;
+                dgv.CurrentCellDirtyStateChanged += (o, a) => { if (dgv.IsCurrentCellDirty) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+                dgv.CellValueChanged += dgv_CellValueChanged;
+                using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))
+                {
+                    using (SQLiteCommand cmd = new SQLiteCommand())
+                    {
+                        cmd.Connection = conn;
+                        conn.Open();
+                        dgv.DataSource = new SQLiteHelper(cmd).Select("select pos_no, scalename, ipaddress, remark from scales where enable is null or enable <> '0' order by id;");
+                    }
+                }
+                if (Ini.ReadValue("OPTIONS", "ISSERVER") == "TRUE")
+                {
+                    listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    listener.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Any, portNum));
+                    listener.Listen(100);
+                    new Thread(Accept) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Frm_Scale_Select Err1 " + ex.Message);
+            }
+        }
+
+        // The scales of server mode: each connection is kept until the window closes.
+        private void Accept()
+        {
+            try
+            {
+                while (true)
+                {
+                    Socket c = listener.Accept();
+                    dictConn[c.RemoteEndPoint.ToString()] = c;
+                    if (!lst1.Contains(c.RemoteEndPoint.ToString())) lst1.Add(c.RemoteEndPoint.ToString());
+                }
+            }
+            catch (Exception) { }
+        }
+
+        // rows holds the indexes of the checked scales, as in the other scale grids.
+        private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || dgv.Columns[e.ColumnIndex].Name != "Select") return;
+            bool on = Convert.ToBoolean(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            if (on && !rows.Contains(e.RowIndex)) rows.Add(e.RowIndex);
+            if (!on) rows.Remove(e.RowIndex);
+        }
+
+        private void btn_Exit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void Frm_Scale_Select_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (listener != null) listener.Close();
+            foreach (Socket c in dictConn.Values) c.Close();
+        }
+
+        // sc1 posts "maximum,value,title,k/n"; -1 leaves maximum or value as it is.
+        private void ProgressBar(object obj)
+        {
+            try
+            {
+                string[] args = ((string)obj).Split(',');
+                if (args[0] != "-1") prg1.Maximum = int.Parse(args[0]);
+                if (args[1] != "-1") prg1.Value = Math.Min(int.Parse(args[1]), prg1.Maximum);
+                lbl3.Text = args[3] + " " + args[2] + " : " + (prg1.Value * 100 / Math.Max(prg1.Maximum, 1)) + "%";
+            }
+            catch (Exception) { }
+        }
+
+        private void ProgressBar1(object obj)
+        {
+            ProgressBar(obj);
+        }
+
+        // Posted when a file transfer has ended: "True,<file1>,<file2>[exception:...]".
+        private void CloseFrom(object obj)
+        {
+            Close();
+        }
+
+        private string DataTableToJson(DataTable dt)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(dt);
+        }
+
+        private string Decompression(string strZipPath, string strUnZipPath, bool overWrite)
+        {
+            return Industry.Indus_Trans.Decompression(strZipPath, strUnZipPath, overWrite);
+        }
+
+        // Removes the data-*.zip archives that a transfer leaves in a folder.
+        private void DeleteALLZipFile(string folder)
+        {
+            foreach (FileInfo item in new DirectoryInfo(folder).GetFiles("data-*.zip")) item.Delete();
+        }
+
+        private byte[] imgToByteArray(Image img)
+        {
+            using (MemoryStream mStream = new MemoryStream())
+            {
+                img.Save(mStream, img.RawFormat);
+                return mStream.ToArray();
+            }
+        }
+
+        // Copies the rows that a scale sent back into the project table of that name.
+        private void Insert_pro_select_idinfo_tab(string table, DataTable dt, SQLiteCommand cmd)
+        {
+            foreach (DataRow r in dt.Rows)
+            {
+                List<string> names = new List<string>();
+                cmd.Parameters.Clear();
+                foreach (DataColumn c in dt.Columns)
+                {
+                    names.Add(c.ColumnName);
+                    cmd.Parameters.AddWithValue("@" + c.ColumnName, r[c]);
+                }
+                cmd.CommandText = "insert into " + table + " (" + string.Join(",", names) + ") values (@" + string.Join(",@", names) + ");";
+                cmd.ExecuteNonQuery();
+            }
+            cmd.Parameters.Clear();
+        }
+
+        // Asks the scale at ip for one package ("get:<name>"); it answers "<...>:<size>" and the
+        // zip's bytes, which are unpacked into folder.
+        private void GetPackage(string ip, string name, string folder)
+        {
+            string zipFile = Path.Combine(path, name + ".zip");
+            using (TcpClient tc = new TcpClient(ip, portNum))
+            {
+                NetworkStream ns = tc.GetStream();
+                byte[] ask = Encoding.Default.GetBytes("get:" + name + "\r\n");
+                ns.Write(ask, 0, ask.Length);
+                List<byte> head = new List<byte>();
+                int b;
+                while ((b = ns.ReadByte()) != -1 && b != 10) head.Add((byte)b);
+                string[] pkg = Encoding.UTF8.GetString(head.ToArray()).Trim().Split(':');
+                long size = Convert.ToInt64(pkg[pkg.Length - 1]), got = 0;
+                using (FileStream fs = new FileStream(zipFile, FileMode.Create, FileAccess.Write))
+                {
+                    byte[] buf = new byte[1024];
+                    int n;
+                    while (got < size && (n = ns.Read(buf, 0, (int)Math.Min(buf.Length, size - got))) > 0)
+                    {
+                        fs.Write(buf, 0, n);
+                        got += n;
+                        sc1.Post(ProgressBar, size + "," + got + "," + name + ",1/1");
+                    }
+                }
+                if (size > 0)
+                {
+                    Directory.CreateDirectory(folder);
+                    Decompression(zipFile, folder, true);
+                }
+                File.Delete(zipFile);
+            }
+        }
+
+        private void DownFile(object obj)
+        {
+            DownFiles(((string)obj).Split(','), new string[] { "format_label", "category_image:image_category", "product_image:image_product", "media", "translation", "format_receipt" });
+        }
+
+        private void DownFile1(object obj)
+        {
+            string[] strs = ((string)obj).Split(',');
+            DownFiles(strs, new string[] { strs[2] + ":" });
+        }
+
+        // strs: the scale's address and the folder to fill; each package is "name[:subfolder]".
+        private void DownFiles(string[] strs, string[] packages)
+        {
+            string ip = strs[0];
+            try
+            {
+                path = strs[1];
+                foreach (string package in packages)
+                {
+                    string[] pk = package.Split(':');
+                    GetPackage(ip, pk[0], Path.Combine(path, pk.Length > 1 ? pk[1] : pk[0]));
+                }
+                num1++;
+                message += ip + " | " + rm.GetString("content11") + "  " + Environment.NewLine;
+            }
+            catch (Exception ex)
+            {
+                message += ip + " | " + rm.GetString("content12") + ex.Message + "  " + Environment.NewLine;
+            }
+            if (num1 >= num2)
+            {
+                MessageBox.Show(message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                sc1.Post(new SendOrPostCallback(CloseFrom), "True," + strs[1] + ",NULL");
+            }
+        }
+        #endregion
+
         /// <summary>
         /// Sends up to two files to the scale or scales matching str3. In the dialing branch it
         /// then sets the scale clock. It records one result line per matching grid row. Progress

@@ -6,12 +6,12 @@ namespace MelvoRio
    /// </summary>
    public class Root_User
     {
-        public static MelvoRio.CommonClass.ClassData C_ID = new MelvoRio.CommonClass.ClassData("C00", "ID");
-        public static MelvoRio.CommonClass.ClassData C_username = new MelvoRio.CommonClass.ClassData("C01", "UserName");
-        public static MelvoRio.CommonClass.ClassData C_password = new MelvoRio.CommonClass.ClassData("C02", "Password");
-        public static MelvoRio.CommonClass.ClassData C_PermissionID = new MelvoRio.CommonClass.ClassData("C03", "Permission");
-        public static MelvoRio.CommonClass.ClassData C_PermissionName = new MelvoRio.CommonClass.ClassData("C04", "Permission");
-        public static MelvoRio.CommonClass.ClassData C_REMARK = new MelvoRio.CommonClass.ClassData("C05", "Remark");
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("C00", "ID");
+        public static MelvoRio.Model.ClassData C_username = new MelvoRio.Model.ClassData("C01", "UserName");
+        public static MelvoRio.Model.ClassData C_password = new MelvoRio.Model.ClassData("C02", "Password");
+        public static MelvoRio.Model.ClassData C_PermissionID = new MelvoRio.Model.ClassData("C03", "Permission");
+        public static MelvoRio.Model.ClassData C_PermissionName = new MelvoRio.Model.ClassData("C04", "Permission");
+        public static MelvoRio.Model.ClassData C_REMARK = new MelvoRio.Model.ClassData("C05", "Remark");
 
     }
 }

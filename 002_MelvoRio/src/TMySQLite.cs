@@ -10,11 +10,10 @@ using System.Text;
 using MelvoRio.Common;
 using MelvoRio.Model;
 
-using MelvoRio.BLL;
-using MelvoRio.CentralControl;
 using MelvoRio.IP20.Model;
 using MelvoRio.IP20;
 using MelvoRio.IP20.Data;
+using MelvoRio.Log;
 namespace MelvoRio
 {
     public class TMySQLite

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using MelvoRio.CommonClass;
 
 namespace MelvoRio
 {

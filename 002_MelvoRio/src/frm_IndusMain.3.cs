@@ -11,7 +11,7 @@ using System.Drawing.Printing;
 using System.Data.SQLite;
 namespace MelvoRio
 {
-    public partial class frm_IndusMain : Form
+    public partial class frm_Main : Form
     {
          #region 导入商品
          private void ImportProduct1(object obj)

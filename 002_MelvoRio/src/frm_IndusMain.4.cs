@@ -10,7 +10,7 @@ using WindowsFormsApplication1;
 
 namespace MelvoRio
 {
-    public partial class frm_IndusMain : Form
+    public partial class frm_Main : Form
     {
         private void btn_TraceGroup_Click(object sender, EventArgs e)
         {
@@ -285,7 +285,7 @@ namespace MelvoRio
             // and GRID on.
             if (!System.IO.File.Exists(Config.DataBaseDirectory + "\\Config.ini"))
             {
-                System.IO.File.Create(Config.DataBaseDirectory + "\\Config.ini");
+                System.IO.File.Create(Config.DataBaseDirectory + "\\Config.ini").Close();
                 Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
                 Ini.WriteValue("OPTIONS", "SCALE", "P Series");
                 Ini.WriteValue("OPTIONS", "ISSERVER", "FALSE");

@@ -42,5 +42,10 @@ namespace MelvoRio.Common
         public static string AU_IXNENOR_STANDARD_TEXT = "Retail Management Software(RMS)";
         public static string AU_RBS_TEXT = "Setting Center";
         public static string AU_GY_1 = "2000";//SP
+        // Customer codes that only the transfer and designer windows compare against.
+        public static string AU_LANRERO_S = "8000";
+        public static string AU_ZALVETIX = "8001";
+        public static string AU_SY_Telnotec = "6001";
+        public static string AU_SY_DALSAFEN = "7001";
     }
 }

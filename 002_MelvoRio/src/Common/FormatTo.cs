@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using MelvoRio.IP20;
+using MelvoRio.Industry.Protocal;
 using System.IO;
 using System.Windows.Forms;
 

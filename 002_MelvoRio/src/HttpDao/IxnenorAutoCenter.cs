@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
-using MelvoRio.API;
 using MelvoRio.Industry.IndusModel;
 using System.Windows.Forms;
-using MelvoRio.Constants;
 using Ionic.Zip;
 
 namespace MelvoRio.HttpDao

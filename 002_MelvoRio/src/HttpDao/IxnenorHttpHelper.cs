@@ -6,6 +6,7 @@ using System;
 using System.Net;
 using MelvoRio.Common;
 using MelvoRio.IP20.Protocal;
+using MelvoRio.Log;
 using System.Windows.Forms;
 
 namespace MelvoRio.HttpDao

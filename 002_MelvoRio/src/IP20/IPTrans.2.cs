@@ -3,9 +3,12 @@ using System.Text;
 using System.Threading;
 using System.Net.Sockets;
 using MelvoRio.Common;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.IP20.Model;
-using MelvoRio.IP20.IPCommon;
+using MelvoRio.Industry.IndusCommon;
+using MelvoRio.Log;
+using ScaleLibrary;
+using ModelIP20Tare = MelvoRio.Model.ModelIP20Tare;
 
 namespace MelvoRio.IP20
 {
@@ -334,10 +337,10 @@ namespace MelvoRio.IP20
             }
             else
             {
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText1._name].ToString()) + cm);
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText2._name].ToString()) + cm);
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText3._name].ToString()) + cm);
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText4._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText1._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText2._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText3._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText4._name].ToString()) + cm);
             }
 
             str4Send.Append(dt.Rows[i][ModelProducts.C_TaxCode._name].ToString() + cm);
@@ -353,8 +356,8 @@ namespace MelvoRio.IP20
             }
             else
             {
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText5._name].ToString()) + cm);
-                str4Send.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText6._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText5._name].ToString()) + cm);
+                str4Send.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText6._name].ToString()) + cm);
             }
 
             str4Send.Append(Comma_Dot(dt.Rows[i][ModelProducts.C_SalePrice._name].ToString()) + cm);
@@ -550,16 +553,16 @@ namespace MelvoRio.IP20
                         StringBuilder str = new StringBuilder();
                         string cm = ",";
                         str.Append(dt.Rows[i][ModelProducts.C_ProductNumber._name].ToString() + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText1._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText2._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText3._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText4._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText5._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText6._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText7._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText8._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText9._name].ToString()) + cm);
-                        str.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText10._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText1._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText2._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText3._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText4._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText5._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText6._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText7._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText8._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText9._name].ToString()) + cm);
+                        str.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i][ModelProducts.C_ExtraText10._name].ToString()) + cm);
  
 
                         byte[] temp = StringUtility.toBytes(StrCoding, str.ToString());
@@ -582,16 +585,16 @@ namespace MelvoRio.IP20
                             if (dt.Rows.Count - 1 > i)
                             {
                                 str_next.Append(dt.Rows[i + 1][ModelProducts.C_ProductNumber._name].ToString() + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText1._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText2._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText3._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText4._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText5._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText6._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText7._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText8._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText9._name].ToString()) + cm);
-                                str_next.Append(FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText10._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText1._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText2._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText3._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText4._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText5._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText6._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText7._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText8._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText9._name].ToString()) + cm);
+                                str_next.Append(Common.FormatTo.PrintSpecialFileTo(dt.Rows[i + 1][ModelProducts.C_ExtraText10._name].ToString()) + cm);
                                 byte[] temp_next = StringUtility.toBytes(StrCoding, str_next.ToString());
                                 len_next = temp_next.Length;
                             }

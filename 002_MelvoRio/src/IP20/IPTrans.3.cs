@@ -4,14 +4,15 @@ using System.Text;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using MelvoRio.IP20.IPCommon;
+using MelvoRio.Industry.IndusCommon;
+using MelvoRio.Log;
+using ScaleLibrary;
 using MelvoRio.IP20.Model;
 using System.IO;
 using System.Data;
 using MelvoRio.Common;
 using System.Text.RegularExpressions;
-using MelvoRio.Classes;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 
 namespace MelvoRio.IP20
 {

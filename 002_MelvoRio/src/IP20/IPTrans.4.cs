@@ -2,12 +2,15 @@ using System;
 using System.Data;
 using System.Net.Sockets;
 using MelvoRio.Common;
-using MelvoRio.IP20.IPCommon;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using MelvoRio.Industry.IndusCommon;
+using MelvoRio.Log;
+using ScaleLibrary;
+using ModelIP20Tare = MelvoRio.Model.ModelIP20Tare;
+using ModelIP20TarePro = MelvoRio.IP20.Ixnenor.Model.ModelTarePro;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.IP20.Model;
 using Newtonsoft.Json;
 using System.IO;
-using MelvoRio.IP20.Service;
 using System.Data.SQLite;
 
 namespace MelvoRio.IP20

@@ -5,31 +5,22 @@ using System.Threading;
 using System.Text;
 using Ionic.Zip;
 using System.Data;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
-using MelvoRio.IP20.IPCommon;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
+using MelvoRio.Log;
+using ScaleLibrary;
 using MelvoRio.Common;
-using MelvoRio.IP20.Request;
-using MelvoRio.ServerInterface;
-using MelvoRio.IP20.ServerInterface;
-using MelvoRio.Common.WithSku;
-using MelvoRio.Common.ToolUtilities;
 using System.Data.SQLite;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using MelvoRio.Common.UserProgram;
 using System.Web.Services;
-using MelvoRio.Common.Data;
 using System.Net.NetworkInformation;
 using System.Management;
 using MelvoRio.Industry.IndusCommon;
-using MelvoRio.Common.Runtime;
 using System.Windows.Forms;
 using MelvoRio.IP20.Model;
-using MelvoRio.Common.Barcode;
-using MelvoRio.Common.WithPC;
 using Newtonsoft.Json;
-using DynamicBufferManager = MelvoRio.IP20.IPCommon.DynamicBufferManager;
+using DynamicBufferManager = MelvoRio.Industry.IndusCommon.DynamicBufferManager;
 namespace MelvoRio.IP20
 {
     public partial class IPTrans : IPTransBase

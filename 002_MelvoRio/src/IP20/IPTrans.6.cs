@@ -4,8 +4,9 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using MelvoRio.IP20.IPCommon;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using MelvoRio.Log;
+using ScaleLibrary;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.Common;
 using System.IO;
 using System.Data;
@@ -53,7 +54,7 @@ namespace MelvoRio.IP20 {
                     // The table name comes from the selected page. Rows are sent in ID order, and
                     // column 2 is the key type.
                     DataTable dtPK = TMySQLite.getTable("select  ID,ProductNum,type FROM  " + strTTable + "  order by id asc");
-                    MelvoRio.IP20.IPCommon.DynamicBufferManager bufPresetKey = new MelvoRio.IP20.IPCommon.DynamicBufferManager(512);
+                    MelvoRio.Industry.IndusCommon.DynamicBufferManager bufPresetKey = new MelvoRio.Industry.IndusCommon.DynamicBufferManager(512);
 
                     // An empty or missing table sends nothing to the scale and reports failure.
                     if (dtPK != null && dtPK.Rows.Count > 0) {
@@ -247,7 +248,7 @@ namespace MelvoRio.IP20 {
                     // PrekeyTare
 
                     DataTable dtPK = TMySQLite.getTable("select  C00,C01 FROM  " + CommonData.Table_PresetTare + "  order by C00 asc");
-                    MelvoRio.IP20.IPCommon.DynamicBufferManager bufPresetKey = new MelvoRio.IP20.IPCommon.DynamicBufferManager(512);
+                    MelvoRio.Industry.IndusCommon.DynamicBufferManager bufPresetKey = new MelvoRio.Industry.IndusCommon.DynamicBufferManager(512);
 
                     if (dtPK != null && dtPK.Rows.Count > 0) {
                         bufPresetKey.Clear();
@@ -352,7 +353,7 @@ namespace MelvoRio.IP20 {
                     // PrekeyPrice
 
                     DataTable dtPK = TMySQLite.getTable("select  C00,C01 FROM  " + CommonData.Table_PresetPrice + "  order by C00 asc");
-                    MelvoRio.IP20.IPCommon.DynamicBufferManager bufPresetKey = new MelvoRio.IP20.IPCommon.DynamicBufferManager(512);
+                    MelvoRio.Industry.IndusCommon.DynamicBufferManager bufPresetKey = new MelvoRio.Industry.IndusCommon.DynamicBufferManager(512);
 
                     if (dtPK != null && dtPK.Rows.Count > 0) {
                         bufPresetKey.Clear();

@@ -8,11 +8,13 @@ using System.Text;
 using System.IO;
 using System.Linq;
 using MelvoRio.Industry.IndusCommon;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.IP20.Model;
 using MelvoRio.Common;
 using Newtonsoft.Json;
 using System.Windows.Forms;
+using MelvoRio.Log;
+using ScaleLibrary;
 
 namespace MelvoRio.IP20
 {
@@ -619,7 +621,7 @@ namespace MelvoRio.IP20
                             num2++;
                         }
                     }
-                    IPCommon.DynamicBufferManager sendBuffer = new IPCommon.DynamicBufferManager(128);
+                    DynamicBufferManager sendBuffer = new DynamicBufferManager(128);
                     // Header layout: FF FA, the image count as a short, an int zero, the text
                     // "BITMAP", then FF EE.
                     sendBuffer.WriteBuffer((new byte[] { 0xff, 0xfa }));
@@ -674,7 +676,7 @@ namespace MelvoRio.IP20
 
                                     for (int k = 0; k < sendCount; k++)
                                     {
-                                        IPCommon.DynamicBufferManager sendBuffer1 = new IPCommon.DynamicBufferManager(1100);
+                                        DynamicBufferManager sendBuffer1 = new DynamicBufferManager(1100);
                                         sendBuffer1.WriteBuffer((new byte[] { 0xff, 0xf9 }));
 
                                         var thisLen = vvv;
@@ -785,7 +787,7 @@ namespace MelvoRio.IP20
                 {
 
                     tcpC.EndConnect(result);
-                    IPCommon.DynamicBufferManager sendBuffer = new IPCommon.DynamicBufferManager(512);
+                    DynamicBufferManager sendBuffer = new DynamicBufferManager(512);
                     stmEcho = tcpC.GetStream();
                     stmEcho.ReadTimeout = TCommon.timeWait;
                     if (dt != null && dt.Rows.Count > 0)

@@ -2,10 +2,12 @@ using System;
 using System.Data;
 using System.Net.Sockets;
 using System.Text;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.IP20.Model;
 using MelvoRio.Common;
-using MelvoRio.IP20.IPCommon;
+using MelvoRio.Industry.IndusCommon;
+using MelvoRio.Log;
+using ScaleLibrary;
 
 namespace MelvoRio.IP20
 {

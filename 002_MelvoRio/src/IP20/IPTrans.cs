@@ -4,13 +4,20 @@ using System.Data;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
-using MelvoRio.IP20.IPCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using Newtonsoft.Json;
 using MelvoRio.IP20.Model;
 using MelvoRio.IP20.Data;
 using System.Threading;
 using System.Globalization;
-using MelvoRio.IP20.IPCommon;
+using MelvoRio.Industry.IndusCommon;
+using MelvoRio.Log;
+using ScaleLibrary;
+using ModelReport = MelvoRio.IP20.Ixnenor.Model.ModelReports;
+using ModelReportPro = MelvoRio.IP20.Ixnenor.Model.ModelReportsPro;
+using ModelIP20Tare = MelvoRio.Model.ModelIP20Tare;
+using ModelIP20TarePro = MelvoRio.IP20.Ixnenor.Model.ModelTarePro;
+using ProtocolModel_DateFormat = MelvoRio.Industry.IndusModel.ProtocolModel_DateFormat;
 using MelvoRio.Common;
 
 namespace MelvoRio.IP20

@@ -16,6 +16,7 @@ using NPOI.XSSF.UserModel;
 using System.Reflection;
 using MelvoRio.IP20.Data;
 using MelvoRio.IP20.Model;
+using MelvoRio.Model;
 
 namespace MelvoRio.IP20
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Management;
+using MelvoRio.Industry.Protocal;
 
 
 namespace MelvoRio.IP20

@@ -259,6 +259,8 @@ namespace MelvoRio.Industry
         /// </summary>
         private void Indus_Report_Load(object sender, EventArgs e)
         {
+            // The report table that the receive fills: its fields as text.
+            TMySQLite.ExeSql("CREATE TABLE IF NOT EXISTS " + TableName + "(" + IndusModel.ModelReport.GetProductField().Replace(",", " TEXT,") + " TEXT)");
             InitData();
             InitControl();
             updateLanguage();

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using MelvoRio.SharpLibrary.LanguageProperty;
 using MelvoRio.Language;
 using MelvoRio.Industry.IndusCommon;
 

@@ -10,19 +10,16 @@ using System.Windows.Forms;
 using CCWin.SkinControl;
 using Ionic.Zip;
 using MelvoRio.Common;
-using TMySQL;
 using MelvoRio.Common;
 using MelvoRio.Controls;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using MelvoRio.Core.Device;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using NPOI.HSSF.Util;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
-using MelvoRio.Core.Packages;
 using MelvoRio.Industry;
 
 namespace MelvoRio.Industry
@@ -90,6 +87,11 @@ namespace MelvoRio.Industry
 
         private bool recevieOK = false;
 
+        // Set when the window is opened for an IP20 table: IPTrans does the transfer.
+        private bool _IP20 = false;
+        private TDataSendCondition _SendCondition = TDataSendCondition.none;
+        private Dictionary<string, string> _JsonDic;
+
         private IContainer components = null;
         private Panel panel1;
         private Button btn_Start;
@@ -124,6 +126,18 @@ namespace MelvoRio.Industry
             this._CloumnFilePath = pCloumns2;
             this._CloumnFileName = pCloumns3;
             this._FileIndex = pFileIndex;
+        }
+
+        /// <summary>
+        /// Constructor for transfers of IP20 tables: the products are sent after what
+        /// pSendCondition asks of the scale, and pJsonDic maps received product fields to columns.
+        /// </summary>
+        public Indus_Trans(BaseForm form, string pCommunitactionType, string pTableName, DataTable pDataTable, string pCloumns1, string pCloumns2, string pCloumns3, string pFileIndex, TDataSendCondition pSendCondition, Dictionary<string, string> pJsonDic = null)
+            : this(form, pCommunitactionType, pTableName, pDataTable, pCloumns1, pCloumns2, pCloumns3, pFileIndex)
+        {
+            this._IP20 = true;
+            this._SendCondition = pSendCondition;
+            this._JsonDic = pJsonDic;
         }
 
         /// <summary>
@@ -551,7 +565,14 @@ namespace MelvoRio.Industry
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 DataGridViewCell ipCell = dgv.Rows[i].Cells["IPAddress"];
-                if (_CommunitactionType == TDataCommon.Transfer_Type_Send)
+                if (_IP20)
+                {
+                    IP20.IPTrans ipt = new IP20.IPTrans(
+                        dgv, i, _StringTableName, _DataTable, ipCell.Value + "", _PageIndex20, _FileIndex, _CloumnFileName, _SendCondition, _JsonDic);
+                    Thread th = new Thread(_CommunitactionType == TDataCommon.Transfer_Type_Send ? new ThreadStart(ipt.PcToScale) : ipt.ScaleToPc);
+                    th.Start();
+                }
+                else if (_CommunitactionType == TDataCommon.Transfer_Type_Send)
                 {
                     IndustryTrans itft = new IndustryTrans(
                         dgv, i, _StringTableName, _DataTable, ipCell.Value + "", _PageIndex20, _FileIndex, _CloumnFileName, null);

@@ -33,5 +33,24 @@ namespace MelvoRio.Log
             {
             }
         }
+
+        /// <summary>
+        /// The log of the automatic PLU sending (IPTrans.8): the same lines as WriteInfo, kept apart
+        /// in log\Auto1000_yyyyMMdd.txt.
+        /// </summary>
+        public static void WriteInfoForAuto1000(string s)
+        {
+            try
+            {
+                Directory.CreateDirectory(Application.StartupPath + "\\log\\");
+                using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\log\\Auto1000_" + DateTime.Now.ToString("yyyyMMdd") + ".txt", true))
+                {
+                    sw.WriteLine("[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + "] " + s);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
     }
 }

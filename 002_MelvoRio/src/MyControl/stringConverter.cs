@@ -14,6 +14,7 @@ namespace MelvoRio.MyControl
         internal static List<string> List3;
         internal static List<string> ListParaValue;
         internal static List<string> ListAlignment;
+        internal static List<string> List31;
     }
 
     public class stringConverter3 : StringConverter

@@ -7,11 +7,7 @@ using System.Windows.Forms;//使用DataGridView
 using System.Data;
 using System.Text.RegularExpressions;
 using System.Threading;//使用进度条
-using MelvoRio.P13;//使用model
 using MelvoRio.Model;
-using MelvoRio.Devices;
-using MelvoRio.Department;
-using MelvoRio.P16;
 using System.Net.Sockets;
 
 namespace MelvoRio.P15

@@ -1,4 +1,3 @@
-using CSkin;
 using System;
 using MelvoRio.Common;
 using System.Windows.Forms;

@@ -861,4 +861,76 @@ namespace MelvoRio.WebReference {
     }
 }
 
+namespace MelvoRio.WebReference {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    /// <remarks>
+    /// The client of the central server (SOAP 1.1, namespace http://tempuri.org/): the methods
+    /// that the program calls. Url is set from Config.ini WEBSERVICE/URI before each use.
+    /// </remarks>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://tempuri.org/")]
+    public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public Service() {
+            this.Url = "http://localhost/Service.asmx";
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string CheckUser(string username, string password) {
+            object[] results = this.Invoke("CheckUser", new object[] {
+                        username,
+                        password});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string InsertUser(string operatorName, string username, string password, string authority, string instruction, string name, string email, string phone, string images, string address, string status) {
+            object[] results = this.Invoke("InsertUser", new object[] {
+                        operatorName,
+                        username,
+                        password,
+                        authority,
+                        instruction,
+                        name,
+                        email,
+                        phone,
+                        images,
+                        address,
+                        status});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertOperate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string InsertOperate(string userName, string operate, string content, string remark, string version) {
+            object[] results = this.Invoke("InsertOperate", new object[] {
+                        userName,
+                        operate,
+                        content,
+                        remark,
+                        version});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DelScale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string DelScale(string pos_no) {
+            object[] results = this.Invoke("DelScale", new object[] {
+                        pos_no});
+            return ((string)(results[0]));
+        }
+    }
+}
+
 #pragma warning restore 1591

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using MelvoRio.Common;
-using FENDEFEN.Util;
 
 namespace MelvoRio.IP20.Data
 {

@@ -46,7 +46,7 @@ namespace MelvoRio.IP20.Ixnenor
             {
                 // Any failure, including one ping throwing, abandons the whole batch and nothing
                 // is uploaded.
-                Common.LogHelper.WriteInfo("UploadScaleStaus:" + e.Message);
+                Log.LogHelper.WriteInfo("UploadScaleStaus:" + e.Message);
             }
         }
 
@@ -84,7 +84,7 @@ namespace MelvoRio.IP20.Ixnenor
                     }
                     else
                     {
-                        Common.LogHelper.WriteInfo("GetPluFile:No New PLU files");
+                        Log.LogHelper.WriteInfo("GetPluFile:No New PLU files");
                     }
                 }
             }

@@ -5,9 +5,9 @@ namespace MelvoRio.IP20.Model
     /// </summary>
     public class ModelAds
     {
-        public static MelvoRio.CommonClass.ClassData C_ID = new CommonClass.ClassData("_id", "ID");
-        public static MelvoRio.CommonClass.ClassData C_Ads_Num = new CommonClass.ClassData("ads_num", MelvoRio.Language.Lang.rmGetString("Number"));
-        public static MelvoRio.CommonClass.ClassData C_Ads_Path = new CommonClass.ClassData("ads_path", MelvoRio.Language.Lang.rmGetString("Path"));
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("_id", "ID");
+        public static MelvoRio.Model.ClassData C_Ads_Num = new MelvoRio.Model.ClassData("ads_num", MelvoRio.Language.Lang.rmGetString("Number"));
+        public static MelvoRio.Model.ClassData C_Ads_Path = new MelvoRio.Model.ClassData("ads_path", MelvoRio.Language.Lang.rmGetString("Path"));
         
         /// <summary>
         /// The trailing comma is part of the returned string, so whoever builds the query must

@@ -13,9 +13,9 @@ namespace MelvoRio.IP20.Model
     }
     class ModelCategory
     {
-        public static MelvoRio.CommonClass.ClassData C_ID = new CommonClass.ClassData("_ID", "ID");
-        public static MelvoRio.CommonClass.ClassData C_CategoryCode = new CommonClass.ClassData("Category_Num", "DepartmentCode");
-        public static MelvoRio.CommonClass.ClassData C_CategoryName = new CommonClass.ClassData("Category_Name", "DepartmentName");
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("_ID", "ID");
+        public static MelvoRio.Model.ClassData C_CategoryCode = new MelvoRio.Model.ClassData("Category_Num", "DepartmentCode");
+        public static MelvoRio.Model.ClassData C_CategoryName = new MelvoRio.Model.ClassData("Category_Name", "DepartmentName");
         
         /// <summary>
         /// Columns are joined by commas with no trailing comma, unlike ModelAds.

@@ -3,7 +3,7 @@
 /// </summary>
 
 
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 
 namespace MelvoRio.IP20.Model
 {

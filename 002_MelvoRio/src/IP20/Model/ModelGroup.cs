@@ -3,7 +3,7 @@
 /// </summary>
 
 using System;
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 using MelvoRio.Language;
 
 namespace MelvoRio.IP20.Model

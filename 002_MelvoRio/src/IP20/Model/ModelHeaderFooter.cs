@@ -5,7 +5,7 @@
 using System.Windows.Forms;
 
 using MelvoRio.Language;
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 
 namespace MelvoRio.IP20.Model
 {

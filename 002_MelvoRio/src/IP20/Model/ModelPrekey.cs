@@ -13,15 +13,15 @@ namespace MelvoRio.IP20.Model
         /// <summary>
         /// 预设键
         /// </summary>
-        public static CommonClass.ClassData C_PresetKey = new CommonClass.ClassData("ID", MelvoRio.Language.Lang.rmGetString("PresetKey"));
+        public static MelvoRio.Model.ClassData C_PresetKey = new MelvoRio.Model.ClassData("ID", MelvoRio.Language.Lang.rmGetString("PresetKey"));
         /// <summary>
         /// 预设PLU
         /// </summary>
-        public static CommonClass.ClassData C_PresetPLU = new CommonClass.ClassData("ProductNum", MelvoRio.Language.Lang.rmGetString("PresetPLU"));
+        public static MelvoRio.Model.ClassData C_PresetPLU = new MelvoRio.Model.ClassData("ProductNum", MelvoRio.Language.Lang.rmGetString("PresetPLU"));
         /// <summary>
         /// 预设键类型
         /// </summary>
-        public static CommonClass.ClassData C_PresetTpye = new CommonClass.ClassData("type", MelvoRio.Language.Lang.rmGetString("Type"));
+        public static MelvoRio.Model.ClassData C_PresetTpye = new MelvoRio.Model.ClassData("type", MelvoRio.Language.Lang.rmGetString("Type"));
 
     }
 }

@@ -4,7 +4,7 @@
 
 using System;
 using MelvoRio.Language;
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 
 namespace MelvoRio.IP20.Model
 {

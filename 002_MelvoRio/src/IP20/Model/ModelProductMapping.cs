@@ -1,6 +1,5 @@
 using System;
 
-using MelvoRio.LogSystem;
 
 namespace MelvoRio.IP20.Model
 {

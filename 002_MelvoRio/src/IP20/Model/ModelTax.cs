@@ -17,10 +17,10 @@ namespace MelvoRio.IP20.Model
     /// </summary>
     class ModelTax
     {
-        public static CommonClass.ClassData C_ID = new CommonClass.ClassData("C00", "ID");
-        public static CommonClass.ClassData C_TaxCode = new CommonClass.ClassData("C01", "TaxCode");
-        public static CommonClass.ClassData C_TaxName = new CommonClass.ClassData("C02", "TaxName");
-        public static CommonClass.ClassData C_TaxRate = new CommonClass.ClassData("C03", "TaxRate");
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("C00", "ID");
+        public static MelvoRio.Model.ClassData C_TaxCode = new MelvoRio.Model.ClassData("C01", "TaxCode");
+        public static MelvoRio.Model.ClassData C_TaxName = new MelvoRio.Model.ClassData("C02", "TaxName");
+        public static MelvoRio.Model.ClassData C_TaxRate = new MelvoRio.Model.ClassData("C03", "TaxRate");
 
         /// <summary>
         /// Unlike the other models, the select list leaves out C00, so SelectField and DaoField

@@ -2,6 +2,7 @@ using System;
 
 namespace MelvoRio.IP20.Protocal
 {
+    using IPCommon = MelvoRio.Industry.IndusCommon;
     public class PEL
     {
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using MelvoRio.IP20.IPCommon;
+using MelvoRio.Industry.IndusCommon;
 using Newtonsoft.Json;
 
 namespace MelvoRio.IP20.vnc

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Ionic.Zip;
 using System.Windows.Forms;
-using MelvoRio.ModuleAddressCommon;
 using Microsoft.Win32;
 
 namespace MelvoRio.Industry.IndusCommon

@@ -103,12 +103,12 @@ namespace MelvoRio.Industry.IndusModel
         { 
         }
 
-        public static MelvoRio.CommonClass.ClassData C_ID = new MelvoRio.CommonClass.ClassData("_id", "ID");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatNum = new MelvoRio.CommonClass.ClassData("print_format_num", "Label Number");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatName = new MelvoRio.CommonClass.ClassData("print_format_name", "Label Name");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatFileName = new MelvoRio.CommonClass.ClassData("file_name", "File Name");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatDefault = new MelvoRio.CommonClass.ClassData("default_format", "Default Label");
-        public static MelvoRio.CommonClass.ClassData C_Print_Type = new MelvoRio.CommonClass.ClassData("MISC_DESCRIB", "Type");
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("_id", "ID");
+        public static MelvoRio.Model.ClassData C_Print_FormatNum = new MelvoRio.Model.ClassData("print_format_num", "Label Number");
+        public static MelvoRio.Model.ClassData C_Print_FormatName = new MelvoRio.Model.ClassData("print_format_name", "Label Name");
+        public static MelvoRio.Model.ClassData C_Print_FormatFileName = new MelvoRio.Model.ClassData("file_name", "File Name");
+        public static MelvoRio.Model.ClassData C_Print_FormatDefault = new MelvoRio.Model.ClassData("default_format", "Default Label");
+        public static MelvoRio.Model.ClassData C_Print_Type = new MelvoRio.Model.ClassData("MISC_DESCRIB", "Type");
 
         /// <summary>
         /// The column order here fixes the column order of the query result.
@@ -136,12 +136,12 @@ namespace MelvoRio.Industry.IndusModel
         { 
         }
 
-        public static MelvoRio.CommonClass.ClassData C_ID = new MelvoRio.CommonClass.ClassData("_id", "ID");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatNum = new MelvoRio.CommonClass.ClassData("print_format_num", "Receipt Number");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatName = new MelvoRio.CommonClass.ClassData("print_format_name", "Receipt Name");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatFileName = new MelvoRio.CommonClass.ClassData("file_name", "File Name");
-        public static MelvoRio.CommonClass.ClassData C_Print_FormatDefault = new MelvoRio.CommonClass.ClassData("default_format", "Default Label");
-        public static MelvoRio.CommonClass.ClassData C_Print_Type = new MelvoRio.CommonClass.ClassData("MISC_DESCRIB", "Type");
+        public static MelvoRio.Model.ClassData C_ID = new MelvoRio.Model.ClassData("_id", "ID");
+        public static MelvoRio.Model.ClassData C_Print_FormatNum = new MelvoRio.Model.ClassData("print_format_num", "Receipt Number");
+        public static MelvoRio.Model.ClassData C_Print_FormatName = new MelvoRio.Model.ClassData("print_format_name", "Receipt Name");
+        public static MelvoRio.Model.ClassData C_Print_FormatFileName = new MelvoRio.Model.ClassData("file_name", "File Name");
+        public static MelvoRio.Model.ClassData C_Print_FormatDefault = new MelvoRio.Model.ClassData("default_format", "Default Label");
+        public static MelvoRio.Model.ClassData C_Print_Type = new MelvoRio.Model.ClassData("MISC_DESCRIB", "Type");
 
         public static string SelectField()
         {

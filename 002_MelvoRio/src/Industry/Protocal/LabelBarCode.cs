@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MelvoRio.Industry.IndusCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 using MelvoRio.Industry.IndusModel;
 
 namespace MelvoRio.Industry.Protocal

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MelvoRio.Industry.IndusModel;
-using MelvoRio.Industry.IndusCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 
 namespace MelvoRio.Industry.Protocal
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MelvoRio.Industry.IndusCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 /**
  * @brief : PLU料号数据结构，改结构存储一个PLU资料，备份PLU料号的时候将所有的料号资料保存为上述结构，
  * 在上传料号的时候将所有PLU组合成byte流传输。同样在回读料号的时候，也是回读byte流，通过fromBytes函数将byte流转化成PLU的结构
@@ -27,7 +27,7 @@ namespace MelvoRio.Industry.Protocal
         public int _Percent_hi = 0;        //百分率高(4BYTE)
         public int _Percent_lo = 0;        //百分率低(4BYTE)
         public int _PluTare = 0;           //皮重(4BYTE)
-        public byte[] _Null1 = new byte[28];
+        public byte[] _Null1 = new byte[34];
         public byte _PluType;            //PLU类型(0:重量，1：个数，2：百分率)
         public byte _LabFmt;            //标签模板(高,低BYTE)
         public int _Unit_weight;        //单个重量

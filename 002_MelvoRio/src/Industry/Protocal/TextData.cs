@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MelvoRio.Industry.IndusCommon.ToolUtilities;
+using static MelvoRio.Industry.IndusCommon.ToolUtilities;
 
 /**
  * @brief:label format中文本类型数据，文本包含了所有的打印文字
@@ -45,7 +45,7 @@ namespace MelvoRio.Industry.Protocal
 
         /// <summary>
         /// Expects the buffer to start at DataIndex, without the command bytes. The text starts at
-        /// offset 8 and runs for Length - 8 bytes. When that count is 0 or less, Value keeps its
+        /// offset 8 and runs for Length - 4 bytes, as toBytes counts it. When that count is 0 or less, Value keeps its
         /// previous content.
         /// </summary>
         public void fromBytes(byte[] buffer)
@@ -56,7 +56,7 @@ namespace MelvoRio.Industry.Protocal
             //skip Data Index
             //skip Length
             //skip Font Size
-            int count = Length - 8;
+            int count = Length - 4;
             int offset = 8;
             if (count > 0)
             {

@@ -1,5 +1,5 @@
 using System;
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 
 
 namespace MelvoRio.IP20.Ixnenor.Model

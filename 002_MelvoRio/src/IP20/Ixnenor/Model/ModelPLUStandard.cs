@@ -1,4 +1,3 @@
-using MelvoRio.CommonClass;
 using MelvoRio.Model;
 
 namespace MelvoRio.IP20.Ixnenor.Model

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
-using MelvoRio.CommonClass;
-using MelvoRio.AppClass;
+using MelvoRio.Model;
 
 
 namespace MelvoRio.IP20.Ixnenor.Model

@@ -1,4 +1,4 @@
-using MelvoRio.CommonClass;
+using MelvoRio.Model;
 using MelvoRio.Language;
 
 namespace MelvoRio.IP20.Ixnenor.Model

@@ -1,0 +1,8 @@
+namespace MelvoRio
+{
+    /// <summary>The kind of table a key tile shows (MyControl.KeyLayout.SetLabel).</summary>
+    public enum APPTableName
+    {
+        TARE
+    }
+}

@@ -1,0 +1,18 @@
+namespace MelvoRio
+{
+    /// <summary>Shared transfer settings and checks.</summary>
+    public class TCommon
+    {
+        /// <summary>Wait of a scale transfer: the socket timeouts read it as milliseconds, the connect waits as seconds.</summary>
+        public static int timeWait = 5000;
+
+        /// <summary>The same wait for a retry after a failed transfer.</summary>
+        public static int timeWaitRetry = 10000;
+
+        /// <summary>True when the value holds text (not null, DBNull or empty).</summary>
+        public static bool ValidStringEmpty(object value)
+        {
+            return value != null && value != System.DBNull.Value && value.ToString().Trim() != "";
+        }
+    }
+}

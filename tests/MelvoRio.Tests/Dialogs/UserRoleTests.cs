@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvoRio.Tests.Dialogs
+{
+    [Collection("UI")]
+    public class UserRoleTests
+    {
+        [Fact]
+        public void TheCheckedMenusAreWhatTheAdministratorLevelMayOpen()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                Frm_UserRole form = p.Show(() => new Frm_UserRole());
+                DataGridView dgv = (DataGridView)DialogFixture.Find(form, "pnl1").Controls.OfType<DataGridView>().Single();
+                Assert.Empty(p.Messages);
+                Assert.Equal(DialogFixture.Scalar("select count(*) from TAB_MENU where MENUTYPE='Industnal'"), dgv.RowCount.ToString());
+                string menu = null;
+                p.Run(() =>
+                {
+                    foreach (DataGridViewRow r in dgv.Rows) r.Cells["Select"].Value = false;
+                    dgv.Rows[1].Cells["Select"].Value = true;
+                    menu = dgv.Rows[1].Cells["menuname"].Value.ToString();
+                });
+                Assert.Equal("Save Success", p.Click(form, "btn_Save"));
+                Assert.Equal("1", DialogFixture.Scalar("select count(*) from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
+                Assert.Equal(menu, DialogFixture.Scalar("select ROLEMENU_NAME from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
+                Assert.True(TSQLite.getAuthorityExist("2", menu));
+            }
+        }
+    }
+}
