@@ -8,9 +8,14 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using MelvoRio.MyControl;
+using Form = System.Windows.Forms.Form;
+using Panel = System.Windows.Forms.Panel;
+using Button = System.Windows.Forms.Button;
+using Label = System.Windows.Forms.Label;
 using System.Data.SQLite;
 using MelvoRio.Common;
 using MelvoRio.Model;
+using MyListItem = MelvoRio.Common.MyListItem;
 
 namespace MelvoRio
 {

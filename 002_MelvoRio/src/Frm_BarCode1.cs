@@ -334,13 +334,13 @@ namespace MelvoRio
 			}
 			cbo_Name.Items.Clear();
 			// Entries are "pattern,typeCode,name", and empty strings are skipped.
-			for (int i = 0; i < Frm_LabelDesign1.list.Count; i++)
+			for (int i = 0; i < list.Count; i++)
             {
-				if (Frm_LabelDesign1.list[i] != "")
+				if (list[i] != "")
                 {
-                    cbo_Name.Items.Add(Frm_LabelDesign1.list[i].Split(',')[2]);
-                    codeType.Add(Frm_LabelDesign1.list[i].Split(',')[0] + "," + Frm_LabelDesign1.list[i].Split(',')[1]);
-                    name.Add(Frm_LabelDesign1.list[i].Split(',')[2]);
+                    cbo_Name.Items.Add(list[i].Split(',')[2]);
+                    codeType.Add(list[i].Split(',')[0] + "," + list[i].Split(',')[1]);
+                    name.Add(list[i].Split(',')[2]);
                 }
 			}
 
@@ -687,14 +687,14 @@ namespace MelvoRio
 							}
 							
 						}
-						for (int i = 0; i < Frm_LabelDesign1.list.Count; i++)
+						for (int i = 0; i < list.Count; i++)
 						{
-							if (Frm_LabelDesign1.list[i].Split(',')[2] == cbo_Name.Text)
+							if (list[i].Split(',')[2] == cbo_Name.Text)
 							{
-								Frm_LabelDesign1.list.Remove(Frm_LabelDesign1.list[i]);
+								list.Remove(list[i]);
 							}
 						}
-						MyControl.GlobalVars3.List3 = Frm_LabelDesign1.list;
+						MyControl.GlobalVars3.List3 = list;
 						name.Remove(cbo_Name.Text);
 						codeType.Remove(txt_value.Text + "," + cbo_type.SelectedValue.ToString());
 						// Removing the item can clear the combo's text, so the name is kept and
@@ -713,8 +713,8 @@ namespace MelvoRio
 				codeType.Add(txt_value.Text + "," + cbo_type.SelectedValue.ToString());
 				// Entries use the same "pattern,typeCode,name" layout that Load and
 				// cbo_Name_SelectedIndexChanged split on.
-				Frm_LabelDesign1.list.Add(txt_value.Text + "," + cbo_type.SelectedValue?.ToString() + "," + cbo_Name.Text);
-				MyControl.GlobalVars3.List3 = Frm_LabelDesign1.list;
+				list.Add(txt_value.Text + "," + cbo_type.SelectedValue?.ToString() + "," + cbo_Name.Text);
+				MyControl.GlobalVars3.List3 = list;
 				using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection(Config.DataSource))
 				{
 					using (System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand())
@@ -1059,17 +1059,17 @@ namespace MelvoRio
                         }
                         
                     }
-                    for (int i = 0; i < Frm_LabelDesign1.list.Count; i++)
+                    for (int i = 0; i < list.Count; i++)
                     {
-                        if (Frm_LabelDesign1.list[i].Split(',').Length == 3)
+                        if (list[i].Split(',').Length == 3)
                         {
-                            if (Frm_LabelDesign1.list[i].Split(',')[2] == cbo_Name.Text)
+                            if (list[i].Split(',')[2] == cbo_Name.Text)
                             {
-                                Frm_LabelDesign1.list.Remove(Frm_LabelDesign1.list[i]);
+                                list.Remove(list[i]);
                             }
                         }
                     }
-                    MyControl.GlobalVars3.List3 = Frm_LabelDesign1.list;
+                    MyControl.GlobalVars3.List3 = list;
                     name.Remove(cbo_Name.Text);
                     codeType.Remove(txt_value.Text + "," + cbo_type.SelectedValue.ToString());
                     cbo_Name.Items.Remove(cbo_Name.Text);
@@ -1122,13 +1122,13 @@ namespace MelvoRio
 
 		private void cbo_Name_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			for (int i = 0; i < Frm_LabelDesign1.list.Count; i++)
+			for (int i = 0; i < list.Count; i++)
 			{
-				if (Frm_LabelDesign1.list[i] != "")
+				if (list[i] != "")
 				{
-					if (cbo_Name.Text == Frm_LabelDesign1.list[i].Split(',')[2])
+					if (cbo_Name.Text == list[i].Split(',')[2])
 					{
-						string[] result = Frm_LabelDesign1.list[i].Split(',');
+						string[] result = list[i].Split(',');
 						if (result.Length == 3)
 						{
 							if (result[1] != string.Empty)

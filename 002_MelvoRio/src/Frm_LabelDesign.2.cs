@@ -14,10 +14,10 @@ using System.IO.Ports;
 
 namespace MelvoRio
 {
-    public partial class Frm_LabelDesign : Form
+    public partial class Frm_LabelDesign : System.Windows.Forms.Form
     {
         #region 會用到的屁眼暫存 begin!
-        public partial class TextBox : Label, ICustomTypeDescriptor
+        public partial class TextBox : System.Windows.Forms.Label, ICustomTypeDescriptor
         {
             #region 靜態屁眼
             public enum Rotate

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace MelvoRio
 {
-    public partial class Frm_LabelDesign : Form
+    public partial class Frm_LabelDesign : System.Windows.Forms.Form
     {
         public partial class BarCode : MyControl.BarCode
         {

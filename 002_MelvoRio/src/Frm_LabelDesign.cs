@@ -99,7 +99,7 @@ namespace MelvoRio
                 foreach (IDesignSurfaceExt designSurface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
                     MyControl.Form MainForm = (designSurface.GetIDesignerHost().RootComponent as MyControl.Form);
-                    MyControl.TextBox label = (MyControl.TextBox)designSurface.CreateControl(typeof(MyControl.TextBox),
+                    TextBox label = (TextBox)designSurface.CreateControl(typeof(TextBox),
                         new Size(130, 30), new Point(left,top));
                     // Both the designer Name and the control's own name are set, and both take the
                     // same value.
@@ -115,10 +115,10 @@ namespace MelvoRio
                     switch (style)
                     {
                         case 0:
-                            label.style = MyControl.TextBox.Style.Regular;
+                            label.style = TextBox.Style.Regular;
                             break;
                         case 2:
-                            label.style = MyControl.TextBox.Style.Bold;
+                            label.style = TextBox.Style.Bold;
                             break;
                         default:
                             break;
@@ -134,30 +134,30 @@ namespace MelvoRio
                     // Alignment arrives as the text "1", "2" or "3". Any other value keeps the
                     // control's default alignment.
                     if (alignment == "1") {
-                        label.alignment = MyControl.TextBox.Alignment.Left;
+                        label.alignment = TextBox.Alignment.Left;
                     } else if (alignment == "2") {
-                        label.alignment = MyControl.TextBox.Alignment.Center;
+                        label.alignment = TextBox.Alignment.Center;
                     } else if (alignment == "3") {
-                        label.alignment = MyControl.TextBox.Alignment.Right;
+                        label.alignment = TextBox.Alignment.Right;
                     }
 
                      
                     switch (rotation.ToString())
                     {
                         case "0":
-                            label.rotate = MyControl.TextBox.Rotate._0;
+                            label.rotate = TextBox.Rotate._0;
                             break;
                         case "1":
-                            label.rotate = MyControl.TextBox.Rotate._90;
+                            label.rotate = TextBox.Rotate._90;
                             break;
                         case "2":
-                            label.rotate = MyControl.TextBox.Rotate._180;
+                            label.rotate = TextBox.Rotate._180;
                             break;
                         case "3":
-                            label.rotate = MyControl.TextBox.Rotate._270;
+                            label.rotate = TextBox.Rotate._270;
                             break;
                         default:
-                            label.rotate = MyControl.TextBox.Rotate._0;
+                            label.rotate = TextBox.Rotate._0;
                             break;
                     }
 
@@ -178,7 +178,7 @@ namespace MelvoRio
             try {
                 foreach (IDesignSurfaceExt designSurface in DesignerCore.DesignSurfaceManager.DesignSurfaces) {
                     MyControl.Form MainForm = (designSurface.GetIDesignerHost().RootComponent as MyControl.Form);
-                    MyControl.TextBox label = (MyControl.TextBox)designSurface.CreateControl(typeof(MyControl.TextBox),
+                    TextBox label = (TextBox)designSurface.CreateControl(typeof(TextBox),
                         new Size(width, height), new Point(left, top));
                     label.Name = name;
                     label.name = name;
@@ -187,10 +187,10 @@ namespace MelvoRio
                     label.MaxLength = Lenght;
                     switch (style) {
                         case 0:
-                            label.style = MyControl.TextBox.Style.Regular;
+                            label.style = TextBox.Style.Regular;
                             break;
                         case 2:
-                            label.style = MyControl.TextBox.Style.Bold;
+                            label.style = TextBox.Style.Bold;
                             break;
                         default:
                             break;
@@ -204,29 +204,29 @@ namespace MelvoRio
                     label._WidthRatio = WidthRatio == 0 ? 1 : WidthRatio;
 
                     if (alignment == "1") {
-                        label.alignment = MyControl.TextBox.Alignment.Left;
+                        label.alignment = TextBox.Alignment.Left;
                     } else if (alignment == "2") {
-                        label.alignment = MyControl.TextBox.Alignment.Center;
+                        label.alignment = TextBox.Alignment.Center;
                     } else if (alignment == "3") {
-                        label.alignment = MyControl.TextBox.Alignment.Right;
+                        label.alignment = TextBox.Alignment.Right;
                     }
 
 
                     switch (rotation.ToString()) {
                         case "0":
-                            label.rotate = MyControl.TextBox.Rotate._0;
+                            label.rotate = TextBox.Rotate._0;
                             break;
                         case "1":
-                            label.rotate = MyControl.TextBox.Rotate._90;
+                            label.rotate = TextBox.Rotate._90;
                             break;
                         case "2":
-                            label.rotate = MyControl.TextBox.Rotate._180;
+                            label.rotate = TextBox.Rotate._180;
                             break;
                         case "3":
-                            label.rotate = MyControl.TextBox.Rotate._270;
+                            label.rotate = TextBox.Rotate._270;
                             break;
                         default:
-                            label.rotate = MyControl.TextBox.Rotate._0;
+                            label.rotate = TextBox.Rotate._0;
                             break;
                     }
 
@@ -254,7 +254,7 @@ namespace MelvoRio
                 foreach (IDesignSurfaceExt designSurface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
                     MyControl.Form MainForm = (designSurface.GetIDesignerHost().RootComponent as MyControl.Form);
-                    MyControl.BarCode label = (MyControl.BarCode)designSurface.CreateControl(typeof(MyControl.BarCode),
+                    BarCode label = (BarCode)designSurface.CreateControl(typeof(BarCode),
                        new Size(nb == 2 || nb == 3 ? 150 : nb, h), new Point(x, y));
                     // The preview bitmap is drawn at the control's size. PureBarcode false lets
                     // the writer print the human-readable text under the bars.
@@ -707,7 +707,7 @@ namespace MelvoRio
                 foreach (IDesignSurfaceExt designSurface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
                     MyControl.Form MainForm = (designSurface.GetIDesignerHost().RootComponent as MyControl.Form);
-                    MyControl.QRCode label = (MyControl.QRCode)designSurface.CreateControl(typeof(MyControl.QRCode),
+                    QRCode label = (QRCode)designSurface.CreateControl(typeof(QRCode),
                        new Size(h < 100 ? 100 : h, h < 100 ? 100 : h), new Point(x, y));
                     label.Version = h;
                     label.MatrixSize = nb;

@@ -7,7 +7,7 @@ using MelvoRio.MyControl;
 
 namespace MelvoRio
 {
-    public partial class Frm_LabelDesign1 : Form
+    public partial class Frm_LabelDesign1 : System.Windows.Forms.Form
     {
         public partial class BarCode : MyControl.BarCode
          {

@@ -15,7 +15,7 @@ using System.Drawing.Printing;
 using Button = System.Windows.Forms.Button;//解决button识别不出来
 using ToolStrip = System.Windows.Forms.ToolStrip;
 using Label = System.Windows.Forms.Label;
-using Line=MelvoRio.Designer.Line;
+using Line=MelvoRio.MyControl.Line;
 using Panel=System.Windows.Forms.Panel;
 using TextBox = System.Windows.Forms.TextBox;
 using CheckBox = System.Windows.Forms.CheckBox;

@@ -17,9 +17,9 @@ using MelvoRio.Properties;
 
 namespace MelvoRio
 {
-	public partial class Frm_LabelDesignNew : Form
+	public partial class Frm_LabelDesignNew : System.Windows.Forms.Form
 	{
-		public partial class TextBox : Label, ICustomTypeDescriptor
+		public partial class TextBox : System.Windows.Forms.Label, ICustomTypeDescriptor
 		{
 			public enum Alignment
 			{

@@ -18,14 +18,14 @@ using System.Text;
 using System.Windows.Forms;
 using MelvoRio.Common;
 using MelvoRio.Designer;
-using MelvoRio.MyClass;
+
 using MelvoRio.MyControl;
 using ZXing;
 
 
 namespace MelvoRio
 {
-    public partial class Frm_LabelDesignNew : Form
+    public partial class Frm_LabelDesignNew : System.Windows.Forms.Form
     {
         
         IDesigner1 IDesignerCore;
@@ -87,7 +87,7 @@ namespace MelvoRio
         private ToolStripMenuItem tsmi_Label;
         private ToolStripMenuItem downLoadToolStripMenuItem;
 
-        private Panel pnl_Toolbox;
+        private System.Windows.Forms.Panel pnl_Toolbox;
         private ToolboxItem toolPointer=new ToolboxItem();
         private ListBox listBox1;
         private ToolStripMenuItem tabOrderToolStripMenuItem;
@@ -189,9 +189,9 @@ namespace MelvoRio
 
         private ToolStripSeparator tss21;
         private ToolStripSeparator tss_2;
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel1;
         private CCWin.SkinControl.SkinComboBox cbb_ScaleType;
-        private Panel pnl_Designer;
+        private System.Windows.Forms.Panel pnl_Designer;
         private CCWin.SkinControl.SkinTreeView skinTreeView1;
 
         /// <summary>

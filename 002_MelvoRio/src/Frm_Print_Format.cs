@@ -711,7 +711,7 @@ namespace MelvoRio
 						zipFile.Save(text2);
 						// The transfer dialog is shown modally, so the list clearing and reload
 						// below wait until it is closed.
-						Frm_Trans frm_Trans = new Frm_Trans((BaseForm)null, TDataCommon.Transfer_Type_Send, TDataCommon.Table_Print_Format, table, TDataCommon.Field_Print_Format, sourceZip, (string)null, "");
+						Industry.Indus_Trans frm_Trans = new Industry.Indus_Trans((BaseForm)null, TDataCommon.Transfer_Type_Send, TDataCommon.Table_Print_Format, table, TDataCommon.Field_Print_Format, sourceZip, (string)null, "");
 						frm_Trans.Name = "frm_Scale_Select";
 						frm_Trans.ShowDialog();
 					}

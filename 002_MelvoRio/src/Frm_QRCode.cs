@@ -12,7 +12,12 @@ using System.Data.SQLite;
 using MelvoRio.Industry;
 using MelvoRio.Language;
 using MelvoRio.MyControl;
+using Form = System.Windows.Forms.Form;
+using Panel = System.Windows.Forms.Panel;
+using Button = System.Windows.Forms.Button;
+using Label = System.Windows.Forms.Label;
 using MelvoRio.Model;
+using IndusModel = MelvoRio.Industry.IndusModel;
 namespace MelvoRio
 {
     /// <summary>

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using MelvoRio.MyControl;
+using Form = System.Windows.Forms.Form;
 using System.Resources;
 
 namespace MelvoRio

@@ -381,7 +381,7 @@ namespace MelvoRio
 					                            int readLen; int length = 0;
 					                            while ((readLen = fileReader.Read(bytes, 0, 1024)) != 0)
 					                            {
-					                                dictConn[lst1[i]].Send(bytes);
+					                                dictConn[lst1[i]].Send(bytes, readLen, SocketFlags.None);
 					                                length += readLen;
 					                                if (str2 != string.Empty&&str2!="NULL")
 					                                	sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",1/2");
@@ -406,7 +406,7 @@ namespace MelvoRio
 					                            int readLen; int length = 0;
 					                            while ((readLen = fileReader.Read(bytes, 0, 1024)) != 0)
 					                            {
-					                                dictConn[lst1[i]].Send(bytes);
+					                                dictConn[lst1[i]].Send(bytes, readLen, SocketFlags.None);
 					                                length += readLen;
 					                                sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",2/2");
 					                            }
@@ -530,7 +530,7 @@ namespace MelvoRio
 					                    Thread.Sleep(2000);
 					                    while ((readLen = fileReader.Read(bytes1, 0, 1024)) != 0)
 					                    {
-					                        ns.Write(bytes1, 0, bytes1.Length);
+					                        ns.Write(bytes1, 0, readLen);
 					                        length += readLen;
 					                        if (str2 != string.Empty&&str2!="NULL")
 					                        	sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",1/2");
@@ -564,7 +564,7 @@ namespace MelvoRio
 					                            	// Adds at least 1 ms per 1 KB chunk, so a 1 MB file
 					                            	// takes at least about one extra second.
 					                            	Thread.Sleep(1);
-					                                ns.Write(bytes1, 0, bytes1.Length);
+					                                ns.Write(bytes1, 0, readLen);
 					                                length += readLen;
                                     				sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",2/2");
 					                            }
@@ -719,7 +719,7 @@ namespace MelvoRio
 					                            int readLen; int length = 0;
 					                            while ((readLen = fileReader.Read(bytes, 0, 1024)) != 0)
 					                            {
-					                                dictConn[lst1[i]].Send(bytes);
+					                                dictConn[lst1[i]].Send(bytes, readLen, SocketFlags.None);
 					                                length += readLen;
 					                                if (str2 != string.Empty&&str2!="NULL")
 					                                	sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",1/2");
@@ -744,7 +744,7 @@ namespace MelvoRio
 					                            int readLen; int length = 0;
 					                            while ((readLen = fileReader.Read(bytes, 0, 1024)) != 0)
 					                            {
-					                                dictConn[lst1[i]].Send(bytes);
+					                                dictConn[lst1[i]].Send(bytes, readLen, SocketFlags.None);
 					                                length += readLen;
 					                                sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",2/2");
 					                            }
@@ -858,7 +858,7 @@ namespace MelvoRio
 					                    Thread.Sleep(1000);
 					                    while ((readLen = fileReader.Read(bytes1, 0, 1024)) != 0)
 					                    {
-					                        ns.Write(bytes1, 0, bytes1.Length);
+					                        ns.Write(bytes1, 0, readLen);
 					                        length += readLen;
 					                        if (str2 != string.Empty&&str2!="NULL")
 					                        	sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",1/2");
@@ -886,7 +886,7 @@ namespace MelvoRio
 					                            int length = 0;
 					                            while ((readLen = fileReader.Read(bytes1, 0, 1024)) != 0)
 					                            {
-					                                ns.Write(bytes1, 0, bytes1.Length);
+					                                ns.Write(bytes1, 0, readLen);
 					                                length += readLen;
                                     				sc1.Post(new SendOrPostCallback(ProgressBar), -1 + "," + length + "," + fileName + ",2/2");
 					                            }

@@ -11,18 +11,18 @@ using System.Text.RegularExpressions;
 using System.Management;
 using Microsoft.Win32;
 using MelvoRio.Common;
-using MelvoRio.Data;
+
 using MelvoRio.IP20.Data;
-using MelvoRio.IP20.Common;
+
 using MelvoRio.Industry.IndusModel;
 using System.Drawing.Printing;
-using MelvoRio.Communication.Protocol;
-using MelvoRio.Communication;
+
+
 using MelvoRio.IP20;
 using MelvoRio.Properties;
 using System.Data.Common;
 using MelvoRio;
-using MelvoRio.Communication.Eto;
+
 using MelvoRio.Industry;
 using CCWin.SkinControl;
 
@@ -1004,7 +1004,7 @@ namespace MelvoRio
                 }
                 else if (frm_Main.TTCType == APPUSER.AU_SY)
                 {
-                    Frm_Transfer frmTrans = new Frm_Transfer(null, TDataCommon.Transfer_Type_Send, tableName, dtNew, "", "", "", sNumber, TDataSendCondition.none);
+                    Indus_Trans frmTrans = new Indus_Trans(null, TDataCommon.Transfer_Type_Send, tableName, dtNew, "", "", "", sNumber, TDataSendCondition.none);
                     frmTrans.StartPosition = FormStartPosition.CenterScreen;
                     frmTrans.ShowDialog();
                 }

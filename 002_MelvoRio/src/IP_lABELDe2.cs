@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CCWin;
 using System.Data.SQLite;
-using MelvoRio.MyControl;
+using MelvoRio.MyControl; using Form = System.Windows.Forms.Form; using Label = System.Windows.Forms.Label; using PictureBox = System.Windows.Forms.PictureBox; using Panel = System.Windows.Forms.Panel;
 using MelvoRio.Common;
 using MelvoRio.Industry;
 using MelvoRio.Industry.IndusModel;
@@ -1068,7 +1068,7 @@ namespace MelvoRio
                 }
                 else if (frm_Main.TTCType == APPUSER.AU_SY)
                 {
-                    Frm_Transfer frm = new Frm_Transfer(null, TDataCommon.Transfer_Type_Send, tableName, dt, "", "", "", sNumber, TDataSendCondition.none, null);
+                    Indus_Trans frm = new Indus_Trans(null, TDataCommon.Transfer_Type_Send, tableName, dt, "", "", "", sNumber, TDataSendCondition.none, null);
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowDialog();
                 }

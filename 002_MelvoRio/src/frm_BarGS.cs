@@ -5,6 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using MelvoRio.MyControl;
+using Form = System.Windows.Forms.Form;
+using Panel = System.Windows.Forms.Panel;
+using Button = System.Windows.Forms.Button;
+using Label = System.Windows.Forms.Label;
 using System.Text;
 using MelvoRio.Common;
 

@@ -17,10 +17,13 @@ using MelvoRio.MyControl;
 using CCWin.SkinControl;
 using System.Drawing.Printing;
 using System.Media;
+using Panel = MelvoRio.MyControl.Panel;
+using ExTextBox = MelvoRio.frm_ReceiptDesign.TextBox;
+using ExtLabel = MelvoRio.Industry.Indus_ReceiptDesign.Label;
 
 namespace MelvoRio
 {
-    public partial class frm_ReceiptDesign : Form
+    public partial class frm_ReceiptDesign : System.Windows.Forms.Form
     {
         private INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using CassetteStripChange.Controller;
 using System.IO;
 using System.Resources;
 using System.Drawing.Text;
@@ -22,7 +21,7 @@ namespace MelvoRio
     /// <summary>
     /// 设计器窗口
     /// </summary>
-    public partial class frm_ReceiptDesign : Form
+    public partial class frm_ReceiptDesign : System.Windows.Forms.Form
     {
         #region 一维条码控件
         private void NewBarCode(int x, int y, int h, int nb, int wb, string Bar, string rotation, string hr, List<string> content)

@@ -4,13 +4,12 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Text;
-using DesignerCore;
 using MelvoRio.MyControl;
 using MelvoRio.DesignSurfaceExt;
 
 namespace MelvoRio
 {
-    public partial class frm_ReceiptDesign : Form
+    public partial class frm_ReceiptDesign : System.Windows.Forms.Form
     {
         #region
         /// <summary>

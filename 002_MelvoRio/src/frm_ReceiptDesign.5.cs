@@ -237,7 +237,7 @@ namespace MelvoRio
                     zipFile.Save(strPath);
                     // The transfer window receives the zip path and the layout name. It is shown
                     // modeless, so this handler returns while sending continues.
-                    Frm_Trans fs = new Frm_Trans(null, "Send", "tab_print_format", null, TDataCommon.Field_Print_Format, strPath, FileName, "");
+                    Industry.Indus_Trans fs = new Industry.Indus_Trans(null, "Send", "tab_print_format", null, TDataCommon.Field_Print_Format, strPath, FileName, "");
                     fs.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     fs.Show();
                 }

@@ -11,35 +11,29 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using MelvoRio.Designer;
 using System.Runtime.Serialization.Formatters.Binary;
-using LabelV3;
 using MelvoRio.MyControl;
-using ClabelShowTableName;
-using BarcodeLib;
-using Codehf.EasyHttp.Http;
 using System.Windows.Forms.Design.Behavior;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
 using MelvoRio;
 using log4net;
-using MyWebService;
 
 namespace MelvoRio
 {
     /// <summary>
     /// Receipt Designer
     /// </summary>
-    public partial class frm_ReceiptDesign : Form
+    public partial class frm_ReceiptDesign : System.Windows.Forms.Form
     {
         /// <summary>
         /// 構成Form Core
         /// </summary>
         private IDesigner1 IDesignerCore = null;
         /// <summary>
-        /// This is read once, when the type is first used. A change to ConfigHelper.Instance.Scale
+        /// This is read once, when the type is first used. A change to frm_Main.scale
         /// after that is not seen until the program restarts.
         /// </summary>
-        private static string scale = ConfigHelper.Instance.Scale;
-        DataTable dt = new DataTable();
+        private static string scale = frm_Main.scale;
         /// <summary>
         /// This is static, so every instance of this form shares it, and the barcode handler clears
         /// it for all of them.

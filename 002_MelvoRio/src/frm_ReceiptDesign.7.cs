@@ -13,7 +13,6 @@ using System.IO;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using MelvoRio.MyControl;
-using Frm_LabelDesign;
 using Microsoft.VisualBasic;
 using System.Drawing.Design;
 using System.Drawing.Printing;
@@ -22,7 +21,7 @@ using System.Xml.Serialization;
 
 namespace MelvoRio
 {
-    public partial class frm_ReceiptDesign : Form
+    public partial class frm_ReceiptDesign : System.Windows.Forms.Form
     {
         public class TextBox : MyControl.RichTextBox
         {

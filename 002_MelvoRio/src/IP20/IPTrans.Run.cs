@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MelvoRio.IP20.Data;
+using IndusCommon = MelvoRio.Industry.IndusCommon.IndusCommon;
 
 namespace MelvoRio.IP20
 {
@@ -37,8 +38,8 @@ namespace MelvoRio.IP20
             else if (table == CommonData.Table_PreKey) SendPreKey();
             else if (table == CommonData.Table_PresetTare) SendPreKeyTare();
             else if (table == CommonData.Table_PresetPrice) SendPreKeyPrice();
-            else if (table == CommonData.Table_Print_Format) SendPrintFormat();
-            else if (table == CommonData.Table_Print_Format_Receipt) SendPrintFormatReceipt();
+            else if (table == CommonData.Table_Print_Format || table == IndusCommon.Table_Print_Format_zebra) SendPrintFormat();
+            else if (table == CommonData.Table_Print_Format_Receipt || table == IndusCommon.Table_Print_FormatReceipt) SendPrintFormatReceipt();
             else if (table == CommonData.Table_DeviceParams) SendDeviceParams();
             else if (table == CommonData.Table_PrintImage) SendPrintImage();
             else if (table == CommonData.Table_Settings) SendSettings();

@@ -18,7 +18,7 @@ using System.Text;
 using MelvoRio.Common;
 using System.Text.RegularExpressions;
 using System.Linq;
-using ZebraLabelAdapter.Common;
+
 
 
 namespace MelvoRio.Industry

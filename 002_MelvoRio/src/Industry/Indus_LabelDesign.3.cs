@@ -9,12 +9,12 @@ using System.Data.SQLite;
 using System.Drawing;
 using MelvoRio.Industry.IndusCommon;
 using System.Drawing.Imaging;
-using MelvoRio.Interface;
+
 using MelvoRio.Designer;
-using MelvoRio.Designer.Rules;
+
 using MelvoRio.MyControl;
-using MelvoRio.LayoutDesigner;
-using Manager;
+
+
 using MelvoRio.Common;
 using NPinyin;
 

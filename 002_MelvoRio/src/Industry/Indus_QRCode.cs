@@ -10,10 +10,14 @@ namespace MelvoRio.Industry
     using System.Resources;
     using System.Windows.Forms;
     using MelvoRio;
-    using MelvoRio.CommonClass;
+    using ClassListItem = MelvoRio.Model.MyListItem;
     using MelvoRio.Industry.IndusModel;
     using MelvoRio.Language;
     using MelvoRio.MyControl;
+    using Form = System.Windows.Forms.Form;
+    using Panel = System.Windows.Forms.Panel;
+    using Button = System.Windows.Forms.Button;
+    using Label = System.Windows.Forms.Label;
 
     public class Indus_QRCode : Form
     {

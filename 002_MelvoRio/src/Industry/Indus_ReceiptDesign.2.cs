@@ -18,13 +18,13 @@ namespace MelvoRio.Industry
         {
             foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
             {
-                MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                 //panel
                 foreach (Control con in CurrentForm.Controls)
                 {
                     if (con.Name.Contains("Home_Panel"))
                     {
-                        MyControl.Label lab = (MyControl.Label)designFace.CreateControl(typeof(MyControl.Label), new System.Drawing.Size(130, 30), new System.Drawing.Point(left, top));
+                        Indus_ReceiptDesign.Label lab = (Indus_ReceiptDesign.Label)designFace.CreateControl(typeof(Indus_ReceiptDesign.Label), new System.Drawing.Size(130, 30), new System.Drawing.Point(left, top));
                         lab.Text = text.Replace(@"\n", Environment.NewLine);
                         // The file stores a font size relative to the control's default font, not
                         // an absolute point size.
@@ -32,15 +32,15 @@ namespace MelvoRio.Industry
                         // Styles other than 0, 1 and 2 leave the control's default style in place.
                         if (style == 0)
                         {
-                            lab.style = MyControl.Label.Style.Regular;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Regular;
                         }
                         if (style == 1)
                         {
-                            lab.style = MyControl.Label.Style.Color;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Color;
                         }
                         if (style == 2)
                         {
-                            lab.style = MyControl.Label.Style.Bold;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Bold;
                         }
                         SizeF size = new SizeF();
                         System.Drawing.Font font = lab.Font;
@@ -62,7 +62,7 @@ namespace MelvoRio.Industry
         {
             foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
             {
-                MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                 //panel
                 foreach (Control con in CurrentForm.Controls)
                 {
@@ -70,20 +70,20 @@ namespace MelvoRio.Industry
                     {
                         // This overload keeps the width and height given in the file and does not
                         // measure the text.
-                        MyControl.Label lab = (MyControl.Label)designFace.CreateControl(typeof(MyControl.Label), new System.Drawing.Size(width, height), new System.Drawing.Point(left, top));
+                        Indus_ReceiptDesign.Label lab = (Indus_ReceiptDesign.Label)designFace.CreateControl(typeof(Indus_ReceiptDesign.Label), new System.Drawing.Size(width, height), new System.Drawing.Point(left, top));
                         lab.Text = text.Replace(@"\n", Environment.NewLine);
                         lab.FontSize = lab.Font.Size + fontsize;
                         if (style == 0)
                         {
-                            lab.style = MyControl.Label.Style.Regular;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Regular;
                         }
                         if (style == 1)
                         {
-                            lab.style = MyControl.Label.Style.Color;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Color;
                         }
                         if (style == 2)
                         {
-                            lab.style = MyControl.Label.Style.Bold;
+                            lab.style = Indus_ReceiptDesign.Label.Style.Bold;
                         }
                         con.Controls.Add(lab);
                         lab.BringToFront();
@@ -95,13 +95,13 @@ namespace MelvoRio.Industry
         {
             foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
             {
-                MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                 //panel
                 foreach (Control con in CurrentForm.Controls)
                 {
                     if (con.Name.Contains("Home_Panel"))
                     {
-                        MyControl.TextBox lab = (MyControl.TextBox)designFace.CreateControl(typeof(MyControl.TextBox), new System.Drawing.Size(130, 30), new System.Drawing.Point(left, top));
+                        Indus_ReceiptDesign.TextBox lab = (Indus_ReceiptDesign.TextBox)designFace.CreateControl(typeof(Indus_ReceiptDesign.TextBox), new System.Drawing.Size(130, 30), new System.Drawing.Point(left, top));
                         lab.name = name;
                         lab.Text = text.Replace(@"\n", Environment.NewLine);
                         lab.MaxLength = Lenght;
@@ -110,11 +110,11 @@ namespace MelvoRio.Industry
                         // default.
                         if (style == 0)
                         {
-                            lab.style = MyControl.TextBox.Style.Regular;
+                            lab.style = Indus_ReceiptDesign.TextBox.Style.Regular;
                         }
                         if (style == 2)
                         {
-                            lab.style = MyControl.TextBox.Style.Bold;
+                            lab.style = Indus_ReceiptDesign.TextBox.Style.Bold;
                         }
                         SizeF size = new SizeF();
                         System.Drawing.Font font = lab.Font;
@@ -130,15 +130,15 @@ namespace MelvoRio.Industry
                         // "1", "2" and "3" keep the default.
                         if (alignment == "1")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Left;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Left;
                         }
                         else if (alignment == "2")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Center;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Center;
                         }
                         else if (alignment == "3")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Right;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Right;
                         }
                         lab.BringToFront();
                     }
@@ -149,37 +149,37 @@ namespace MelvoRio.Industry
         {
             foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
             {
-                MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                 //panel
                 foreach (Control con in CurrentForm.Controls)
                 {
                     if (con.Name.Contains("Home_Panel"))
                     {
-                        MyControl.TextBox lab = (MyControl.TextBox)designFace.CreateControl(typeof(MyControl.TextBox), new System.Drawing.Size(width, height), new System.Drawing.Point(left, top));
+                        Indus_ReceiptDesign.TextBox lab = (Indus_ReceiptDesign.TextBox)designFace.CreateControl(typeof(Indus_ReceiptDesign.TextBox), new System.Drawing.Size(width, height), new System.Drawing.Point(left, top));
                         lab.name = name;
                         lab.Text = text.Replace(@"\n", Environment.NewLine);
                         lab.MaxLength = Lenght;
                         lab.FontSize = lab.Font.Size + fontsize;
                         if (style == 0)
                         {
-                            lab.style = MyControl.TextBox.Style.Regular;
+                            lab.style = Indus_ReceiptDesign.TextBox.Style.Regular;
                         }
                         if (style == 2)
                         {
-                            lab.style = MyControl.TextBox.Style.Bold;
+                            lab.style = Indus_ReceiptDesign.TextBox.Style.Bold;
                         }
                         con.Controls.Add(lab);
                         if (alignment == "1")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Left;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Left;
                         }
                         else if (alignment == "2")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Center;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Center;
                         }
                         else if (alignment == "3")
                         {
-                            lab.alignment = MyControl.TextBox.Alignment.Right;
+                            lab.alignment = Indus_ReceiptDesign.TextBox.Alignment.Right;
                         }
                         lab.BringToFront();
                     }
@@ -196,14 +196,14 @@ namespace MelvoRio.Industry
 
                 foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
-                    MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                    Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                     //panel
                     foreach (Control con in CurrentForm.Controls)
                     {
                         if (con.Name.Contains("Home_Panel"))
                         {
                             //create BarCode control
-                            MyControl.BarCode bc = (MyControl.BarCode)designFace.CreateControl(typeof(MyControl.BarCode), new System.Drawing.Size(
+                            Indus_ReceiptDesign.BarCode bc = (Indus_ReceiptDesign.BarCode)designFace.CreateControl(typeof(Indus_ReceiptDesign.BarCode), new System.Drawing.Size(
                                 nb == 2 || nb == 3 ? 150 : nb, h), new System.Drawing.Point(x, y));
 
                             //create encode BarCode Format
@@ -438,14 +438,14 @@ namespace MelvoRio.Industry
             {
                 foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
-                    MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                    Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                     //panel
                     foreach (Control con in CurrentForm.Controls)
                     {
                         if (con.Name.Contains("Home_Panel"))
                         {
                             //create QRCode control
-                            MyControl.QRCode qrcode = (MyControl.QRCode)designFace.CreateControl(typeof(MyControl.QRCode), new System.Drawing.Size(h < 100 ? 100 : h, h < 100 ? 100 : h), new System.Drawing.Point(x, y));
+                            Indus_ReceiptDesign.QRCode qrcode = (Indus_ReceiptDesign.QRCode)designFace.CreateControl(typeof(Indus_ReceiptDesign.QRCode), new System.Drawing.Size(h < 100 ? 100 : h, h < 100 ? 100 : h), new System.Drawing.Point(x, y));
                             qrcode.Version = h;
                             qrcode.MatrixSize = nb;
                             qrcode.FaultTolerant = wb;
@@ -631,13 +631,13 @@ namespace MelvoRio.Industry
                     }
 
                     // 添加一个新的DesignSurface
-                    IDesignerCore.AddDesignSurface<MyControl.Form>(384, 450,
+                    IDesignerCore.AddDesignSurface<Indus_ReceiptDesign.Form>(384, 450,
                             AlignmentModeEnum.NoGuides, new System.Drawing.Size(8, 8));
 
                     // 取得当前Form & 添加Panel
                     foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                     {
-                        MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                        Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                         CurrentForm.AutoScroll = true;
                         CurrentForm.AutoSize = true;
                         //绘制一个Panel  
@@ -714,7 +714,7 @@ namespace MelvoRio.Industry
                             foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                             {
                                 //取得设计时控件Form  
-                                MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                                Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                                 CurrentForm.Width = int.Parse(barText[1]);
                                 CurrentForm.Height = int.Parse(barText[2]) + h;
 
@@ -741,7 +741,7 @@ namespace MelvoRio.Industry
                                 foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                                 {
                                     //取得设计时控件Form  
-                                    MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                                    Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
 
                                     //panel
                                     foreach (Control con in CurrentForm.Controls)
@@ -820,7 +820,7 @@ namespace MelvoRio.Industry
                 foreach (IDesignSurfaceExt designFace in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
                     //取得设计时控件Form  
-                    MyControl.Form CurrentForm = (MyControl.Form)designFace.GetIDesignerHost().RootComponent;
+                    Indus_ReceiptDesign.Form CurrentForm = (Indus_ReceiptDesign.Form)designFace.GetIDesignerHost().RootComponent;
                     //panel
                     foreach (Control con in CurrentForm.Controls)
                     {

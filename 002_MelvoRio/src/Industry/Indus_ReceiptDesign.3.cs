@@ -11,7 +11,6 @@ using System.IO;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
-using MelvoRio.MyClass;
 using MelvoRio.MyControl;
 using System.Data.SQLite;
 using System.Drawing.Imaging;
@@ -21,7 +20,7 @@ using System.Resources;
 
 namespace MelvoRio.Industry
 {
-	public partial class Indus_ReceiptDesign : Form
+	public partial class Indus_ReceiptDesign : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Builds the printer text for every design surface into sb, which the caller owns and
@@ -175,33 +174,33 @@ namespace MelvoRio.Industry
 										// empty or still contains "TextBox", as designer defaults
 										// do; in that case the displayed text is used as the key.
 										// Both sides of & are always evaluated.
-										sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+										sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 										sb.Append(",");
 										sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 										sb.Append(",");
 										// Alignment is written as 1 for left, 2 for centre and 3
 										// for right; any other value leaves the field empty
 										// between its commas.
-										if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+										if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 										{
 											sb.Append("1");
 										}
-										else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+										else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 										{
 											sb.Append("2");
 										}
-										else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+										else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 										{
 											sb.Append("3");
 										}
 										sb.Append(",");
 										// MaxLength is the last field of a DATA line.
-										sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+										sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 										sb.Append("\r\n");
 									}
 									if (control3.GetType().ToString().Contains("BarCode"))
 									{
-										string[] strContent = ((MelvoRio.Industry.BarCode)control3).Code.Split(',');
+										string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
 										sb.Append("B");
 										sb.Append(",");
 										sb.Append(control3.Left);
@@ -225,7 +224,7 @@ namespace MelvoRio.Industry
 											// writes 50,200, and a 90-degree control 200 high and
 											// 50 wide also writes 50,200. Unlisted rotations are
 											// treated like 0.
-											switch (((MelvoRio.Industry.BarCode)control3).rotate)
+											switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 											{
 												case MelvoRio.MyControl.BarCode.Rotate._0:
 													sb.Append(control3.Height);
@@ -257,45 +256,45 @@ namespace MelvoRio.Industry
 										sb.Append(",");
 										sb.Append("2");
 										sb.Append(",");
-										string barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString();
+										string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
 										// barCodeEdit must hold at least two comma-separated
 										// parts; with fewer, [1] throws and the catch below ends
 										// the whole method. Part 1 names the code family (EAN or
 										// ITF25), and a C anywhere in part 0 adds a C suffix to
 										// the type.
-										if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-											&& (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+										if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+											&& (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 										{
 											// For the EAN family, underscores are dropped and
 											// every "EAN" in the type text becomes "EAN128".
 											// Example: a type text of EAN gives EAN128, or EAN128C
 											// when part 0 contains C.
-											barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN","EAN128") + "C";
+											barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN","EAN128") + "C";
 										}
-										else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-											&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+										else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+											&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 										{
-											barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
+											barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
 										}
-										else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-										 && (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+										else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+										 && (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 										{
-											barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
+											barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
 										}
-										else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-											&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+										else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+											&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 										{
 											// If part 1 is neither EAN nor ITF25, the enum text is
 											// kept as it is, and its underscores are removed when
 											// it is appended below.
-											barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "");
+											barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "");
 										}
                                         sb.Append(barcode.Replace("_", ""));
 										sb.Append(",");
 										// The rotation is written as a code: 0, 90, 180 and 270
 										// degrees become 0 to 3, and any other value is written as
 										// 0.
-										switch (((MelvoRio.Industry.BarCode)control3).rotate)
+										switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 										{
 											case MelvoRio.MyControl.BarCode.Rotate._0:
 												sb.Append(0);
@@ -316,10 +315,10 @@ namespace MelvoRio.Industry
 										sb.Append(",");
 										// BC is written for types 1, E18 and ITF25 and for any
 										// EAN-family code; every other type gets N.
-										if (((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
-											|| ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
-											|| ((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-											|| ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
+										if (((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
+											|| ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
+											|| ((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+											|| ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
 										{
 											sb.Append("BC");
 										}
@@ -346,25 +345,25 @@ namespace MelvoRio.Industry
 									}
 									if (control3.GetType().ToString().Contains("QRCode"))
 									{
-										string[] strContent = ((MelvoRio.Industry.QRCode)control3).Code.Split(',');
+										string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
 										sb.Append("QR");
 										sb.Append(",");
 										sb.Append(control3.Left);
 										sb.Append(",");
 										sb.Append(control3.Top);
 										sb.Append(",");
-										sb.Append(((MelvoRio.Industry.QRCode)control3).Version);
+										sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 										sb.Append(",");
-										sb.Append(((MelvoRio.Industry.QRCode)control3).MatrixSize);
+										sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
 										sb.Append(",");
-										sb.Append(((MelvoRio.Industry.QRCode)control3).FaultTolerant);
+										sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
 										sb.Append(",");
 										// When QRFormat is set, it takes precedence over Code. The
 										// content becomes the paravalue of the first tab_replace
 										// row whose parakey is QR and whose paraname equals the
 										// format. If no row matches, the content field stays
 										// empty.
-										if (((MelvoRio.Industry.QRCode)control3).QRFormat != "" && ((MelvoRio.Industry.QRCode)control3).QRFormat != null)
+										if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
 										{
 											// This comma, together with the one written after
 											// FaultTolerant, leaves an empty field right after
@@ -380,7 +379,7 @@ namespace MelvoRio.Industry
 													cmd.Connection = conn;
 													conn.Open();
 													cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-													cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control3).QRFormat);
+													cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
 													// dt is the form's field, not a local, so each
 													// lookup replaces whatever it held before.
 													dt = new DataTable();
@@ -414,7 +413,7 @@ namespace MelvoRio.Industry
 									if (control3.GetType().ToString().Contains("Picture"))
                                     {
 										// A picture with no image path writes no line at all.
-										if (((MelvoRio.Industry.Picture)control3).image != null && ((MelvoRio.Industry.Picture)control3).image != string.Empty)
+										if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
                                         {
 											// The G line gives position and size, then the path on
 											// the device where the printer reads the copied JPEG.
@@ -438,10 +437,10 @@ namespace MelvoRio.Industry
 											// Only a value that contains a directory separator is
 											// read and copied. A bare file name writes the device
 											// path without copying anything.
-											if (((MelvoRio.Industry.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+											if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
 											{
 												//拷贝图片
-												Image image = Image.FromFile(((MelvoRio.Industry.Picture)control3).image);
+												Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
 												// The copy into a new Bitmap lets the source be
 												// disposed at once. Image.FromFile keeps its file
 												// locked while the image lives, and a save onto that
@@ -456,7 +455,7 @@ namespace MelvoRio.Industry
 												// was never copied. A file name with no extension
 												// makes Replace throw on the empty string, which
 												// ends the method through the catch.
-												img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+												img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
 											}
 											// The device folder depends on the scale and, for
 											// "Industnal", on whether Sender contains the
@@ -465,17 +464,17 @@ namespace MelvoRio.Industry
 											{
 												if (Sender.Contains(rm.GetString("Total Design")))
 												{
-                                                    sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+                                                    sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 												}
 												else { 
-                                                    sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+                                                    sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 												}
 											}
 											else
                                             {
                                                 // Every other scale reads receipt images from this
                                                 // one folder, whatever the design kind.
-                                                sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+                                                sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 											}
                                             sb.Append("\r\n");
 										}
@@ -588,29 +587,29 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("DATA");
 												sb.Append(",");
-												sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+												sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 												sb.Append(",");
 												sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 												sb.Append(",");
-												if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+												if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 												{
 													sb.Append("1");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 												{
 													sb.Append("2");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 												{
 													sb.Append("3");
 												}
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
 											if (control3.GetType().ToString().Contains("BarCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.BarCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
 												sb.Append("B");
 												sb.Append(",");
 												sb.Append(control3.Left);
@@ -625,7 +624,7 @@ namespace MelvoRio.Industry
 												}
 												else
 												{
-													switch (((MelvoRio.Industry.BarCode)control3).rotate)
+													switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 													{
 														case MelvoRio.MyControl.BarCode.Rotate._0:
 															sb.Append(control3.Height);
@@ -657,30 +656,30 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("2");
 												sb.Append(",");
-												string barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString();
-												if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-															&& (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
+												if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+															&& (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-													&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+													&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-												 && (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+												 && (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-													&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+													&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "");
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "");
 												}
 												sb.Append(barcode.Replace("_", ""));
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(0);
@@ -699,10 +698,10 @@ namespace MelvoRio.Industry
 														break;
 												}
 												sb.Append(",");
-												if (((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
-                                            || ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
-                                            || ((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-                                            || ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
+												if (((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
+                                            || ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
+                                            || ((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+                                            || ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
                                             {
                                                 sb.Append("BC");
                                             }
@@ -721,20 +720,20 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("QRCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.QRCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
 												sb.Append("QR");
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
 												sb.Append(control3.Top);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).Version);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).MatrixSize);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).FaultTolerant);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
 												sb.Append(",");
-												if (((MelvoRio.Industry.QRCode)control3).QRFormat != "" && ((MelvoRio.Industry.QRCode)control3).QRFormat != null)
+												if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
 												{
 													sb.Append(",");
 													using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
@@ -744,7 +743,7 @@ namespace MelvoRio.Industry
 															cmd.Connection = conn;
 															conn.Open();
 															cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-															cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control3).QRFormat);
+															cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
 															dt = new DataTable();
 															using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
 															{
@@ -772,7 +771,7 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("Picture"))
 											{
-												if (((MelvoRio.Industry.Picture)control3).image != null && ((MelvoRio.Industry.Picture)control3).image != string.Empty)
+												if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
 												{
 													sb.Append("G");
 													sb.Append(",");
@@ -788,28 +787,28 @@ namespace MelvoRio.Industry
 													{
 														Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
 													}
-													if (((MelvoRio.Industry.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+													if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
 													{
 														//拷贝图片
-														Image image = Image.FromFile(((MelvoRio.Industry.Picture)control3).image);
+														Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
 														Image img1 = new Bitmap(image);
 														image.Dispose();
-														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
 													}
 													if (scale == "Industnal")
 													{
                                                     if (Sender.Contains(rm.GetString("Total Design")))
                                                     {
-                                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+                                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
                                                     }
                                                     else
                                                     {
-                                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+                                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
                                                     }
                                                 }
 												else
 													{
-														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													sb.Append("\r\n");
 												}
@@ -916,29 +915,29 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("DATA");
 												sb.Append(",");
-												sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+												sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 												sb.Append(",");
 												sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 												sb.Append(",");
-												if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+												if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 												{
 													sb.Append("1");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 												{
 													sb.Append("2");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 												{
 													sb.Append("3");
 												}
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
 											if (control3.GetType().ToString().Contains("BarCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.BarCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
 												sb.Append("B");
 												sb.Append(",");
 												sb.Append(control3.Left);
@@ -953,7 +952,7 @@ namespace MelvoRio.Industry
 												}
 												else
 												{
-													switch (((MelvoRio.Industry.BarCode)control3).rotate)
+													switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 													{
 														case MelvoRio.MyControl.BarCode.Rotate._0:
 															sb.Append(control3.Height);
@@ -985,30 +984,30 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("2");
 												sb.Append(",");
-												string barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString();
-												if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-															&& (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
+												if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+															&& (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-													&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+													&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-												 && (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+												 && (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") + "C";
 												}
-												else if (((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
-													&& (!((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
+												else if (((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "ITF25"
+													&& (!((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[0].Contains("C")))
 												{
-													barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "");
+													barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "");
 												}
 												sb.Append(barcode.Replace("_", ""));
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(0);
@@ -1027,10 +1026,10 @@ namespace MelvoRio.Industry
 														break;
 												}
 												sb.Append(",");
-												if (((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
-													|| ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
-													|| ((MelvoRio.Industry.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
-													|| ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
+												if (((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "1"
+													|| ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "E18"
+													|| ((Indus_ReceiptDesign.BarCode)control3).barCodeEdit.Split(',')[1] == "EAN"
+													|| ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString().Replace("_", "") == "ITF25")
 												{
 													sb.Append("BC");
 												}
@@ -1049,20 +1048,20 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("QRCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.QRCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
 												sb.Append("QR");
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
 												sb.Append(control3.Top);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).Version);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).MatrixSize);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).FaultTolerant);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
 												sb.Append(",");
-												if (((MelvoRio.Industry.QRCode)control3).QRFormat != "" && ((MelvoRio.Industry.QRCode)control3).QRFormat != null)
+												if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
 												{
 													sb.Append(",");
 													using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
@@ -1072,7 +1071,7 @@ namespace MelvoRio.Industry
 															cmd.Connection = conn;
 															conn.Open();
 															cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-															cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control3).QRFormat);
+															cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
 															dt = new DataTable();
 															using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
 															{
@@ -1100,7 +1099,7 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("Picture"))
 											{
-												if (((MelvoRio.Industry.Picture)control3).image != null && ((MelvoRio.Industry.Picture)control3).image != string.Empty)
+												if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
 												{
 													sb.Append("G");
 													sb.Append(",");
@@ -1116,28 +1115,28 @@ namespace MelvoRio.Industry
 													{
 														Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
 													}
-													if (((MelvoRio.Industry.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+													if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
 													{
 														//拷贝图片
-														Image image = Image.FromFile(((MelvoRio.Industry.Picture)control3).image);
+														Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
 														Image img1 = new Bitmap(image);
 														image.Dispose();
-														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
 													}
 													if (scale == "Industnal")
 													{
 													if (Sender.Contains(rm.GetString("Total Design")))
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													else
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 												}
 												else
 													{
-														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													sb.Append("\r\n");
 												}
@@ -1244,29 +1243,29 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("DATA");
 												sb.Append(",");
-												sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+												sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 												sb.Append(",");
 												sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 												sb.Append(",");
-												if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+												if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 												{
 													sb.Append("1");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 												{
 													sb.Append("2");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 												{
 													sb.Append("3");
 												}
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
 											if (control3.GetType().ToString().Contains("BarCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.BarCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
 												sb.Append("B");
 												sb.Append(",");
 												sb.Append(control3.Left);
@@ -1276,7 +1275,7 @@ namespace MelvoRio.Industry
 												// In the three-section layout the size pair always
 												// follows the rotation, whatever scale is set to,
 												// using the same swap as above.
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(control3.Height);
@@ -1302,10 +1301,10 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("2");
 												sb.Append(",");
-												string barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString();
+												string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
 												sb.Append(barcode.Replace("_", ""));
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(0);
@@ -1327,7 +1326,7 @@ namespace MelvoRio.Industry
 												// Here the human-readable position comes from the
 												// control's hrAlignment: BC, TC or N. Any other
 												// value appends nothing, leaving the field empty.
-												switch (((MelvoRio.Industry.BarCode)control3).hrAlignment)
+												switch (((Indus_ReceiptDesign.BarCode)control3).hrAlignment)
 												{
 													case MelvoRio.MyControl.BarCode.Alignment.BOTTOM_CENTER:
 														sb.Append("BC");
@@ -1355,20 +1354,20 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("QRCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.QRCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
 												sb.Append("QR");
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
 												sb.Append(control3.Top);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).Version);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).MatrixSize);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).FaultTolerant);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
 												sb.Append(",");
-												if (((MelvoRio.Industry.QRCode)control3).QRFormat != "" && ((MelvoRio.Industry.QRCode)control3).QRFormat != null)
+												if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
 												{
 													sb.Append(",");
 													using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
@@ -1378,7 +1377,7 @@ namespace MelvoRio.Industry
 															cmd.Connection = conn;
 															conn.Open();
 															cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-															cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control3).QRFormat);
+															cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
 															dt = new DataTable();
 															using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
 															{
@@ -1406,7 +1405,7 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("Picture"))
 											{
-												if (((MelvoRio.Industry.Picture)control3).image != null && ((MelvoRio.Industry.Picture)control3).image != string.Empty)
+												if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
 												{
 													sb.Append("G");
 													sb.Append(",");
@@ -1422,28 +1421,28 @@ namespace MelvoRio.Industry
 													{
 														Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
 													}
-													if (((MelvoRio.Industry.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+													if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
 													{
 														//拷贝图片
-														Image image = Image.FromFile(((MelvoRio.Industry.Picture)control3).image);
+														Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
 														Image img1 = new Bitmap(image);
 														image.Dispose();
-														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
 													}
 													if (scale == "Industnal")
 													{
 													if (Sender.Contains(rm.GetString("Total Design")))
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													else
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 												}
 												else
 													{
-														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													sb.Append("\r\n");
 												}
@@ -1546,24 +1545,24 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("DATA");
 												sb.Append(",");
-												sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+												sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 												sb.Append(",");
 												sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 												sb.Append(",");
-												if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+												if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 												{
 													sb.Append("1");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 												{
 													sb.Append("2");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 												{
 													sb.Append("3");
 												}
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
 										}
@@ -1660,36 +1659,36 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("DATA");
 												sb.Append(",");
-												sb.Append(((((MelvoRio.Industry.TextBox)control3).name != "") & !((MelvoRio.Industry.TextBox)control3).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control3).name : (((MelvoRio.Industry.TextBox)control3).Text));
+												sb.Append(((((Indus_ReceiptDesign.TextBox)control3).name != "") & !((Indus_ReceiptDesign.TextBox)control3).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control3).name : (((Indus_ReceiptDesign.TextBox)control3).Text));
 												sb.Append(",");
 												sb.Append(control3.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 												sb.Append(",");
-												if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+												if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 												{
 													sb.Append("1");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 												{
 													sb.Append("2");
 												}
-												else if (((MelvoRio.Industry.TextBox)control3).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+												else if (((Indus_ReceiptDesign.TextBox)control3).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 												{
 													sb.Append("3");
 												}
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.TextBox)control3).MaxLength);
+												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
 											if (control3.GetType().ToString().Contains("BarCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.BarCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
 												sb.Append("B");
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
 												sb.Append(control3.Top);
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(control3.Height);
@@ -1715,10 +1714,10 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append("2");
 												sb.Append(",");
-												string barcode = ((MelvoRio.Industry.BarCode)control3).barCodeType.ToString();
+												string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
 												sb.Append(barcode.Replace("_", ""));
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).rotate)
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
 													case MelvoRio.MyControl.BarCode.Rotate._0:
 														sb.Append(0);
@@ -1737,7 +1736,7 @@ namespace MelvoRio.Industry
 														break;
 												}
 												sb.Append(",");
-												switch (((MelvoRio.Industry.BarCode)control3).hrAlignment)
+												switch (((Indus_ReceiptDesign.BarCode)control3).hrAlignment)
 												{
 													case MelvoRio.MyControl.BarCode.Alignment.BOTTOM_CENTER:
 														sb.Append("BC");
@@ -1762,20 +1761,20 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("QRCode"))
 											{
-												string[] strContent = ((MelvoRio.Industry.QRCode)control3).Code.Split(',');
+												string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
 												sb.Append("QR");
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
 												sb.Append(control3.Top);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).Version);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).MatrixSize);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
 												sb.Append(",");
-												sb.Append(((MelvoRio.Industry.QRCode)control3).FaultTolerant);
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
 												sb.Append(",");
-												if (((MelvoRio.Industry.QRCode)control3).QRFormat != "" && ((MelvoRio.Industry.QRCode)control3).QRFormat != null)
+												if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
 												{
 													sb.Append(",");
 													using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
@@ -1785,7 +1784,7 @@ namespace MelvoRio.Industry
 															cmd.Connection = conn;
 															conn.Open();
 															cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-															cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control3).QRFormat);
+															cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
 															dt = new DataTable();
 															using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
 															{
@@ -1814,7 +1813,7 @@ namespace MelvoRio.Industry
 											}
 											if (control3.GetType().ToString().Contains("Picture"))
 											{
-												if (((MelvoRio.Industry.Picture)control3).image != null && ((MelvoRio.Industry.Picture)control3).image != string.Empty)
+												if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
 												{
 													sb.Append("G");
 													sb.Append(",");
@@ -1830,28 +1829,28 @@ namespace MelvoRio.Industry
 													{
 														Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
 													}
-													if (((MelvoRio.Industry.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+													if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
 													{
 														//拷贝图片
-														Image image = Image.FromFile(((MelvoRio.Industry.Picture)control3).image);
+														Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
 														Image img1 = new Bitmap(image);
 														image.Dispose();
-														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
 													}
 													if (scale == "Industnal")
 													{
 													if (Sender.Contains(rm.GetString("Total Design")))
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													else
 													{
-														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 												}
 												else
 													{
-														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control3).image), ".jpeg"));
+														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
 													}
 													sb.Append("\r\n");
 												}
@@ -1946,29 +1945,29 @@ namespace MelvoRio.Industry
 								sb.Append(",");
 								sb.Append("DATA");
 								sb.Append(",");
-								sb.Append(((((MelvoRio.Industry.TextBox)control).name != "") & !((MelvoRio.Industry.TextBox)control).name.ToString().Contains("TextBox")) ? ((MelvoRio.Industry.TextBox)control).name : (((MelvoRio.Industry.TextBox)control).Text));
+								sb.Append(((((Indus_ReceiptDesign.TextBox)control).name != "") & !((Indus_ReceiptDesign.TextBox)control).name.ToString().Contains("TextBox")) ? ((Indus_ReceiptDesign.TextBox)control).name : (((Indus_ReceiptDesign.TextBox)control).Text));
 								sb.Append(",");
 								sb.Append(control.Text.Replace(Environment.NewLine, @"\n").Replace(@",", @"，"));
 								sb.Append(",");
-								if (((MelvoRio.Industry.TextBox)control).alignment == MelvoRio.Industry.TextBox.Alignment.Left)
+								if (((Indus_ReceiptDesign.TextBox)control).alignment == Indus_ReceiptDesign.TextBox.Alignment.Left)
 								{
 									sb.Append("1");
 								}
-								else if (((MelvoRio.Industry.TextBox)control).alignment == MelvoRio.Industry.TextBox.Alignment.Center)
+								else if (((Indus_ReceiptDesign.TextBox)control).alignment == Indus_ReceiptDesign.TextBox.Alignment.Center)
 								{
 									sb.Append("2");
 								}
-								else if (((MelvoRio.Industry.TextBox)control).alignment == MelvoRio.Industry.TextBox.Alignment.Right)
+								else if (((Indus_ReceiptDesign.TextBox)control).alignment == Indus_ReceiptDesign.TextBox.Alignment.Right)
 								{
 									sb.Append("3");
 								}
 								sb.Append(",");
-								sb.Append(((MelvoRio.Industry.TextBox)control).MaxLength);
+								sb.Append(((Indus_ReceiptDesign.TextBox)control).MaxLength);
 								sb.Append("\r\n");
 							}
 							if (control.GetType().ToString().Contains("BarCode"))
 							{
-								string[] strContent = ((MelvoRio.Industry.BarCode)control).Code.Split(',');
+								string[] strContent = ((Indus_ReceiptDesign.BarCode)control).Code.Split(',');
 								sb.Append("B");
 								sb.Append(",");
 								sb.Append(control.Left);
@@ -1983,7 +1982,7 @@ namespace MelvoRio.Industry
 								}
 								else
 								{
-									switch (((MelvoRio.Industry.BarCode)control).rotate)
+									switch (((Indus_ReceiptDesign.BarCode)control).rotate)
 									{
 										case MelvoRio.MyControl.BarCode.Rotate._0:
 											sb.Append(control.Height);
@@ -2015,30 +2014,30 @@ namespace MelvoRio.Industry
 								sb.Append(",");
 								sb.Append("2");
 								sb.Append(",");
-								string barcode = ((MelvoRio.Industry.BarCode)control).barCodeType.ToString();
-								if (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
-											&& (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
+								string barcode = ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString();
+								if (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
+											&& (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
 								{
-									barcode = ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
+									barcode = ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128") + "C";
 								}
-								else if (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
-									&& (!((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
+								else if (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
+									&& (!((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
 								{
-									barcode = ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
+									barcode = ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "").Replace("EAN", "EAN128");
 								}
-								else if (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[1] == "ITF25"
-								 && (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
+								else if (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[1] == "ITF25"
+								 && (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
 								{
-									barcode = ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "") + "C";
+									barcode = ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "") + "C";
 								}
-								else if (((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[1] == "ITF25"
-									&& (!((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
+								else if (((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[1] == "ITF25"
+									&& (!((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[0].Contains("C")))
 								{
-									barcode = ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "");
+									barcode = ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "");
 								}
 								sb.Append(barcode.Replace("_", ""));
 								sb.Append(",");
-								switch (((MelvoRio.Industry.BarCode)control).rotate)
+								switch (((Indus_ReceiptDesign.BarCode)control).rotate)
 								{
 									case MelvoRio.MyControl.BarCode.Rotate._0:
 										sb.Append(0);
@@ -2057,10 +2056,10 @@ namespace MelvoRio.Industry
 										break;
 								}
 								sb.Append(",");
-								if (((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "") == "1"
-                                    || ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "") == "E18"
-                                    || ((MelvoRio.Industry.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
-                                    || ((MelvoRio.Industry.BarCode)control).barCodeType.ToString().Replace("_", "") == "ITF25")
+								if (((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "") == "1"
+                                    || ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "") == "E18"
+                                    || ((Indus_ReceiptDesign.BarCode)control).barCodeEdit.Split(',')[1] == "EAN"
+                                    || ((Indus_ReceiptDesign.BarCode)control).barCodeType.ToString().Replace("_", "") == "ITF25")
                                 {
                                     sb.Append("BC");
                                 }
@@ -2079,20 +2078,20 @@ namespace MelvoRio.Industry
 							}
 							if (control.GetType().ToString().Contains("QRCode"))
 							{
-								string[] strContent = ((MelvoRio.Industry.QRCode)control).Code.Split(',');
+								string[] strContent = ((Indus_ReceiptDesign.QRCode)control).Code.Split(',');
 								sb.Append("QR");
 								sb.Append(",");
 								sb.Append(control.Left);
 								sb.Append(",");
 								sb.Append(control.Top);
 								sb.Append(",");
-								sb.Append(((MelvoRio.Industry.QRCode)control).Version);
+								sb.Append(((Indus_ReceiptDesign.QRCode)control).Version);
 								sb.Append(",");
-								sb.Append(((MelvoRio.Industry.QRCode)control).MatrixSize);
+								sb.Append(((Indus_ReceiptDesign.QRCode)control).MatrixSize);
 								sb.Append(",");
-								sb.Append(((MelvoRio.Industry.QRCode)control).FaultTolerant);
+								sb.Append(((Indus_ReceiptDesign.QRCode)control).FaultTolerant);
 								sb.Append(",");
-								if (((MelvoRio.Industry.QRCode)control).QRFormat != "" && ((MelvoRio.Industry.QRCode)control).QRFormat != null)
+								if (((Indus_ReceiptDesign.QRCode)control).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control).QRFormat != null)
 								{
 									sb.Append(",");
 									using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
@@ -2102,7 +2101,7 @@ namespace MelvoRio.Industry
 											cmd.Connection = conn;
 											conn.Open();
 											cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
-											cmd.Parameters.AddWithValue("@paraname", ((MelvoRio.Industry.QRCode)control).QRFormat);
+											cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control).QRFormat);
 											dt = new DataTable();
 											using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
 											{
@@ -2130,7 +2129,7 @@ namespace MelvoRio.Industry
 							}
 							if (control.GetType().ToString().Contains("Picture"))
 							{
-								if (((MelvoRio.Industry.Picture)control).image != null && ((MelvoRio.Industry.Picture)control).image != string.Empty)
+								if (((Indus_ReceiptDesign.Picture)control).image != null && ((Indus_ReceiptDesign.Picture)control).image != string.Empty)
 								{
 									sb.Append("G");
 									sb.Append(",");
@@ -2146,27 +2145,27 @@ namespace MelvoRio.Industry
 									{
 										Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
 									}
-									if (((MelvoRio.Industry.Picture)control).image.Contains(Path.DirectorySeparatorChar.ToString()))
+									if (((Indus_ReceiptDesign.Picture)control).image.Contains(Path.DirectorySeparatorChar.ToString()))
 									{
 										//拷贝图片
-										Image image = Image.FromFile(((MelvoRio.Industry.Picture)control).image);
+										Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control).image);
 										Image img1 = new Bitmap(image);
 										image.Dispose();
-										img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control).image), ".jpeg"), ImageFormat.Jpeg);
+										img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control).image), ".jpeg"), ImageFormat.Jpeg);
 									}
 									if (scale == "Industnal")
 									{
 									if (Sender.Contains(rm.GetString("Total Design")))
 									{
-										sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control).image), ".jpeg"));
+										sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control).image), ".jpeg"));
 									}
                                     else {
-                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control).image), ".jpeg"));
+                                        sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control).image), ".jpeg"));
                                     }
                                 }
 									else
 									{
-										sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((MelvoRio.Industry.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((MelvoRio.Industry.Picture)control).image), ".jpeg"));
+										sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control).image), ".jpeg"));
 									}
 									sb.Append("\r\n");
 								}

@@ -9,12 +9,9 @@ using System.Linq;
 using MelvoRio.Model;
 using System.IO;
 using MelvoRio.Common;
-using MelvoRio.Special.SpacialDAL;
-using Common;
 using System.Drawing;
 using System.Drawing.Printing;
 using Ionic.Zip;
-using MelvoRio.BalanceForm;
 using CCWin.SkinControl;
 
 namespace MelvoRio.Industry

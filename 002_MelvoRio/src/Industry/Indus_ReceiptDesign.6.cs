@@ -2,11 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
-using MelvoRio.Industry.Infrastructure;
-using MelvoRio.LogPM;
-using MelvoRio.Industry.DataStor;
-using MelvoRio.Industry.Model;
-using MelvoRio.Industry.IBLL;
 using MelvoRio.Properties;
 
 namespace MelvoRio.Industry

@@ -11,20 +11,19 @@ using System.Data;
 using System.ComponentModel.Design;
 using System.ComponentModel;
 using System.IO;
-using Frm_LabelDesign;
 using MelvoRio.MyControl;
 using MelvoRio.Properties;
 
 //label design control
 namespace MelvoRio.Industry
 {
-    public partial class Indus_ReceiptDesign : Form
+    public partial class Indus_ReceiptDesign : System.Windows.Forms.Form
     {
         /// <summary>
         /// Receipt text element. Alignment and weight are applied to the whole content when the
         /// property is set.
         /// </summary>
-        public class TextBox : MelvoRio.MyControl.RichTextBox
+        public partial class TextBox : MelvoRio.MyControl.RichTextBox
         {
             #region enum
             /// <summary>

@@ -346,7 +346,7 @@ namespace MelvoRio.Industry
         public global::Designer.Designer DesignerCore = new global::Designer.Designer();
         private ToolboxItem toolPointer = new ToolboxItem();
 
-        private System.Resources.ResourceManager rm = new ResourceManager(typeof(Industry.frm_Main));//获取资源
+        private System.Resources.ResourceManager rm = new ResourceManager(typeof(frm_Main));//获取资源
 
 
         public string _FormatNumber = "1";

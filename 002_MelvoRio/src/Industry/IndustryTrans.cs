@@ -14,13 +14,14 @@ namespace MelvoRio.Industry
     /// <summary>
     /// The transfer of one table between the PC and one industrial scale, for a row of the
     /// Indus_Trans window. Rows go as JSON frames of the scale protocol (see IPTransBase), each
-    /// row's columns by name, the record type being the table's name.
+    /// row's columns by name, the record type being the table's name; a file (firmware,
+    /// language, label or receipt format) goes as IPTrans sends it.
     /// </summary>
-    public class IndustryTrans : IPTransBase
+    public class IndustryTrans : IPTrans
     {
         /// <summary>
-        /// dt holds the rows to send; without it the whole table is sent. A receive of reports
-        /// takes "start,end" dates in fileName.
+        /// dt holds the rows to send; without it the whole table is sent, or the file fileName.
+        /// A receive of reports takes "start,end" dates in fileName.
         /// </summary>
         public IndustryTrans(DataGridView dgv, int rowsNum, string stringTableName, DataTable dt, string ip,
             string pageIndex, string fileIndex, string fileName, Dictionary<string, string> jsonDic)
@@ -57,6 +58,11 @@ namespace MelvoRio.Industry
         /// </summary>
         public void PcToScale_1()
         {
+            if (_DataTable == null && !string.IsNullOrEmpty(_FileName))
+            {
+                PcToScale();
+                return;
+            }
             TcpClient client = null;
             NetworkStream stream = null;
             bool ok = false;

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MelvoRio.Industry
+{
+    public class ClassLabel : BaseForm
+    {
+    }
+}

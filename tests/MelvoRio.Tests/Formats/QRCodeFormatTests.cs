@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvoRio.Language;
+using MelvoRio.Tests.Dialogs;
+using Xunit;
+
+namespace MelvoRio.Tests.Formats
+{
+    [Collection("UI")]
+    public class QRCodeFormatTests
+    {
+        static DataGridView Grid(Form form)
+        {
+            return (DataGridView)form.GetType().GetField("dgv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Row(DataGridView dgv, int i, string variable, string length, string alignment, string data)
+        {
+            dgv.Rows[i].Cells["Variable"].Value = variable;
+            dgv.Rows[i].Cells["Length"].Value = length;
+            dgv.Rows[i].Cells["Alignment"].Value = alignment;
+            dgv.Rows[i].Cells["Data"].Value = data;
+        }
+
+        [Fact]
+        public void AQRFormatIsSavedInTabReplaceAndReopens()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                Frm_QRCode form = p.Show(() => new Frm_QRCode());
+                DataGridView dgv = Grid(form);
+                p.Run(() =>
+                {
+                    // The window opens with one empty row; a second is added.
+                    ((Button)DialogFixture.Find(form, "btn_AddRow")).PerformClick();
+                    Row(dgv, 0, Lang.rmGetString("Fixed Text"), "2", "Center", "AB");
+                    Row(dgv, 1, Lang.rmGetString("Product Name"), "12", "Left", "N");
+                    DialogFixture.Find(form, "cbo_Name").Text = "QR1";
+                });
+                Assert.Equal("Save Success！", p.Click(form, "btn_save"));
+                Assert.Equal("TEXT,AB,DATA," + Industry.IndusModel.ModelLabelData.Product_name + ",N,1,12",
+                    DialogFixture.Scalar("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
+                p.Run(() => form.Close());
+
+                // Reopened, the saved format fills the grid again.
+                form = p.Show(() => new Frm_QRCode());
+                dgv = Grid(form);
+                p.Run(() =>
+                {
+                    ComboBox names = (ComboBox)DialogFixture.Find(form, "cbo_Name");
+                    names.SelectedItem = names.Items.Cast<object>().Single(o => o.ToString() == "QR1");
+                });
+                Assert.Equal(2, dgv.RowCount);
+                Assert.Equal("AB", dgv.Rows[0].Cells["Data"].Value);
+                Assert.Equal(Lang.rmGetString("Product Name"), dgv.Rows[1].Cells["Variable"].Value);
+                Assert.Equal("Left", dgv.Rows[1].Cells["Alignment"].Value);
+                Assert.Equal("12", dgv.Rows[1].Cells["Length"].Value);
+
+                // A row left empty is refused and nothing is written.
+                p.Run(() => ((Button)DialogFixture.Find(form, "btn_AddRow")).PerformClick());
+                Assert.Equal("不可为空", p.Click(form, "btn_save"));
+                Assert.Equal("TEXT,AB,DATA," + Industry.IndusModel.ModelLabelData.Product_name + ",N,1,12",
+                    DialogFixture.Scalar("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
+            }
+        }
+    }
+}
