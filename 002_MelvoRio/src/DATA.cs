@@ -82,6 +82,10 @@ namespace MelvoRio
                     CREATETAB_PROMOTION_LIST();
                     CREATETAB_BILLREPORT();
                     CREATETAB_NUTRITIONFACTS();
+                    CREATETAB_DEVICES();
+                    break;
+                case "TAB_DEVICES":
+                    CREATETAB_DEVICES();
                     break;
                 case "USERS":
                     CREATEUSERS();
@@ -367,6 +371,34 @@ namespace MelvoRio
         #endregion
 
         #region 稱重設備連接//
+        /// <summary>
+        /// Creates the IP20 device list tab_Devices (read by the transfer window and by the PLU load
+        /// job, which also reads ItemName1) and its product table t_Product22 (columns C00..C45 of
+        /// ModelProducts), keeping what they hold.
+        /// </summary>
+        private static void CREATETAB_DEVICES()
+        {
+            using (SQLiteConnection Con = new SQLiteConnection(Config.DataSource))
+            {
+                using (SQLiteCommand Com = new SQLiteCommand())
+                {
+                    Com.Connection = Con;
+                    Con.Open();
+                    SQLiteHelper sh = new SQLiteHelper(Com);
+                    SQLiteTable table = new SQLiteTable("tab_Devices");
+                    table.Columns.Add(new SQLiteColumn("ID", ColType.Integer, true, true, true, ""));
+                    foreach (string column in (MelvoRio.IP20.Data.CommonData.Devices_DataFiled + ",ItemName1").Split(','))
+                        table.Columns.Add(new SQLiteColumn(column, ColType.Varchar));
+                    sh.CreateTable(table);
+                    SQLiteTable products = new SQLiteTable(MelvoRio.IP20.Data.CommonData.Table_Product2);
+                    products.Columns.Add(new SQLiteColumn("ID", ColType.Integer, true, true, true, ""));
+                    foreach (string column in MelvoRio.IP20.Model.ModelProducts.DaoField().Split(','))
+                        products.Columns.Add(new SQLiteColumn(column, ColType.Varchar));
+                    sh.CreateTable(products);
+                }
+            }
+        }
+
         /// <summary>
         /// Creates SCALES without dropping it first, unlike USERS. Existing rows are not cleared
         /// here.

@@ -99,7 +99,6 @@ namespace MelvoRio
 				System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 				dataGridViewCheckBoxColumn.ValueType = typeof(bool);
 				dataGridViewCheckBoxColumn.Name = ctrlName;
-				dataGridViewCheckBoxColumn.Selected = false;
 				dataGridViewCheckBoxColumn.ReadOnly = false;
 				dataGridViewCheckBoxColumn.HeaderText = Headertext;
 				dataGridViewCheckBoxColumn.ToolTipText = ToolTipText;

@@ -1385,6 +1385,7 @@ namespace MelvoRio
                         // this branch become visible. Nothing above is saved if this line is not
                         // reached.
                         trans.Commit();
+                        DATA.CREATEDATABASE("TAB_DEVICES");
                         cnn.Close();
                     }
                 }

@@ -119,7 +119,7 @@ namespace MelvoRio
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             //一个点 图片边缘到外框边缘的距离
             Point point = new Point((int)(rc.Width-oldw)/2, (int)(rc.Height-oldh)/2);
-            Rectangle rect = new Rectangle(point.X, point.Y, oldw, oldh);
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(point.X, point.Y, oldw, oldh);
             Point centerPoint = new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
             // Translate, rotate and translate back so the rotation pivots on rect's centre, not on
             // the bitmap origin. The three calls must stay in this order.

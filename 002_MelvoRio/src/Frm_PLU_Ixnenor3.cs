@@ -473,14 +473,14 @@ namespace MelvoRio
                 {
                     if (dtSelect != null)
                     {
-                        Frm_Transfer SendFrm = null;
+                        Industry.Indus_Trans SendFrm = null;
 
                         // The checkbox on the form picks the delete condition for the transfer.
                         // The other arguments stay the same.
                         if (cb_isdelete.Checked)
-                            SendFrm = new Frm_Transfer(this, TDataCommon.Transfer_Type_Send, TableName, dtSelect, sSql, "", "", "", TDataSendCondition.delete, null);
+                            SendFrm = new Industry.Indus_Trans(this, TDataCommon.Transfer_Type_Send, TableName, dtSelect, sSql, "", "", "", TDataSendCondition.delete, null);
                         else
-                            SendFrm = new Frm_Transfer(this, TDataCommon.Transfer_Type_Send, TableName, dtSelect, sSql, "", "", "", TDataSendCondition.none, null);
+                            SendFrm = new Industry.Indus_Trans(this, TDataCommon.Transfer_Type_Send, TableName, dtSelect, sSql, "", "", "", TDataSendCondition.none, null);
 
                         SendFrm.StartPosition = FormStartPosition.CenterScreen;
                         SendFrm.ShowDialog();
@@ -620,7 +620,7 @@ namespace MelvoRio
         {
             // Receiving uses the product model's field list and the CSV's JSON mapping. The grid
             // is reloaded from the database only when the dialog returns OK.
-            Frm_Transfer ReceiveFrm = new Frm_Transfer(this, TDataCommon.Transfer_Type_Receive, TableName, null, IP20.Model.ModelProducts.SelectField(), "", "", "", TDataSendCondition.none, dicJson);
+            Industry.Indus_Trans ReceiveFrm = new Industry.Indus_Trans(this, TDataCommon.Transfer_Type_Receive, TableName, null, IP20.Model.ModelProducts.SelectField(), "", "", "", TDataSendCondition.none, dicJson);
 
             ReceiveFrm.StartPosition = FormStartPosition.CenterScreen;
             if (ReceiveFrm.ShowDialog() == DialogResult.OK)

@@ -6,7 +6,6 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using MelvoRio.Properties;
-using WindowsFormsApplication1;
 
 namespace MelvoRio
 {
@@ -143,7 +142,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_TotalReport frm_Rr = new Frm_TotalReport();
+                Frm_Report2 frm_Rr = new Frm_Report2();
                 frm_Rr.Name = "Frm_TotalReport";
                 frm_Rr.StartPosition = FormStartPosition.CenterScreen;
                 frm_Rr.Show();
@@ -318,7 +317,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_Devices frm_departmentConfig = new Frm_Devices();
+                Frm_Scale frm_departmentConfig = new Frm_Scale();
                 frm_departmentConfig.Name = "frm_Devices";
                 frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
                 frm_departmentConfig.Show();
@@ -362,7 +361,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_DevicesStore frm_departmentConfig = new Frm_DevicesStore();
+                Frm_Store frm_departmentConfig = new Frm_Store();
                 frm_departmentConfig.Name = "frm_DevicesStore";
                 frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
                 frm_departmentConfig.Show();
@@ -412,7 +411,7 @@ namespace MelvoRio
         /// </summary>
         private void btn_Categories_Click(object sender, EventArgs e)
         {
-            Form3 f = new Form3();
+            Frm_Category f = new Frm_Category();
             f.Name = "form3";
             f.StartPosition = FormStartPosition.CenterScreen;
             f.Show();
@@ -516,7 +515,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_DevicesStore frm_departmentConfig = new Frm_DevicesStore();
+                Frm_Store frm_departmentConfig = new Frm_Store();
                 frm_departmentConfig.Name = "frm_DevicesStore";
                 frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
                 frm_departmentConfig.Show();
@@ -623,21 +622,21 @@ namespace MelvoRio
 
         private void btn_QRCodeFormats_Click(object sender, EventArgs e)
         {
-            Forms.Frm_QRCode frm_QRCode = new Forms.Frm_QRCode();
+            Frm_QRCode frm_QRCode = new Frm_QRCode();
             frm_QRCode.StartPosition = FormStartPosition.CenterScreen;
             frm_QRCode.ShowDialog();
         }
 
         private void btn_BarCodeFormats_Click(object sender, EventArgs e)
         {
-            Forms.Frm_BarCodeV2 frm_BarCode = new Forms.Frm_BarCodeV2();
+            FrmBarCodeGS frm_BarCode = new FrmBarCodeGS();
             frm_BarCode.StartPosition = FormStartPosition.CenterScreen;
             frm_BarCode.ShowDialog();
         }
 
         private void btn_ui_Click(object sender, EventArgs e)
         {
-            Forms.Frm_UiDesign frm_UiDesign = new Forms.Frm_UiDesign();
+            Frm_UiDesign frm_UiDesign = new Frm_UiDesign();
             frm_UiDesign.StartPosition = FormStartPosition.CenterScreen;
             frm_UiDesign.ShowDialog();
         }
@@ -696,7 +695,7 @@ namespace MelvoRio
         private void btn_softupdate_Click(object sender, EventArgs e)
         {
 
-            Frm_SoftUpdate frm_departmentConfig = new Frm_SoftUpdate();
+            Industry.Indus_SoftUpdate frm_departmentConfig = new Industry.Indus_SoftUpdate();
             frm_departmentConfig.Name = "frmSoftUpdate";
             frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
             frm_departmentConfig.ShowDialog();

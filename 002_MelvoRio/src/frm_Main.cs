@@ -95,6 +95,34 @@ namespace MelvoRio
             scale = Ini.ReadValue("OPTIONS", "SCALE");
             CreateDataBase();
             pnl_StartPage.Visible = false;
+            SetAuthority();
+        }
+
+        /// <summary>
+        /// Enables the buttons that TAB_MENU lists for this scale type as far as USERS_ROLE grants
+        /// them to the level (AUTHORITY) of the user who logged in: 2 admin, 3 operator, the rights
+        /// Frm_UserRole sets; 1, the technician, keeps every button.
+        /// </summary>
+        private void SetAuthority()
+        {
+            using (SQLiteConnection cnn = new SQLiteConnection(Config.DataSource))
+            using (SQLiteCommand cmd = new SQLiteCommand("select AUTHORITY from USERS where USERNAME=@name;", cnn))
+            {
+                cmd.Parameters.AddWithValue("@name", Config.UserName);
+                cnn.Open();
+                string authority = Convert.ToString(cmd.ExecuteScalar());
+                cmd.CommandText = "select menuname from TAB_MENU where menutype=@type;";
+                cmd.Parameters.AddWithValue("@type", scale == "Industnal" ? "Industnal" : "Label");
+                DataTable menus = new DataTable();
+                new SQLiteDataAdapter(cmd).Fill(menus);
+                foreach (DataRow row in menus.Rows)
+                {
+                    foreach (Control c in Controls.Find(row[0].ToString(), true))
+                    {
+                        c.Enabled = authority == "1" || TSQLite.getAuthorityExist(authority, row[0].ToString());
+                    }
+                }
+            }
         }
 
         /// <summary>The start page, shown while no project is open.</summary>

@@ -9,14 +9,13 @@ using System.Text;
 using System.Windows.Forms;
 using MelvoRio.Common;
 using MelvoRio.DesignSurfaceExt;
-using MelvoRio.Messages;
 using MelvoRio.MyControl;
 using Label = MelvoRio.MyControl.Label;
-using TextBox = MelvoRio.MyControl.TextBox;
+using TextBox = MelvoRio.frm_ReceiptDesign.TextBox;
 
 namespace MelvoRio.IP20
 {
-    public partial class IP_ReceiptDesign : Form
+    public partial class IP_ReceiptDesign : System.Windows.Forms.Form
     {
         /// <summary>
         /// Builds the printer command text for every design surface into sb, one record per line,

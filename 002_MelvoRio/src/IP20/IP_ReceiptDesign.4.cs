@@ -17,13 +17,11 @@ namespace MelvoRio.IP20
     using MelvoRio;
     using MelvoRio.Common;
     using MelvoRio.Designer;
-    using MelvoRio.DigitalSign;
     using MelvoRio.Language;
-    using MelvoRio.MyCode;
     using MelvoRio.MyControl;
     using System.Text.RegularExpressions;
 
-    public partial class IP_ReceiptDesign : Form
+    public partial class IP_ReceiptDesign : System.Windows.Forms.Form
     {
         private void WriteFile(string path)
         {

@@ -5,20 +5,16 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
-using Designer.Swf;
 using System.Drawing.Design;
 using System.Drawing.Printing;
 using System.Resources;
 using MelvoRio.DesignSurfaceExt;
 using MelvoRio.Properties;
 using CCWin.SkinControl;
-using TableCreater;
 using Designer;
 using MelvoRio.Industry.IndusModel;
 using ZXing;
 using Microsoft.Win32;
-using MelvoRio.Industry.IndusModel.ViewModel;
-using MelvoRio.Industry.IndusModel.Rule;
 
 namespace MelvoRio.IP20 {
     public partial class IP_ReceiptDesign : System.Windows.Forms.Form {

@@ -16,7 +16,7 @@ using CCWin;
 
 namespace MelvoRio.IP20
 {
-	public partial class IP_ReceiptDesign : Form
+	public partial class IP_ReceiptDesign : System.Windows.Forms.Form
 	{
         MelvoRio.Designer.IDesigner1 IDesignerCore;
         public string _FormatNumber = "1";
@@ -136,7 +136,7 @@ namespace MelvoRio.IP20
         private CCWin.SkinControl.SkinPanel skinPanel1;
         private CCWin.SkinControl.SkinComboBox cbb_ScaleType;
         private CCWin.SkinControl.SkinTreeView skinTreeView1;
-        private Panel pnl_Designer;
+        private System.Windows.Forms.Panel pnl_Designer;
 
         /// <summary>
         /// Fields not set here keep their "1" defaults, so a load from this constructor looks for

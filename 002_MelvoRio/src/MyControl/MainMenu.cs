@@ -334,7 +334,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Devices fForm = new Devices();
+                    Frm_Scale fForm = new Frm_Scale();
                     fForm.Name = "frm_Devices";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -385,7 +385,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Frm_DevicesStore fForm = new Frm_DevicesStore();
+                    Frm_Store fForm = new Frm_Store();
                     fForm.Name = "frm_DevicesStore";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -407,7 +407,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "IP_Category")
             {
-                IP_Category fForm = new IP_Category();
+                Frm_Category fForm = new Frm_Category();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -437,13 +437,13 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "IP_QRCode")
             {
-                IP_QRCode fForm = new IP_QRCode();
+                Frm_QRCode fForm = new Frm_QRCode();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
             else if (_id == "IP_Receipt")
             {
-                IP_BillManager fForm = new IP_BillManager();
+                frm_ReceiptDesign fForm = new frm_ReceiptDesign(sender.ToString());
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -467,7 +467,7 @@ namespace MelvoRio.MyControl
                 // passed to setImage.
                 if (frm_Main.TTCUser == APPUSER.AU_IXNENOR || frm_Main.TTCUser == APPUSER.AU_IXNENOR_STANDARD)
                 {
-                    IP20.Ixnenor.Ixnenor_Report fForm = new IP20.Ixnenor.Ixnenor_Report();
+                    IP_Reports fForm = new IP_Reports();
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.ShowDialog();
                 }
@@ -491,7 +491,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    IP_PluLoader fForm = new IP_PluLoader();
+                    Frm_Product_InOut fForm = new Frm_Product_InOut();
                     fForm.Name = "IP_Auto";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -499,13 +499,13 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Barcode")
             {
-                Frm_BarCodeV2 fForm = new Frm_BarCodeV2();
+                FrmBarCodeGS fForm = new FrmBarCodeGS();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
             else if (_id == "Label Formats")
             {
-                IP_LabelManager fForm = new IP_LabelManager();
+                Frm_Print_Format fForm = new Frm_Print_Format();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -561,7 +561,7 @@ namespace MelvoRio.MyControl
                     }
                     else
                     {
-                        IP_Product fForm = new IP_Product();
+                        Frm_ProductManager fForm = new Frm_ProductManager();
                         fForm.Name = "frm_ProductManager";
                         fForm.StartPosition = FormStartPosition.CenterScreen;
                         fForm.Show();
@@ -586,7 +586,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Frm_Category1 fForm = new Frm_Category1();
+                    Frm_Category fForm = new Frm_Category();
                     fForm.Name = "frm_Category";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -594,7 +594,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Soft Update")
             {
-                Frm_SoftUpdate fForm = new Frm_SoftUpdate();
+                Industry.Indus_SoftUpdate fForm = new Industry.Indus_SoftUpdate();
                 fForm.Name = "frmSoftUpdate";
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
@@ -647,7 +647,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Industry.Indus_ProductManager fForm = new Industry.Indus_ProductManager();
+                    Frm_ProductManager fForm = new Frm_ProductManager();
                     fForm.Name = "Indus_ProductManager";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -655,21 +655,21 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Devices_Indus")
             {
-                Industry.Indus_Devices fForm = new Industry.Indus_Devices();
+                Frm_Scale fForm = new Frm_Scale();
                 fForm.Name = "indus_Devices";
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
             else if (_id == "LabelFormats_Indus")
             {
-                Industry.Indus_PrintFormat fForm = new Industry.Indus_PrintFormat();
+                Frm_Print_Format fForm = new Frm_Print_Format();
                 fForm.Name = "indus_PrintFormat";
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
             else if (_id == "Receipt_Indus")
             {
-                Industry.Indus_PrintFormatReceipt fForm = new Industry.Indus_PrintFormatReceipt();
+                frm_ReceiptDesign fForm = new frm_ReceiptDesign(sender.ToString());
                 fForm.Name = "indus_PrintFormatReceipt";
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
@@ -690,7 +690,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Barcode_Indus")
             {
-                Industry.Indus_BarCodeV2 fForm = new Industry.Indus_BarCodeV2();
+                FrmBarCodeGS fForm = new FrmBarCodeGS();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -722,7 +722,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "IP_Ixnenor_plu")
             {
-                IP20.Ixnenor.Frm_PLU fForm = new IP20.Ixnenor.Frm_PLU();
+                Frm_PLU_Ixnenor3 fForm = new Frm_PLU_Ixnenor3();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }

@@ -198,5 +198,38 @@ namespace MelvoRio.Tests.Transfer
                 silent.Stop();
             }
         }
+
+        [Fact]
+        public void TheTransferWindow_SendsToEachChosenScale_AndShowsTheResultInItsRow()
+        {
+            TMySQLite.ExeSql("drop table if exists tab_devices");
+            TMySQLite.ExeSql("create table tab_devices (ID integer primary key autoincrement, " + CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
+            TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter'), ('127.0.0.2', 'Back room')");
+
+            using (Indus_Trans window = new Indus_Trans(null, CommonData.Transfer_Type_Send, CommonData.Table_Product2,
+                Products(new[] { "5", "Cherry", "6", "", "" }), "", "", "", "", TDataSendCondition.delete))
+            {
+                window.Show();
+                DataGridView chosen = (DataGridView)typeof(Indus_Trans).GetField("dgv", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+                DataGridView all = (DataGridView)typeof(Indus_Trans).GetField("dgv_Bottom", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+                Assert.Equal(2, all.Rows.Count);
+                foreach (DataGridViewRow row in all.Rows)
+                    row.Cells[0].Value = true;
+                ((Button)window.Controls.Find("btn_Up", true)[0]).PerformClick();
+                ((Button)window.Controls.Find("btn_Start", true)[0]).PerformClick();
+
+                Func<int, string> result = i => chosen.Rows[i].Cells["Result"].Value + "";
+                for (int wait = 0; wait < 200 && !(result(0).Contains("Succ") || result(0).Contains("Fail")) | !(result(1).Contains("Succ") || result(1).Contains("Fail")); wait++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(2, chosen.Rows.Count);
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(chosen.Rows[i].Cells["IPAddress"].Value + "" == "127.0.0.1" ? "Successed" : "Fail", result(i));
+            }
+            JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "scale", "product.json")));
+            Assert.Equal("Cherry", (string)Assert.Single(arrived)["Name1"]);
+        }
     }
 }

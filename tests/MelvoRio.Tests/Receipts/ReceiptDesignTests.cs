@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvoRio.DesignSurfaceExt;
+using MelvoRio.Tests.Dialogs;
+using Xunit;
+
+namespace MelvoRio.Tests.Receipts
+{
+    /// <summary>The receipt designer that the main window opens (frm_ReceiptDesign), driven through its menus.</summary>
+    [Collection("UI")]
+    public class ReceiptDesignTests
+    {
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>The controls placed on the receipt: the children of the surface's Home_Panel.</summary>
+        static List<Control> Placed(Form form)
+        {
+            global::Designer.Designer designer = (global::Designer.Designer)Field(form, "DesignerCore");
+            IDesignSurfaceExt surface = designer.DesignSurfaceManager.DesignSurfaces.Single();
+            Control root = (Control)surface.GetIDesignerHost().RootComponent;
+            return root.Controls.Cast<Control>().Single(c => c.Name == "Home_Panel").Controls.Cast<Control>().ToList();
+        }
+
+        static void Pick(Form form, string menu, string item)
+        {
+            ToolStripDropDownItem m = (ToolStripDropDownItem)Field(form, menu);
+            m.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        }
+
+        /// <summary>Runs a menu command that ends in a message box and returns the box's text.</summary>
+        static string Command(DialogFixture p, Form form, string item)
+        {
+            int n;
+            lock (p.Messages) n = p.Messages.Count;
+            p.Run(() => ((ToolStripItem)Field(form, item)).PerformClick(), false);
+            DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.Count > n ? "" : null; });
+            lock (p.Messages) return p.Messages[n];
+        }
+
+        [Fact]
+        public void AReceiptIsDesignedSavedAndReopened()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                frm_ReceiptDesign form = p.Show(() => new frm_ReceiptDesign("Receipt"));
+                string file = Path.Combine(p.Project, "Shop.fmt");
+                p.Run(() =>
+                {
+                    Pick(form, "tsmi_Receipt", "Text");
+                    Pick(form, "tsddbtn_Variable", "header1");
+                    Pick(form, "tsddbtn_Variable", "product_name");
+                    Pick(form, "tsddbtn_Variable", "price");
+                    Pick(form, "tsmi_Receipt", "BarCode");
+                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Shop.fmt");
+                });
+                Assert.Equal(5, Placed(form).Count);
+                Assert.Contains("Success", Command(p, form, "saveToolStripMenuItem"));
+                string saved = File.ReadAllText(file);
+                Assert.StartsWith("P,", saved);
+                Assert.Contains("Header1", saved);
+                Assert.Contains("Product_name", saved);
+                p.Run(() => form.Close());
+
+                form = p.Show(() => new frm_ReceiptDesign("Receipt"));
+                p.Run(() => form.ReadFile(file));
+                List<Control> placed = Placed(form);
+                Assert.Equal(new[] { "Header1", "Price", "Product_name" },
+                    placed.OfType<frm_ReceiptDesign.TextBox>().Select(t => t.name).OrderBy(n => n).ToArray());
+                Assert.Single(placed.OfType<frm_ReceiptDesign.BarCode>());
+                Assert.Single(placed.OfType<Industry.Indus_ReceiptDesign.Label>());
+            }
+        }
+    }
+}
