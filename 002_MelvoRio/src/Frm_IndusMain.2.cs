@@ -139,7 +139,7 @@ namespace MelvoRio
             {
                 // The program is expected to sit in Config.DataBaseDirectory, named exactly
                 // ExeName plus ".exe". A missing file makes Process.Start throw to the caller.
-                Process.Start(Config.DataBaseDirectory + "\\" + ExeName + ".exe");
+                Process.Start(Path.Combine(Config.DataBaseDirectory, ExeName + ".exe"));
             }
         }
         /// <summary>
@@ -491,7 +491,7 @@ namespace MelvoRio
                             // InsertByDataTable is given only the table, so this static connection
                             // string is what points it at the current scale. It must be set before
                             // that call in each pass.
-                            MySqlHelper.ConnectionStringManager = string.Format("Server=" + dt.Rows[i1]["ipaddress"].ToString() + "; UserId=root;Password=YOUR_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
+                            MySqlHelper.ConnectionStringManager = string.Format("Server=" + dt.Rows[i1]["ipaddress"].ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
                             StringBuilder sql = new StringBuilder();
                             //功能相当于切割空格，一句一句的执行
                             sql.Append("set global net_buffer_length=10000000000; --\n");
@@ -666,7 +666,7 @@ namespace MelvoRio
                             for (int i1 = 0; i1 < dt.Rows.Count; i1++)
                             {
                                 //连接已经存在的数据库
-                                MySqlHelper.ConnectionStringManager = string.Format("Server=" + dt.Rows[i1]["ipaddress"].ToString() + "; UserId=root;Password=YOUR_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
+                                MySqlHelper.ConnectionStringManager = string.Format("Server=" + dt.Rows[i1]["ipaddress"].ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
                                 // The same combined statements as above: raise the server limits,
                                 // then empty the table, all in one command.
                                 StringBuilder sql = new StringBuilder();

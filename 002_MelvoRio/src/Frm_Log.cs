@@ -63,7 +63,7 @@ namespace MelvoRio
 			{
 				// Points the shared helper at the Log database on the server given to the
 				// constructor.
-				MySqlHelper.ConnectionStringManager = "Server=" + ipaddress + "; UserId=root;Password=<password>;Database=Log";
+				MySqlHelper.ConnectionStringManager = "Server=" + ipaddress + "; UserId=root;Password=YOUR_DB_PASSWORD;Database=Log";
 				StringBuilder strSelectCmd = new StringBuilder();
 				// Highest _id first, so the newest entries lead.
 				strSelectCmd.Append("SELECT _id,User,No,Type,Level,Message,Date,Remark from Error order by _id desc;");

@@ -437,7 +437,7 @@ namespace MelvoRio
 			this.rows.Clear();
 			for (int i = 0; i < this.dgv.RowCount; i++)
 			{
-				this.dgv.Rows[i].Cells["Select"].Value = true;
+				this.dgv.Rows[i].Cells["chk"].Value = true;
 				this.rows.Add(i);
 			}
 		}
@@ -447,7 +447,7 @@ namespace MelvoRio
 			this.rows.Clear();
 			for (int i = 0; i < this.dgv.RowCount; i++)
 			{
-				this.dgv.Rows[i].Cells["Select"].Value = false;
+				this.dgv.Rows[i].Cells["chk"].Value = false;
 			}
 		}
 
@@ -456,15 +456,15 @@ namespace MelvoRio
 			this.rows.Clear();
 			for (int i = 0; i < this.dgv.RowCount; i++)
 			{
-				bool flag = this.dgv.Rows[i].Cells["Select"].Value == null || !(bool)this.dgv.Rows[i].Cells["Select"].Value;
+				bool flag = this.dgv.Rows[i].Cells["chk"].Value == null || !(bool)this.dgv.Rows[i].Cells["chk"].Value;
 				if (flag)
 				{
-					this.dgv.Rows[i].Cells["Select"].Value = true;
+					this.dgv.Rows[i].Cells["chk"].Value = true;
 					this.rows.Add(i);
 				}
 				else
 				{
-					this.dgv.Rows[i].Cells["Select"].Value = false;
+					this.dgv.Rows[i].Cells["chk"].Value = false;
 				}
 			}
 		}

@@ -145,6 +145,7 @@ namespace MelvoRio
             this.btn_find.Text = "Find";
             this.btn_find.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btn_find.UseVisualStyleBackColor = false;
+            this.btn_find.Click += new System.EventHandler(this.btn_find_Click);
             // 
             // skinTextBox1
             // 

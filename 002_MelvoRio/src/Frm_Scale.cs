@@ -917,7 +917,7 @@ namespace MelvoRio
                     PingReply pingReply = ping.Send(dr[0]["ipaddress"].ToString(), Timeout, buffer, pingOptions);
                     if (pingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        MySqlHelper.ConnectionStringManager = string.Format("Server=" + dr[0]["ipaddress"].ToString() + "; UserId=root;Password=<password>;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
+                        MySqlHelper.ConnectionStringManager = string.Format("Server=" + dr[0]["ipaddress"].ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
 
                         #region 更新数据
                         StringBuilder sqlUpdate = new StringBuilder();

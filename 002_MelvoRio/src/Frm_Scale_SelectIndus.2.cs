@@ -2376,7 +2376,7 @@ namespace MelvoRio
                                                             sqliteQuery.Close();
                                                         }
                                                     }
-                                                    Frm_Market_Product.LoadData();
+                                                    Frm_Product.LoadData(0);
                                                 }
                                                 else
                                                 {

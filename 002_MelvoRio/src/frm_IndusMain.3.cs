@@ -319,7 +319,7 @@ namespace MelvoRio
                    for (int i = 0; i < dtIP.Rows.Count; i++)
                    {
                         MySqlHelper.ConnectionStringManager = string.Format("Server=" + dtIP.Rows[i]["ipaddress"].ToString() + "; UserId=root;" +
-                        "Password=PASSWORD_PLACEHOLDER;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
+                        "Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
                         String Sql = "select " + exportField + "  from tab_bar_report where add_time>='" + date + "'";
                         StringBuilder sb = new StringBuilder();
                         sb.Append(Sql + " --\n");
@@ -499,7 +499,7 @@ namespace MelvoRio
                    for (int i = 0; i < dtIP.Rows.Count; i++)
                    {
                         MySqlHelper.ConnectionStringManager = string.Format("Server=" + dtIP.Rows[i]["ipaddress"].ToString() + "; UserId=root;" +
-                        "Password=PASSWORD_PLACEHOLDER;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
+                        "Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", Config.DataBaseName);
                         String Sql = "select add_time,shop_id,branch_id,pos_no,report_product,product_name,report_price,report_total,report_net,report_tare,pcs_flag,w_unit,p_unit,tax,user_name,free_id ";
 
                         StringBuilder sb = new StringBuilder();

@@ -482,7 +482,7 @@ namespace MelvoRio
                     // entry is on disk is never checked.
                     if (Path.GetFileName(item).Contains("."))
                     {
-                        if (!Directory.Exists(tpath.Substring(0, tpath.LastIndexOf("\\"))))
+                        if (!Directory.Exists(tpath.Substring(0, tpath.LastIndexOf(Path.DirectorySeparatorChar))))
                             Directory.CreateDirectory(tpath);
                         // Overwrite is on, so a file already present in the target is replaced.
                         File.Copy(item, aimPath + Path.GetFileName(item), true);
@@ -535,7 +535,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_DevicesDepartment frm_departmentConfig = new Frm_DevicesDepartment();
+                Frm_Department frm_departmentConfig = new Frm_Department();
                 frm_departmentConfig.Name = "frm_DevicesDepartment";
                 frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
                 frm_departmentConfig.Show();
@@ -629,7 +629,7 @@ namespace MelvoRio
 
         private void btn_BarCodeFormats_Click(object sender, EventArgs e)
         {
-            FrmBarCodeGS frm_BarCode = new FrmBarCodeGS();
+            Frm_BarCode1 frm_BarCode = new Frm_BarCode1("");
             frm_BarCode.StartPosition = FormStartPosition.CenterScreen;
             frm_BarCode.ShowDialog();
         }

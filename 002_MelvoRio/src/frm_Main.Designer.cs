@@ -29,6 +29,9 @@ namespace MelvoRio
             this.labelFormat1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.storeManagementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.changePasswordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.userRoleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.onlineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iD1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iD2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iD3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -72,6 +75,10 @@ namespace MelvoRio
             this.btn_softupdate = new System.Windows.Forms.Button();
             this.button7 = new System.Windows.Forms.Button();
             this.btn_test = new System.Windows.Forms.Button();
+            this.btn_basicParameterSettings = new System.Windows.Forms.Button();
+            this.btn_backupRestore = new System.Windows.Forms.Button();
+            this.btn_sendFile = new System.Windows.Forms.Button();
+            this.btn_reportManagement4 = new System.Windows.Forms.Button();
             this.pnl_StartPage = new System.Windows.Forms.Panel();
             this.btn_startnew = new System.Windows.Forms.Button();
             this.btn_openexisting = new System.Windows.Forms.Button();
@@ -139,7 +146,10 @@ namespace MelvoRio
             this.iDToolStripMenuItem,
             this.labelFormat1ToolStripMenuItem,
             this.storeManagementToolStripMenuItem,
-            this.ReportToolStripMenuItem});
+            this.ReportToolStripMenuItem,
+            this.changePasswordToolStripMenuItem,
+            this.userRoleToolStripMenuItem,
+            this.onlineToolStripMenuItem});
             this.ttcSettingstoolStripMenuItem.Name = "ttcSettingstoolStripMenuItem";
             this.ttcSettingstoolStripMenuItem.Text = "Settings";
             this.ttcSettingstoolStripMenuItem.Visible = false;
@@ -220,6 +230,21 @@ namespace MelvoRio
             // 
             this.ReportToolStripMenuItem.Name = "ReportToolStripMenuItem";
             this.ReportToolStripMenuItem.Text = "Report";
+            // 
+            // changePasswordToolStripMenuItem
+            // 
+            this.changePasswordToolStripMenuItem.Name = "changePasswordToolStripMenuItem";
+            this.changePasswordToolStripMenuItem.Text = "Change Password";
+            // 
+            // userRoleToolStripMenuItem
+            // 
+            this.userRoleToolStripMenuItem.Name = "userRoleToolStripMenuItem";
+            this.userRoleToolStripMenuItem.Text = "Menu Rights";
+            // 
+            // onlineToolStripMenuItem
+            // 
+            this.onlineToolStripMenuItem.Name = "onlineToolStripMenuItem";
+            this.onlineToolStripMenuItem.Text = "Online Scales";
             // 
             // iD1ToolStripMenuItem
             // 
@@ -332,7 +357,11 @@ namespace MelvoRio
             this.btn_TraceGroup,
             this.btn_softupdate,
             this.button7,
-            this.btn_test});
+            this.btn_test,
+            this.btn_basicParameterSettings,
+            this.btn_backupRestore,
+            this.btn_sendFile,
+            this.btn_reportManagement4});
             this.pnl_Devices.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnl_Devices.Name = "pnl_Devices";
             this.pnl_Devices.Padding = new System.Windows.Forms.Padding(20);
@@ -526,6 +555,34 @@ namespace MelvoRio
             this.btn_test.Text = "Test";
             this.btn_test.UseVisualStyleBackColor = true;
             // 
+            // btn_basicParameterSettings
+            // 
+            this.btn_basicParameterSettings.Name = "btn_basicParameterSettings";
+            this.btn_basicParameterSettings.Size = new System.Drawing.Size(180, 70);
+            this.btn_basicParameterSettings.Text = "Basic Parameter Settings";
+            this.btn_basicParameterSettings.UseVisualStyleBackColor = true;
+            // 
+            // btn_backupRestore
+            // 
+            this.btn_backupRestore.Name = "btn_backupRestore";
+            this.btn_backupRestore.Size = new System.Drawing.Size(180, 70);
+            this.btn_backupRestore.Text = "Backup/Restore";
+            this.btn_backupRestore.UseVisualStyleBackColor = true;
+            // 
+            // btn_sendFile
+            // 
+            this.btn_sendFile.Name = "btn_sendFile";
+            this.btn_sendFile.Size = new System.Drawing.Size(180, 70);
+            this.btn_sendFile.Text = "Send File";
+            this.btn_sendFile.UseVisualStyleBackColor = true;
+            // 
+            // btn_reportManagement4
+            // 
+            this.btn_reportManagement4.Name = "btn_reportManagement4";
+            this.btn_reportManagement4.Size = new System.Drawing.Size(180, 70);
+            this.btn_reportManagement4.Text = "Report Management";
+            this.btn_reportManagement4.UseVisualStyleBackColor = true;
+            // 
             // pnl_StartPage
             // 
             this.pnl_StartPage.Controls.Add(this.btn_startnew);
@@ -580,6 +637,13 @@ namespace MelvoRio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MelvoRio";
             this.Load += new System.EventHandler(this.frm_Main_Load);
+            this.btn_basicParameterSettings.Click += new System.EventHandler(this.btn_basicParameterSettings_Click);
+            this.btn_backupRestore.Click += new System.EventHandler(this.btn_backupRestore_Click);
+            this.btn_sendFile.Click += new System.EventHandler(this.btn_sendFile_Click);
+            this.btn_reportManagement4.Click += new System.EventHandler(this.btn_reportManagement4_Click);
+            this.changePasswordToolStripMenuItem.Click += new System.EventHandler(this.changePasswordToolStripMenuItem_Click);
+            this.userRoleToolStripMenuItem.Click += new System.EventHandler(this.userRoleToolStripMenuItem_Click);
+            this.onlineToolStripMenuItem.Click += new System.EventHandler(this.onlineToolStripMenuItem_Click);
             // Handlers in Frm_IndusMain.2.cs, wired when that file joins the build:
             // this.productInformationToolStripMenuItem1.Click += new System.EventHandler(this.productInformationToolStripMenuItem1_Click);
             // this.ReportToolStripMenuItem.Click += new System.EventHandler(this.ReportToolStripMenuItem_Click);
@@ -721,6 +785,13 @@ namespace MelvoRio
         private System.Windows.Forms.Button btn_softupdate;
         private System.Windows.Forms.Button button7;
         private System.Windows.Forms.Button btn_test;
+        private System.Windows.Forms.Button btn_basicParameterSettings;
+        private System.Windows.Forms.Button btn_backupRestore;
+        private System.Windows.Forms.Button btn_sendFile;
+        private System.Windows.Forms.Button btn_reportManagement4;
+        private System.Windows.Forms.ToolStripMenuItem changePasswordToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem userRoleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem onlineToolStripMenuItem;
         private System.Windows.Forms.Panel pnl_StartPage;
         private System.Windows.Forms.Button btn_startnew;
         private System.Windows.Forms.Button btn_openexisting;

@@ -111,6 +111,12 @@ namespace MelvoRio
                 cmd.Parameters.AddWithValue("@name", Config.UserName);
                 cnn.Open();
                 string authority = Convert.ToString(cmd.ExecuteScalar());
+                // A database built at this start gets TAB_MENU from the upgrade of the next one.
+                cmd.CommandText = "select count(*) from sqlite_master where type='table' and name='TAB_MENU';";
+                if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
+                {
+                    return;
+                }
                 cmd.CommandText = "select menuname from TAB_MENU where menutype=@type;";
                 cmd.Parameters.AddWithValue("@type", scale == "Industnal" ? "Industnal" : "Label");
                 DataTable menus = new DataTable();
@@ -123,6 +129,67 @@ namespace MelvoRio
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Opens the window of this Name, or brings back the one already open, as the main window's
+        /// other buttons do.
+        /// </summary>
+        private void ShowWindow(string name, Func<Form> create)
+        {
+            if (Application.OpenForms[name] != null)
+            {
+                Application.OpenForms[name].Show();
+                Application.OpenForms[name].WindowState = FormWindowState.Normal;
+                Application.OpenForms[name].ShowInTaskbar = true;
+                Application.OpenForms[name].Activate();
+            }
+            else
+            {
+                Form f = create();
+                f.Name = name;
+                f.StartPosition = FormStartPosition.CenterScreen;
+                f.Show();
+            }
+        }
+
+        // The windows of the TAB_MENU buttons btn_basicParameterSettings, btn_backupRestore,
+        // btn_sendFile and btn_reportManagement4 (sales report and its timed export), and of the
+        // user's settings.
+        private void btn_basicParameterSettings_Click(object sender, EventArgs e)
+        {
+            ShowWindow("frm_Basic", () => new Frm_Basic(0));
+        }
+
+        private void btn_backupRestore_Click(object sender, EventArgs e)
+        {
+            ShowWindow("frm_BackupRestore", () => new Frm_BackupRestore());
+        }
+
+        private void btn_sendFile_Click(object sender, EventArgs e)
+        {
+            ShowWindow("frm_SendFile", () => new Frm_SendFile(scale));
+        }
+
+        private void btn_reportManagement4_Click(object sender, EventArgs e)
+        {
+            ShowWindow("frm_Report", () => new Frm_Report());
+        }
+
+        private void changePasswordToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Frm_Password().ShowDialog(this);
+        }
+
+        private void userRoleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Frm_UserRole().ShowDialog(this);
+            SetAuthority();
+        }
+
+        private void onlineToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowWindow("frm_Online", () => new Frm_Online());
         }
 
         /// <summary>The start page, shown while no project is open.</summary>

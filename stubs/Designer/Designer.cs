@@ -67,7 +67,10 @@ namespace Designer
             get
             {
                 IDesignSurfaceExt surface;
-                return _tabs.SelectedTab != null && _surfaceOfPage.TryGetValue(_tabs.SelectedTab, out surface) ? surface : null;
+                // While the window disposes its pages, Mono's SelectedTab throws on the stale index.
+                int index = _tabs.SelectedIndex;
+                if (index < 0 || index >= _tabs.TabPages.Count) return null;
+                return _surfaceOfPage.TryGetValue(_tabs.TabPages[index], out surface) ? surface : null;
             }
         }
 

@@ -31,6 +31,7 @@ namespace MelvoRio.DesignSurfaceExt
             ServiceContainer.AddService(typeof(IMenuCommandService), _menuCommands);
             ServiceContainer.AddService(typeof(ComponentSerializationService), new CodeDomComponentSerializationService(ServiceContainer));
             ServiceContainer.AddService(typeof(IDesignerSerializationService), new DesignerSerializationServiceImpl(ServiceContainer));
+            ServiceContainer.AddService(typeof(INameCreationService), new NameCreationService());
             ITypeDescriptorFilterService filter = (ITypeDescriptorFilterService)GetService(typeof(ITypeDescriptorFilterService));
             ServiceContainer.RemoveService(typeof(ITypeDescriptorFilterService));
             ServiceContainer.AddService(typeof(ITypeDescriptorFilterService), new DesignerReadsFilterService(this, filter));
@@ -50,6 +51,29 @@ namespace MelvoRio.DesignSurfaceExt
                 _menuCommands.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Names each new component (the page and the controls on it) after its type and the first
+        /// free number on its surface, e.g. form1, label1, label2: the designers save and find
+        /// controls by these names.
+        /// </summary>
+        private class NameCreationService : INameCreationService
+        {
+            public string CreateName(IContainer container, Type dataType)
+            {
+                string stem = char.ToLower(dataType.Name[0]) + dataType.Name.Substring(1);
+                int n = 1;
+                while (container != null && container.Components[stem + n] != null) n++;
+                return stem + n;
+            }
+
+            public bool IsValidName(string name) { return !string.IsNullOrEmpty(name); }
+
+            public void ValidateName(string name)
+            {
+                if (!IsValidName(name)) throw new ArgumentException("name");
+            }
         }
 
         public IDesignerHost GetIDesignerHost()

@@ -31,6 +31,8 @@ namespace MelvoRio
                 b.Location = new System.Drawing.Point(10 + pnl_buttons.Controls.Count * 130, 7);
                 pnl_buttons.Controls.Add(b);
             }
+            btn_Plu.Name = "btn_Plu";
+            btn_Style.Name = "btn_Style";
             btn_Plu.Text = "PLU";
             btn_Style.Text = Lang.rmGetString("Style");
             btn_Plu.Click += btn_Plu_Click;

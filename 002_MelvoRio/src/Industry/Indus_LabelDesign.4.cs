@@ -37,7 +37,7 @@ namespace MelvoRio.Industry
         #region "常规条形码设计"
         private void BarcodetoolStripButton_Click(object sender, EventArgs e)
         {
-            Frm_BarCodeV2 f = new Frm_BarCodeV2();
+            Frm_BarCode1 f = new Frm_BarCode1("");
             f.StartPosition = FormStartPosition.CenterScreen;
             // Modal: the designer is blocked until the barcode form closes.
             f.ShowDialog();

@@ -14,7 +14,7 @@ using MelvoRio.Common;
 using ZXing.Common;
 using ZXing;
 using System.Text;
-using Ionic.Zip;
+using Ionic.Zip; using FScale = MelvoRio.Frm_LabelDesignNew.TextBox.FScale;
 
 namespace MelvoRio.Industry
 {
@@ -94,7 +94,7 @@ namespace MelvoRio.Industry
                 {
                     Form frm = desForm.GetIDesignerHost().RootComponent as Form;
                     Bitmap bm = new Bitmap(frm.Width, frm.Height);
-                    frm.DrawToBitmap(bm, new Rectangle(0, 0, bm.Width, bm.Height));
+                    frm.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, bm.Width, bm.Height));
                     e.Graphics.DrawImage(bm, 0, 0, bm.Width, bm.Height);
                 }
             }
@@ -311,7 +311,7 @@ namespace MelvoRio.Industry
 
 
         private void NewLabel(string text, int left, int top, int fontsize, int WidthRatio,
-                int HeigtRatio, int style, int rotation, int order = -1)
+                int HeigtRatio, int style, int rotation = 0, int order = -1)
         {
             try
             {
@@ -439,7 +439,7 @@ namespace MelvoRio.Industry
 
         private void NewRichTextBox(string name, string text, int left, int top, int fontsize,
                 int WidthRatio, int HeigtRatio, int style, int rotation,
-                string alignment, int Lenght, int order = -1)
+                string alignment, int Lenght = 16, int order = -1)
         {
             try
             {

@@ -68,7 +68,7 @@ namespace MelvoRio.Industry
             Directory.CreateDirectory(Config.DataBaseDirectory + "\\Receipt");
             Indus_ReceiptDesign design = new Indus_ReceiptDesign("Receipt", number, name, file);
             design.StartPosition = FormStartPosition.CenterScreen;
-            design.ShowDialog(this);
+            design.Show(this);
         }
     }
 }

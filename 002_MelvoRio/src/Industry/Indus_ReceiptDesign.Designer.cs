@@ -118,7 +118,7 @@ namespace MelvoRio.Industry
                     mSizeDesign = value;
                     if (this.DesignMode)
                     {
-                        MoveWindow(this.Handle, this.Left, this.Top, value.Width, value.Height, true);
+                        SetBounds(this.Left, this.Top, value.Width, value.Height);
                     }
 
                 }

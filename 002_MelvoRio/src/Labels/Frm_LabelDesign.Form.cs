@@ -20,9 +20,6 @@ namespace MelvoRio
             return int.TryParse(value, out number);
         }
 
-        /// <summary>Barcode formats as "value,type,name", kept by the barcode format editor (Frm_BarCode1).</summary>
-        public static List<string> list = new List<string>();
-
         private global::Designer.Designer DesignerCore;
 
         /// <summary>QR formats of tab_replace (parakey 'QR'): name to token string.</summary>

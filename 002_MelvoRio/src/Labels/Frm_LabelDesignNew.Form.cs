@@ -1,8 +1,8 @@
 // The part of Frm_LabelDesignNew that the tree lacks: its view (InitializeComponent over the
-// fields that Frm_LabelDesignNew.cs declares), the members its code reads, the field tree that
-// places elements, and the reading and writing of the layout file (Label\<file>) in the record
-// form that the label designers share: P (page), TB (text or data field), B (barcode),
-// QR (QR code), G (picture).
+// fields that Frm_LabelDesignNew.cs declares), the members its code reads, the tree that places
+// elements, and the reading and writing of the layout file (Label\<file>) in the record form that
+// the label designers share: P (page), A and TB (text or data field), B (barcode), QR (QR code),
+// G (picture), L (line), R (rectangle), O (round).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -71,6 +71,32 @@ namespace MelvoRio
             }
         }
 
+        /// <summary>A horizontal line when y1 equals y2, else a vertical one; style 0 solid, 1 dot, 2 dash.</summary>
+        private void NewLine(int x1, int y1, int x2, int y2, int width, int style, int order = -1)
+        {
+            foreach (IDesignSurfaceExt surface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
+            {
+                bool horizontal = y1 == y2;
+                Line line = (Line)surface.CreateControl(typeof(Line), horizontal ? new Size(x2 - x1, width) : new Size(width, y2 - y1), new Point(GetX(x1), y1));
+                line.Orientation = horizontal ? MyControl.LineOrientation.Horizontal : MyControl.LineOrientation.Vertical;
+                line.LineWidth = width;
+                line.DashStyle = (System.Drawing.Drawing2D.DashStyle)style;
+                if (order != -1) line.TabIndex = order;
+            }
+        }
+
+        /// <summary>A rectangle (or, round, an ellipse) filling the box of the two corners.</summary>
+        private void NewShape(Type type, int x1, int y1, int x2, int y2, int width, int style, int order = -1)
+        {
+            foreach (IDesignSurfaceExt surface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
+            {
+                ShapeControl.CustomControl shape = (ShapeControl.CustomControl)surface.CreateControl(type, new Size(x2 - x1, y2 - y1), new Point(GetX(x1), y1));
+                shape.BorderWidth = width;
+                shape.BorderStyle = (System.Drawing.Drawing2D.DashStyle)style;
+                if (order != -1) shape.TabIndex = order;
+            }
+        }
+
         /// <summary>Opens the layout file on a new design surface: the P record sizes it, the others place the elements.</summary>
         private void initReadFile(string sFile)
         {
@@ -86,6 +112,12 @@ namespace MelvoRio
                         ((Form)surface.GetIDesignerHost().RootComponent).Size = new Size(int.Parse(s[1]), int.Parse(s[2]));
                         tscbo_LabelTemplates.Text = (int.Parse(s[1]) / 8) + "X" + (int.Parse(s[2]) / 8);
                         break;
+                    case "A":
+                        if (s[8] == "TEXT")
+                            NewLabel(s[9], int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), int.Parse(s[6]), int.Parse(s[7]), order);
+                        else if (s[8] == "DATA")
+                            NewRichTextBox(s[9], s[10], int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), int.Parse(s[6]), int.Parse(s[7]), s[11], int.Parse(s[12]), order);
+                        break;
                     case "TB":
                         if (s[10] == "TEXT")
                             NewLabel(s[11], int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), int.Parse(s[6]), int.Parse(s[7]), int.Parse(s[8]), int.Parse(s[9]), order);
@@ -97,6 +129,13 @@ namespace MelvoRio
                         break;
                     case "QR":
                         NewQRCode(int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), new List<string>(s).GetRange(6, s.Length - 6), order);
+                        break;
+                    case "L":
+                        NewLine(int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), int.Parse(s[6]), order);
+                        break;
+                    case "R":
+                    case "O":
+                        NewShape(s[0] == "R" ? typeof(Rectangle) : typeof(Round), int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), int.Parse(s[6]), order);
                         break;
                     case "G":
                         NewPicture(int.Parse(s[1]), int.Parse(s[2]), int.Parse(s[3]), int.Parse(s[4]), int.Parse(s[5]), order);
@@ -145,6 +184,17 @@ namespace MelvoRio
                         Picture p = (Picture)c;
                         sb.Append("G," + at + (p.WidthRatio == Picture.ScaleLevel._2 ? 2 : 1) + "," + (p.HeightRatio == Picture.ScaleLevel._2 ? 2 : 1) + "," + (int)p.ImageName);
                     }
+                    else if (c is Line)
+                    {
+                        Line l = (Line)c;
+                        bool horizontal = l.Orientation == MyControl.LineOrientation.Horizontal;
+                        sb.Append("L," + at + SetX(horizontal ? c.Right : c.Left) + "," + (horizontal ? c.Top : c.Bottom) + "," + l.LineWidth + "," + (int)l.DashStyle);
+                    }
+                    else if (c is Rectangle || c is Round)
+                    {
+                        ShapeControl.CustomControl shape = (ShapeControl.CustomControl)c;
+                        sb.Append((c is Rectangle ? "R," : "O,") + at + SetX(c.Right) + "," + c.Bottom + "," + shape.BorderWidth + "," + (int)shape.BorderStyle);
+                    }
                     else continue;
                     sb.Append("," + c.TabIndex + "\r\n");
                 }
@@ -169,7 +219,7 @@ namespace MelvoRio
         private void InitTree()
         {
             skinTreeView1.Nodes.Clear();
-            foreach (string node in new[] { "Text", "Data", "BarCode", "QRCode", "Picture" })
+            foreach (string node in new[] { "Text", "Data", "BarCode", "QRCode", "Picture", "Line", "Rectangle", "Round" })
                 skinTreeView1.Nodes.Add("node_" + node, rm.GetString(node) ?? node);
         }
 
@@ -184,6 +234,9 @@ namespace MelvoRio
                 case "node_BarCode": NewBarCode(0, PrintCommon._topDisable, 200, 80, 2, "E30", "0", "BC", new List<string> { "DATA", "Code", "123456", "0", "6" }); break;
                 case "node_QRCode": NewQRCode(0, PrintCommon._topDisable, 1, 3, 0, new List<string> { "TEXT", "123456789" }); break;
                 case "node_Picture": NewPicture(0, PrintCommon._topDisable, 1, 1, 1); break;
+                case "node_Line": NewLine(0, PrintCommon._topDisable + 10, 100, PrintCommon._topDisable + 10, 2, 0); break;
+                case "node_Rectangle": NewShape(typeof(Rectangle), 0, PrintCommon._topDisable, 100, PrintCommon._topDisable + 60, 2, 0); break;
+                case "node_Round": NewShape(typeof(Round), 0, PrintCommon._topDisable, 100, PrintCommon._topDisable + 60, 2, 0); break;
             }
         }
 

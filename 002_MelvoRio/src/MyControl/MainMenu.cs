@@ -368,7 +368,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Frm_DevicesDepartment fForm = new Frm_DevicesDepartment();
+                    Frm_Department fForm = new Frm_Department();
                     fForm.Name = "frm_DevicesDepartment";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -395,7 +395,7 @@ namespace MelvoRio.MyControl
             {
                 // Branches that use ShowDialog create a fresh form on every click and block the
                 // console until it closes. The Name given to some of them is never looked up.
-                Frm_ID_Select fForm = new Frm_ID_Select();
+                Frm_ID fForm = new Frm_ID();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -413,13 +413,13 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "IP_Group")
             {
-                IP_Group fForm = new IP_Group();
+                Frm_Department fForm = new Frm_Department();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
             else if (_id == "IP_DeviceGroup")
             {
-                IP_DeviceGroup fForm = new IP_DeviceGroup();
+                Frm_DevicesGroup fForm = new Frm_DevicesGroup();
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -499,7 +499,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Barcode")
             {
-                FrmBarCodeGS fForm = new FrmBarCodeGS();
+                Frm_BarCode1 fForm = new Frm_BarCode1("");
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -690,7 +690,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Barcode_Indus")
             {
-                FrmBarCodeGS fForm = new FrmBarCodeGS();
+                Frm_BarCode1 fForm = new Frm_BarCode1("");
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
@@ -702,7 +702,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "DevicesParams_Indus")
             {
-                Industry.Indus_Parameters fForm = new Industry.Indus_Parameters("");
+                IP_Parameters fForm = new IP_Parameters("");
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }

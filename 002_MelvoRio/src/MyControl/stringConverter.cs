@@ -15,6 +15,7 @@ namespace MelvoRio.MyControl
         internal static List<string> ListParaValue;
         internal static List<string> ListAlignment;
         internal static List<string> List31;
+        internal static List<string> ListParaValue31;
     }
 
     public class stringConverter3 : StringConverter

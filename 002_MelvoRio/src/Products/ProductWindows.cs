@@ -153,4 +153,25 @@ namespace MelvoRio
             CommonData.CreateTable(TableName);
         }
     }
+
+    /// <summary>
+    /// The goods data window, of which the tree keeps only what its dialogs write: the trace
+    /// fields ticked in Frm_Trace ("1" or "0") and the input set of Frm_InputSet.
+    /// </summary>
+    public class Frm_Product_Data_1 : Form
+    {
+        public static string Client = "0";
+        public static string id1 = "0", id2 = "0", id3 = "0", id4 = "0", id5 = "0", id6 = "0", id7 = "0", id8 = "0", id9 = "0", id10 = "0";
+        public static string pro_description_input_set = "";
+    }
+
+    /// <summary>
+    /// The ticket-list report, of which the tree keeps only the ticket-number range that
+    /// Frm_ListNum writes.
+    /// </summary>
+    public class Frm_Report1 : Form
+    {
+        public static string listnumFrom = "";
+        public static string listnumTo = "";
+    }
 }

@@ -41,6 +41,7 @@ namespace MelvoRio.Tests.Dialogs
 
                 ClickCell(p, form, dgv, "Edit", 0);
                 Frm_Scale_Data data = DialogFixture.Open<Frm_Scale_Data>();
+                p.Run(() => { });
                 Assert.Equal("Scale A", DialogFixture.Find(data, "txt_SCALENAME").Text);
                 Fill(p, data, "Scale B", "127.0.0.1");
                 Assert.Equal("Scale B", DialogFixture.Scalar("select SCALENAME from SCALES"));

@@ -50,12 +50,13 @@ namespace MelvoRio.Tests.Dialogs
                 ((Button)login.Controls["btn_Login"]).PerformClick();
             }));
             Main = Open<frm_Main>();
-            // The timers are made on the program's UI thread (Application.Idle is raised there).
+            WaitFor(() => Config.DatabaseFile.StartsWith(Project) ? "" : null);
+            // The timers are made on the program's UI thread (the main window paints there).
             ManualResetEvent started = new ManualResetEvent(false);
-            EventHandler start = null;
+            PaintEventHandler start = null;
             start = (o0, e0) =>
             {
-                Application.Idle -= start;
+                Main.Paint -= start;
                 // Two timers: the steps' one waits inside a step's message box, the boxes' one answers it.
                 boxes = new System.Windows.Forms.Timer { Interval = 50 };
                 boxes.Tick += (o, e) =>
@@ -77,8 +78,9 @@ namespace MelvoRio.Tests.Dialogs
                 pump.Start();
                 started.Set();
             };
-            Application.Idle += start;
-            Assert.True(started.WaitOne(30000));
+            Main.Paint += start;
+            for (int i = 0; i < 300 && !started.WaitOne(100); i++) Main.Invalidate();
+            Assert.True(started.WaitOne(0));
         }
 
         public void Dispose()
@@ -102,7 +104,7 @@ namespace MelvoRio.Tests.Dialogs
                 if (v != null) return v;
                 Thread.Sleep(100);
             }
-            throw new TimeoutException(typeof(T).Name);
+            throw new TimeoutException(typeof(T).Name + " (open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)) + ")");
         }
 
         public static T Open<T>() where T : Form

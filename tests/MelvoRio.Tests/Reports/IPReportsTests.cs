@@ -17,21 +17,24 @@ namespace MelvoRio.Tests.Reports
         [Fact]
         public void ShowsAndExportsTheRecordsOfTheDaysChosen_WithTheirCountAndNet()
         {
-            ReportFixture.Show(new IP_Reports()).Close();
-            ReportFixture.Exec("insert into t_Report(C00,C01,C05,C09) values('1','2026-12-12','1.5','Apple'),('2','2026-12-13','2.25','Pear'),('3','2026-12-14','4','Nuts')");
-            IP_Reports f = ReportFixture.Show(new IP_Reports());
-            ((DateTimePicker)ReportFixture.Field(f, "dtp_start")).Value = new System.DateTime(2026, 12, 12);
-            ((DateTimePicker)ReportFixture.Field(f, "dtp_end")).Value = new System.DateTime(2026, 12, 13);
-            f.Reload();
-            Assert.EndsWith(": 2", ((Label)ReportFixture.Field(f, "lb_totalitems")).Text);
-            Assert.EndsWith(": 3.75", ((Label)ReportFixture.Field(f, "lb_totalNet")).Text);
+            fx.Run(() =>
+            {
+                ReportFixture.Show(new IP_Reports()).Close();
+                ReportFixture.Exec("insert into t_Report(C00,C01,C05,C09) values('1','2026-12-12','1.5','Apple'),('2','2026-12-13','2.25','Pear'),('3','2026-12-14','4','Nuts')");
+                IP_Reports f = ReportFixture.Show(new IP_Reports());
+                ((DateTimePicker)ReportFixture.Field(f, "dtp_start")).Value = new System.DateTime(2026, 12, 12);
+                ((DateTimePicker)ReportFixture.Field(f, "dtp_end")).Value = new System.DateTime(2026, 12, 13);
+                f.Reload();
+                Assert.EndsWith(": 2", ((Label)ReportFixture.Field(f, "lb_totalitems")).Text);
+                Assert.EndsWith(": 3.75", ((Label)ReportFixture.Field(f, "lb_totalNet")).Text);
 
-            string file = Path.Combine(fx.Dir, "ip.csv");
-            f.ExportCsv(file);
-            string[] lines = File.ReadAllLines(file);
-            Assert.Equal(3, lines.Length);
-            Assert.StartsWith("1,2026-12-12,", lines[1]);
-            Assert.Contains(",Pear,", lines[2]);
+                string file = Path.Combine(fx.Dir, "ip.csv");
+                f.ExportCsv(file);
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("1,2026-12-12,", lines[1]);
+                Assert.Contains(",Pear,", lines[2]);
+            });
         }
     }
 }

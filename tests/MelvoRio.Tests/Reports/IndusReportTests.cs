@@ -37,48 +37,57 @@ namespace MelvoRio.Tests.Reports
         [Fact]
         public void DailyReport_TotalsTheDaysChosen_BothEndsIncluded_AndAnEmptyRangeIsZero()
         {
-            Indus_Report f = Open();
-            Assert.Equal("2 3.5", Daily(f, new DateTime(2026, 12, 12), new DateTime(2026, 12, 13)));
-            Assert.Equal("4 8.25", Daily(f, new DateTime(2026, 12, 1), new DateTime(2026, 12, 31)));
-            Assert.Equal("0 0", Daily(f, new DateTime(2020, 1, 1), new DateTime(2020, 1, 2)));
+            fx.Run(() =>
+            {
+                Indus_Report f = Open();
+                Assert.Equal("2 3.5", Daily(f, new DateTime(2026, 12, 12), new DateTime(2026, 12, 13)));
+                Assert.Equal("4 8.25", Daily(f, new DateTime(2026, 12, 1), new DateTime(2026, 12, 31)));
+                Assert.Equal("0 0", Daily(f, new DateTime(2020, 1, 1), new DateTime(2020, 1, 2)));
+            });
         }
 
         [Fact]
         public void ProductAndOperatorReports_GroupTheRecords_AllOrTheOneChosen()
         {
-            Indus_Report f = Open();
-            ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
-            Assert.Equal("3 8.25", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
-            System.Data.DataTable dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
-            Assert.Equal("1|Apple|2|3.5|3", string.Join("|", dt.Rows[0].ItemArray));
+            fx.Run(() =>
+            {
+                Indus_Report f = Open();
+                ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
+                Assert.Equal("3 8.25", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
+                System.Data.DataTable dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                Assert.Equal("1|Apple|2|3.5|3", string.Join("|", dt.Rows[0].ItemArray));
 
-            ((ComboBox)ReportFixture.Find(f, "cbb_ProductName")).SelectedItem = "Apple";
-            ReportFixture.Click(f, "btn_Search_product_Click");
-            Assert.Equal("1 3.5", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
+                ((ComboBox)ReportFixture.Find(f, "cbb_ProductName")).SelectedItem = "Apple";
+                ReportFixture.Click(f, "btn_Search_product_Click");
+                Assert.Equal("1 3.5", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
 
-            ((RadioButton)ReportFixture.Find(f, "rb_OperateReport")).Checked = true;
-            dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
-            Assert.Equal(3, dt.Rows.Count);
-            ((ComboBox)ReportFixture.Find(f, "cbb_Operator")).SelectedItem = "tech";
-            ReportFixture.Click(f, "btn_Search_operator_Click");
-            dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
-            Assert.Equal("tech|2|2|2", string.Join("|", dt.Rows[0].ItemArray));
+                ((RadioButton)ReportFixture.Find(f, "rb_OperateReport")).Checked = true;
+                dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                Assert.Equal(3, dt.Rows.Count);
+                ((ComboBox)ReportFixture.Find(f, "cbb_Operator")).SelectedItem = "tech";
+                ReportFixture.Click(f, "btn_Search_operator_Click");
+                dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                Assert.Equal("tech|2|2|2", string.Join("|", dt.Rows[0].ItemArray));
+            });
         }
 
         [Fact]
         public void Export_WritesTheReportShownToTheChosenCsvFile()
         {
-            Indus_Report f = Open();
-            ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
-            fx.SaveAs = Path.Combine(fx.Dir, "report.csv");
-            ReportFixture.Click(f, "btn_csv_product_Click");
+            fx.Run(() =>
+            {
+                Indus_Report f = Open();
+                ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
+                fx.SaveAs = Path.Combine(fx.Dir, "report.csv");
+                ReportFixture.Click(f, "btn_csv_product_Click");
 
-            string[] lines = File.ReadAllLines(fx.SaveAs);
-            Assert.Equal(4, lines.Length);
-            Assert.Equal(5, lines[0].Split(',').Length);
-            Assert.Equal("\"1\",\"Apple\",\"2\",\"3.5\",\"3\"", lines[1]);
-            Assert.Equal("\"3\",\"Nuts\",\"1\",\"4.25\",\"3\"", lines[3]);
-            Assert.Contains(fx.Messages, m => m.StartsWith("CSV Files"));
+                string[] lines = File.ReadAllLines(fx.SaveAs);
+                Assert.Equal(4, lines.Length);
+                Assert.Equal(5, lines[0].Split(',').Length);
+                Assert.Equal("\"1\",\"Apple\",\"2\",\"3.5\",\"3\"", lines[1]);
+                Assert.Equal("\"3\",\"Nuts\",\"1\",\"4.25\",\"3\"", lines[3]);
+                Assert.Contains(fx.Messages, m => m.StartsWith("CSV Files"));
+            });
         }
     }
 }

@@ -4,31 +4,58 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace MelvoRio.Tests.Reports
 {
     /// <summary>
     /// A project database of its own, built as the main window builds it, and the report windows
-    /// opened on this thread. The file dialogs are answered with SaveAs, the message boxes with
-    /// OK, and their texts kept in Messages.
+    /// opened on a UI thread of its own (Run). The file dialogs are answered with SaveAs, the
+    /// message boxes with OK (Yes where asked), and their texts kept in Messages.
     /// </summary>
     public class ReportFixture : IDisposable
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "melvorio_rep_" + Guid.NewGuid().ToString("N"));
         public readonly List<string> Messages = new List<string>();
         public string SaveAs;
+        /// <summary>Works a window that a click opened modally; answers true once it is done with it.</summary>
+        public Func<Form, bool> Drive;
         readonly string oldFile = Config.DatabaseFile, oldDir = Config.DataBaseDirectory;
-        readonly Timer answer = new Timer { Interval = 50 };
         readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly Thread ui;
+        Form marshal;
+        System.Windows.Forms.Timer answer;
 
         public ReportFixture()
         {
             Directory.CreateDirectory(Dir);
             Config.DatabaseFile = Path.Combine(Dir, "DATA.db");
             Config.DataBaseDirectory = Dir;
-            using (frm_Main main = new frm_Main())
-                typeof(frm_Main).GetMethod("CreateDataBase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            ManualResetEvent ready = new ManualResetEvent(false);
+            ui = new Thread(() =>
+            {
+                // The thread's main window, out of sight: closing it ends the thread.
+                marshal = new Form { ShowInTaskbar = false, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-100, -100), Size = new System.Drawing.Size(1, 1) };
+                marshal.Load += (o, e) => { Start(); ready.Set(); };
+                Application.Run(marshal);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.WaitOne();
+            // A project made, then opened again: the second pass brings the schema up to date.
+            Run(() =>
+            {
+                using (frm_Main main = new frm_Main())
+                    for (int i = 0; i < 2; i++)
+                        typeof(frm_Main).GetMethod("CreateDataBase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            });
+        }
+
+        void Start()
+        {
+            answer = new System.Windows.Forms.Timer { Interval = 50 };
             answer.Tick += (o, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
@@ -42,6 +69,10 @@ namespace MelvoRio.Tests.Reports
                         Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
                         f.BeginInvoke((Action)(() => save.PerformClick()));
                     }
+                    else if (Drive != null && f != marshal && Drive(f))
+                    {
+                        answered.Add(f);
+                    }
                     else if (f.GetType().Name == "MessageBoxForm")
                     {
                         answered.Add(f);
@@ -53,10 +84,27 @@ namespace MelvoRio.Tests.Reports
             answer.Start();
         }
 
+        /// <summary>Runs the test's steps on the UI thread and waits; a failed step fails the test.</summary>
+        public void Run(Action steps)
+        {
+            Exception failed = null;
+            marshal.Invoke((Action)(() =>
+            {
+                try { steps(); }
+                catch (Exception e) { failed = e; }
+            }));
+            if (failed != null) ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
         public void Dispose()
         {
-            answer.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
+            marshal.Invoke((Action)(() =>
+            {
+                answer.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f != marshal) f.Close();
+                marshal.Close();
+            }));
+            ui.Join(30000);
             Config.DatabaseFile = oldFile;
             Config.DataBaseDirectory = oldDir;
             SQLiteConnection.ClearAllPools();

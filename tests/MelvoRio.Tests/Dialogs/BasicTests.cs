@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace MelvoRio.Tests.Dialogs
+{
+    [Collection("UI")]
+    public class BasicTests
+    {
+        [Fact]
+        public void ReceiveReadsTheScalesParametersIntoTheProjectAndTheWindow()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                // The stand-in scale's settings database (MariaDB at 127.0.0.1, as the scale's own).
+                using (MySqlConnection my = new MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+                {
+                    my.Open();
+                    new MySqlCommand("create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255)); insert into Misc.tab_setting values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", my).ExecuteNonQuery();
+                }
+                DialogFixture.Scalar("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+                Frm_Basic basic = p.Show(() => new Frm_Basic(0));
+
+                p.Run(() => ((Button)DialogFixture.Find(basic, "btn_Receive")).PerformClick());
+                Frm_Scale_Select select = DialogFixture.Open<Frm_Scale_Select>();
+                p.Run(() => { });
+                DataGridView dgv = DialogFixture.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
+                p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
+                p.Run(() => ((Button)DialogFixture.Find(select, "btn_Start")).PerformClick(), false);
+
+                DialogFixture.WaitFor(() => DialogFixture.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
+                Assert.Equal("Main St 1", DialogFixture.Find(basic, "txt_Address").Text);
+                Assert.Equal("Acme Market", DialogFixture.Scalar("select paravalue from tab_setting where parakey='company_name'"));
+            }
+        }
+    }
+}

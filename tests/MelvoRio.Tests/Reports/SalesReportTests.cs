@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvoRio.Tests.Reports
+{
+    /// <summary>
+    /// The retail reports: the day's sales of the market report in two-hour slots and their
+    /// export, and the sales report's timed export as it is set.
+    /// </summary>
+    public class SalesReportTests : IDisposable
+    {
+        readonly ReportFixture fx = new ReportFixture();
+
+        public void Dispose()
+        {
+            frm_Main.p2 = false;
+            frm_Main.Hour = frm_Main.Minutes = frm_Main.Days = 0;
+            fx.Dispose();
+        }
+
+        [Fact]
+        public void MarketReport_SumsTodaysSalesByTwoHourSlot_OneCountAReceipt_AndExportsThem()
+        {
+            fx.Run(() =>
+            {
+                DATA.CREATEDATABASE("MARKET");
+                string today = DateTime.UtcNow.ToString("yyyy-MM-dd");
+                ReportFixture.Exec("insert into tab_sale_record(list_num,sale_product_name,weight,sale_total,add_time) values"
+                    + "('1','Apple',1.5,3,'" + today + " 09:15:00'),('1','Pear',0.5,1.25,'" + today + " 09:16:00'),('2','Nuts',2,10,'" + today + " 13:00:00'),"
+                    + "('3','Old',9,9,'2020-01-01 09:00:00')");
+                Frm_Market_Report f = ReportFixture.Show(new Frm_Market_Report());
+                ReportFixture.Click(f, "rdo_Today_Click");
+                DataTable dt = (DataTable)ReportFixture.Field(f, "dt");
+                Assert.Equal(12, dt.Rows.Count);
+                Assert.Equal("'08-10|1|2|4.25", string.Join("|", dt.Rows[4].ItemArray.Take(4)));
+                Assert.Equal("'12-14|1|2|10", string.Join("|", dt.Rows[6].ItemArray.Take(4)));
+                Assert.Equal("'10-12|0|0|0", string.Join("|", dt.Rows[5].ItemArray.Take(4)));
+
+                fx.SaveAs = Path.Combine(fx.Dir, "today.csv");
+                ReportFixture.Click(f, "btn_Export_Click");
+                string[] lines = File.ReadAllLines(fx.SaveAs);
+                Assert.Equal(13, lines.Length);
+                Assert.StartsWith("Time,Count,Weight,Total", lines[0]);
+                Assert.StartsWith("'08-10,1,2,4.25", lines[5]);
+            });
+        }
+
+        [Fact]
+        public void SalesReport_AutoSave_StoresTheScheduleAndStartsIt_StopEndsIt()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report f = ReportFixture.Show(new Frm_Report());
+                ((CheckBox)ReportFixture.Find(f, "cb_Monday")).Checked = true;
+                ((CheckBox)ReportFixture.Find(f, "cb_Friday")).Checked = true;
+                ReportFixture.Find(f, "cbb_hour").Text = "08";
+                ReportFixture.Find(f, "cbb_minitues").Text = "30";
+                ReportFixture.Find(f, "cbb_days").Text = "03";
+                ReportFixture.Click(f, "btn_Auto_Click");
+
+                INI ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
+                Assert.Equal("1,MondayFriday", ini.ReadValue("OPTIONS", "AutoExportWeekDay"));
+                Assert.Equal("08|30|03|TRUE", ini.ReadValue("OPTIONS", "AutoExportHour") + "|" + ini.ReadValue("OPTIONS", "AutoExportMiniutes") + "|"
+                    + ini.ReadValue("OPTIONS", "AutoExportDays") + "|" + ini.ReadValue("OPTIONS", "AutoExporReport"));
+                Assert.True(frm_Main.p2);
+                Assert.Equal(new[] { 8, 30, 3 }, new[] { frm_Main.Hour, frm_Main.Minutes, frm_Main.Days });
+                Assert.False(ReportFixture.Find(f, "cbb_hour").Enabled);
+                f.Close();
+
+                // Opened again, the window shows the schedule running; Stop ends it and keeps the days.
+                f = ReportFixture.Show(new Frm_Report());
+                Assert.True(((CheckBox)ReportFixture.Find(f, "cb_Friday")).Checked);
+                Assert.Equal("Stop", ReportFixture.Find(f, "btn_AutoExport").Text);
+                ReportFixture.Click(f, "btn_Auto_Click");
+                Assert.False(frm_Main.p2);
+                Assert.Equal("FALSE", ini.ReadValue("OPTIONS", "AutoExporReport"));
+                Assert.Equal("1,MondayFriday", ini.ReadValue("OPTIONS", "AutoExportWeekDay"));
+            });
+        }
+
+        [Fact]
+        public void SalesReport_ManualExport_WritesTheRecordsOfTheDatesChosenToTheSavePath()
+        {
+            fx.Run(() =>
+            {
+                DATA.CREATEDATABASE("MARKET");
+                ReportFixture.Exec("insert into tab_bar_report(report_num,add_time,product_name,report_total) values"
+                    + "(1,'2026-12-12 10:00:00','Apple','3'),(2,'2026-12-13 23:59:00','Pear','1.25'),(3,'2026-12-14 08:00:00','Nuts','10')");
+                INI ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
+                ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
+                ini.WriteValue("OPTIONS", "ReportSavePath", fx.Dir);
+                Frm_Report f = ReportFixture.Show(new Frm_Report());
+                ((DateTimePicker)ReportFixture.Find(f, "dtp_BeginDate")).Value = new DateTime(2026, 12, 12);
+                ((DateTimePicker)ReportFixture.Find(f, "dtp_EndDate")).Value = new DateTime(2026, 12, 13);
+                ReportFixture.Click(f, "btn_Export_Click");
+                Application.OpenForms["frm_Scale_Select10"].Close();
+
+                DataTable sheet = NPOIExcelHelper.GetExcelTable(Path.Combine(fx.Dir, "Sales Report(2026-12-12_2026-12-13).xlsx"));
+                Assert.Equal(3, sheet.Rows.Count);
+                Assert.Equal("ADD_TIME|PRODUCT_NAME|REPORT_TOTAL", string.Join("|", sheet.Rows[0].ItemArray).ToUpper());
+                Assert.Equal("Apple", sheet.Rows[1][1]);
+                Assert.Equal("Pear", sheet.Rows[2][1]);
+            });
+        }
+    }
+}
