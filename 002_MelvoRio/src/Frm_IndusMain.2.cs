@@ -31,7 +31,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_Market_Product f = new Frm_Market_Product();
+                Frm_Product f = new Frm_Product();
                 // This Name is the key the OpenForms check above looks for.
                 f.Name = "frm_market_product";
                 f.StartPosition = FormStartPosition.CenterScreen;

@@ -55,14 +55,14 @@ namespace MelvoRio.DesignSurfaceExt
 
         /// <summary>
         /// Names each new component (the page and the controls on it) after its type and the first
-        /// free number on its surface, e.g. form1, label1, label2: the designers save and find
-        /// controls by these names.
+        /// free number on its surface, e.g. Form1, Label1, Label2: the designers save and find
+        /// controls by these names, and a barcode skips encoding a text that is its name ("BarCode1").
         /// </summary>
         private class NameCreationService : INameCreationService
         {
             public string CreateName(IContainer container, Type dataType)
             {
-                string stem = char.ToLower(dataType.Name[0]) + dataType.Name.Substring(1);
+                string stem = dataType.Name;
                 int n = 1;
                 while (container != null && container.Components[stem + n] != null) n++;
                 return stem + n;

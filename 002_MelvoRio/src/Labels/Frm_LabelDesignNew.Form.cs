@@ -231,7 +231,7 @@ namespace MelvoRio
             {
                 case "node_Text": NewLabel(nd.Text, 0, PrintCommon._topDisable, 15, 1, 1, 0, 0); break;
                 case "node_Data": NewRichTextBox("Name", nd.Text, 0, PrintCommon._topDisable, 15, 1, 1, 0, 0, "1", 16); break;
-                case "node_BarCode": NewBarCode(0, PrintCommon._topDisable, 200, 80, 2, "E30", "0", "BC", new List<string> { "DATA", "Code", "123456", "0", "6" }); break;
+                case "node_BarCode": NewBarCode(0, PrintCommon._topDisable, 200, 80, 2, "E30", "0", "BC", new List<string> { "TEXT", "20", "DATA", "Price", "12345", "3", "5", "DATA", "Gross", "12345", "3", "5" }); break;
                 case "node_QRCode": NewQRCode(0, PrintCommon._topDisable, 1, 3, 0, new List<string> { "TEXT", "123456789" }); break;
                 case "node_Picture": NewPicture(0, PrintCommon._topDisable, 1, 1, 1); break;
                 case "node_Line": NewLine(0, PrintCommon._topDisable + 10, 100, PrintCommon._topDisable + 10, 2, 0); break;

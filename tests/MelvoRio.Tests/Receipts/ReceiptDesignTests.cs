@@ -44,12 +44,20 @@ namespace MelvoRio.Tests.Receipts
             lock (p.Messages) return p.Messages[n];
         }
 
+        /// <summary>Opens the designer as the main window does and waits for its Load.</summary>
+        static frm_ReceiptDesign Open(DialogFixture p)
+        {
+            frm_ReceiptDesign form = p.Show(() => new frm_ReceiptDesign("Receipt"));
+            p.Run(() => { });
+            return form;
+        }
+
         [Fact]
         public void AReceiptIsDesignedSavedAndReopened()
         {
             using (DialogFixture p = new DialogFixture())
             {
-                frm_ReceiptDesign form = p.Show(() => new frm_ReceiptDesign("Receipt"));
+                frm_ReceiptDesign form = Open(p);
                 string file = Path.Combine(p.Project, "Shop.fmt");
                 p.Run(() =>
                 {
@@ -69,13 +77,43 @@ namespace MelvoRio.Tests.Receipts
                 Assert.Contains("Product_name", saved);
                 p.Run(() => form.Close());
 
-                form = p.Show(() => new frm_ReceiptDesign("Receipt"));
+                form = Open(p);
                 p.Run(() => form.ReadFile(file));
                 List<Control> placed = Placed(form);
                 Assert.Equal(new[] { "Header1", "Price", "Product_name" },
                     placed.OfType<frm_ReceiptDesign.TextBox>().Select(t => t.name).OrderBy(n => n).ToArray());
                 Assert.Single(placed.OfType<frm_ReceiptDesign.BarCode>());
                 Assert.Single(placed.OfType<Industry.Indus_ReceiptDesign.Label>());
+            }
+        }
+
+        [Fact]
+        public void DownloadMakesTheReceiptTheDefaultFormatAndHandsItsPackageToTheTransfer()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                frm_ReceiptDesign form = Open(p);
+                string folder = Path.Combine(p.Project, "fmt");
+                Directory.CreateDirectory(folder);
+                string file = Path.Combine(folder, "Shop.fmt");
+                p.Run(() =>
+                {
+                    Pick(form, "tsddbtn_Variable", "header1");
+                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Shop.fmt");
+                });
+                Assert.Contains("Success", Command(p, form, "downLoadToolStripMenuItem"));
+                Industry.Indus_Trans transfer = DialogFixture.Open<Industry.Indus_Trans>();
+                p.Run(() => { });
+                Assert.Equal("1", DialogFixture.Scalar("select default_format from tab_print_format where file_name='Shop.fmt'"));
+                Assert.Equal("0", DialogFixture.Scalar("select count(*) from tab_print_format where default_format=1 and file_name<>'Shop.fmt'"));
+                string zip = Directory.GetFiles(folder, "data-*.zip").Single();
+                using (Ionic.Zip.ZipFile package = Ionic.Zip.ZipFile.Read(zip))
+                {
+                    Assert.Contains("format_receipt/Shop.fmt", package.EntryFileNames);
+                    Assert.Contains("format_receipt/default.txt", package.EntryFileNames);
+                }
+                p.Run(() => transfer.Close());
             }
         }
     }
