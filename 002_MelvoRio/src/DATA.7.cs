@@ -346,6 +346,7 @@ namespace MelvoRio
 
                     //增加Swift信息字段
                     tbTest.Columns.Add(new SQLiteColumn("SWIFT_SERIAL", ColType.Int, false, false, false, ""));        //Swift数据库内部编号
+                    tbTest.Columns.Add(new SQLiteColumn("SCALE_ID", ColType.Varchar));
 
 
 

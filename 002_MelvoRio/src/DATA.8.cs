@@ -112,6 +112,7 @@ namespace MelvoRio
                     st.Columns.Add(new SQLiteColumn("PRODUCT_FORMAT_PATH", ColType.Varchar, false, false, false, ""));
 
                     st.Columns.Add(new SQLiteColumn("SWIFT_SERIAL", ColType.Int, false, false, false, ""));
+                    st.Columns.Add(new SQLiteColumn("SCALE_ID", ColType.Varchar));
                     SQLiteHelper sh = new SQLiteHelper(cmd);
                     sh.CreateTable(st);
                     dbTrans.Commit();

@@ -20,7 +20,7 @@ namespace MelvoRio
                 foreach (IDesignSurfaceExt designSurface in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
                     MyControl.Form MainForm = (designSurface.GetIDesignerHost().RootComponent as MyControl.Form);
-                    MyControl.Label label = (MyControl.Label)designSurface.CreateControl(typeof(MyControl.Label),
+                    Label label = (Label)designSurface.CreateControl(typeof(Label),
                         new Size(width, height), new Point(left, top));
 
                     // The stored text carries line breaks as the two characters backslash and n;
@@ -32,13 +32,13 @@ namespace MelvoRio
                     switch (style)
                     {
                         case 0:
-                            label.style = MyControl.Label.Style.Regular;
+                            label.style = Label.Style.Regular;
                             break;
                         case 1:
-                            label.style = MyControl.Label.Style.Color;
+                            label.style = Label.Style.Color;
                             break;
                         case 2:
-                            label.style = MyControl.Label.Style.Bold;
+                            label.style = Label.Style.Bold;
                             break;
                         default:
                             break;
@@ -62,19 +62,19 @@ namespace MelvoRio
                     switch (rotation.ToString())
                     {
                         case "0":
-                            label.rotate = MyControl.Label.Rotate._0;
+                            label.rotate = Label.Rotate._0;
                             break;
                         case "1":
-                            label.rotate = MyControl.Label.Rotate._90;
+                            label.rotate = Label.Rotate._90;
                             break;
                         case "2":
-                            label.rotate = MyControl.Label.Rotate._180;
+                            label.rotate = Label.Rotate._180;
                             break;
                         case "3":
-                            label.rotate = MyControl.Label.Rotate._270;
+                            label.rotate = Label.Rotate._270;
                             break;
                         default:
-                            label.rotate = MyControl.Label.Rotate._0;
+                            label.rotate = Label.Rotate._0;
                             break;
                     }
 

@@ -69,7 +69,8 @@ namespace MelvoRio.Industry
             try
             {
                 sc1.Post(ProgressGrid, "initializing,1");
-                DataTable dt = _DataTable ?? TMySQLite.getTable("select * from " + _StringTableName);
+                // A product send takes the rows the product window picked into t_Product_copy.
+                DataTable dt = _DataTable ?? TMySQLite.getTable("select * from " + (_StringTableName == "t_Product" ? "t_Product_copy" : _StringTableName));
                 client = Connect();
                 if (client.Connected)
                 {

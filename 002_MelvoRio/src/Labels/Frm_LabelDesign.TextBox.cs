@@ -1,6 +1,6 @@
 // The rest of Frm_LabelDesign's nested TextBox (Frm_LabelDesign.2.cs holds its enums, property
 // filter and rotation): the fields and properties that NewRichTextBox sets, as the other label
-// designers' text fields have them.
+// designers' text fields have them; and the static text element (Label) that NewLabel places.
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
@@ -80,6 +80,27 @@ namespace MelvoRio
             {
                 get { return WidthRatio; }
                 set { WidthRatio = value; Invalidate(); }
+            }
+        }
+
+        /// <summary>The static text element: a text field whose style may also be Color (white on black).</summary>
+        public class Label : TextBox
+        {
+            public new enum Style { Regular, Bold, Color }
+
+            private Style _labelStyle = Style.Regular;
+
+            [Browsable(true), LocalizedDisplayName("Style")]
+            public new Style style
+            {
+                get { return _labelStyle; }
+                set
+                {
+                    base.style = value == Style.Bold ? TextBox.Style.Bold : TextBox.Style.Regular;
+                    BackColor = value == Style.Color ? Color.Black : Color.White;
+                    ForeColor = value == Style.Color ? Color.White : Color.Black;
+                    _labelStyle = value;
+                }
             }
         }
     }

@@ -19,11 +19,11 @@ namespace MelvoRio.Tests.Dialogs
             string exe = null;
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null && exe == null; dir = dir.Parent)
                 exe = new[] { "Debug", "Release" }.Select(c => Path.Combine(dir.FullName, "stubs", "ScaleDevice", "bin", c, "ScaleDevice.exe")).FirstOrDefault(File.Exists);
-            for (int i = 0; i < 300; i++)
+            for (int i = 0; i < 10; i++)
             {
                 // Another stand-in may still hold the port for a moment: start again until this one has it.
                 Process scale = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 2002 1000 \"" + folder + "\"") { UseShellExecute = false });
-                for (int j = 0; j < 50 && !scale.HasExited; j++)
+                for (int j = 0; j < 30 && !scale.HasExited; j++)
                 {
                     try { using (new TcpClient("127.0.0.1", 1000)) { Thread.Sleep(300); if (!scale.HasExited) return scale; } }
                     catch (SocketException) { Thread.Sleep(100); }

@@ -36,8 +36,10 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal("2", ui.Scalar("select count(*) from t_Product"));
                 Assert.Equal("3", ui.Scalar("select Price from t_Product where ProductNumber='1'"));
 
-                // Rescan finds the saved rows again from the database.
-                ui.Run(() => { dgv.Rows.Clear(); Find(f, "btn_Rescan").Focus(); ((Button)Find(f, "btn_Rescan")).PerformClick(); });
+                // Find with unsaved changes: answered No, the rows are found again as saved.
+                ui.Run(() => ProductUi.Edit(dgv, 1, "ProductName", "Quince"));
+                ui.Run(() => ((Button)Find(f, "btn_find")).PerformClick(), "No");
+                Assert.Equal("Rescan Success", ui.Messages[ui.Messages.Count - 1]);
                 Assert.Equal("Pear", ui.Run(() => dgv.Rows[1].Cells["ProductName"].Value.ToString()));
 
                 // The ticked row is deleted once the warning is answered Yes.
@@ -45,7 +47,6 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal("1", ui.Scalar("select count(*) from t_Product"));
                 Assert.Equal("Pear", ui.Scalar("select ProductName from t_Product"));
                 Assert.Equal(1, ui.Run(() => dgv.Rows.Count));
-                ui.Run(f.Close);
             }
         }
     

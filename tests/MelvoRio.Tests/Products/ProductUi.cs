@@ -22,6 +22,8 @@ namespace MelvoRio.Tests.Products
         public readonly Queue<string> Files = new Queue<string>();
         readonly Thread ui;
         Form host;
+        static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        object postsBefore;
 
         public ProductUi()
         {
@@ -38,10 +40,11 @@ namespace MelvoRio.Tests.Products
                 {
                     // Mono's WinForms context posts through one control made on the first UI
                     // thread of the process, which an earlier test may have ended: it is made
-                    // again on this thread.
+                    // again on this thread, and put back when the test ends.
                     Control posts = new Control();
                     posts.CreateControl();
-                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, posts);
+                    postsBefore = InvokeControl.GetValue(null);
+                    InvokeControl.SetValue(null, posts);
                     ready.Set();
                 };
                 Application.ThreadException += (s, e) => Messages.Add(e.Exception.ToString());
@@ -73,7 +76,7 @@ namespace MelvoRio.Tests.Products
 
         /// <summary>
         /// Runs a on the UI thread and answers each message box it shows with the button named
-        /// answer ("OK", "Yes", "No"); any other window it opens is handed to window, which
+        /// answer ("OK", "Yes", "No"; else OK, else No); any other window it opens is handed to window, which
         /// returns true once it has dealt with it.
         /// </summary>
         public void Run(Action a, string answer = "OK", Func<Form, bool> window = null)
@@ -101,9 +104,13 @@ namespace MelvoRio.Tests.Products
                             continue;
                         }
                         Messages.Add((string)boxType.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        foreach (Button b in (Button[])boxType.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))
+                        Button[] buttons = (Button[])boxType.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        // A box without the answer's button is answered OK, or else No.
+                        Predicate<string> has = t => Array.Exists(buttons, b => b != null && b.Text.Replace("&", "") == t);
+                        string press = has(answer) ? answer : has("OK") ? "OK" : "No";
+                        foreach (Button b in buttons)
                         {
-                            if (b != null && b.Text.Replace("&", "") == answer)
+                            if (b != null && b.Text.Replace("&", "") == press)
                             {
                                 b.PerformClick();
                             }
@@ -183,6 +190,7 @@ namespace MelvoRio.Tests.Products
             }, "No");
             host.Invoke((Action)host.Close);
             ui.Join(30000);
+            InvokeControl.SetValue(null, postsBefore);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

@@ -116,5 +116,40 @@ namespace MelvoRio.Tests.Receipts
                 p.Run(() => transfer.Close());
             }
         }
+
+        [Fact]
+        public void APageBreakSplitsTheReceiptIntoSectionsThatReopenInPlace()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                frm_ReceiptDesign form = Open(p);
+                string file = Path.Combine(p.Project, "Split.fmt");
+                p.Run(() =>
+                {
+                    Pick(form, "tsmi_Receipt", "Text");
+                    Pick(form, "tsmi_Receipt", "Page Break");
+                    Pick(form, "tsddbtn_Variable", "footer1");
+                    Placed(form).OfType<frm_ReceiptDesign.TextBox>().Single().Top = 200;
+                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Split.fmt");
+                });
+                Assert.Contains("Success", Command(p, form, "saveToolStripMenuItem"));
+                string[] lines = File.ReadAllLines(file);
+                // The break at 148 closes the first section; the footer is written relative to
+                // the second one (200 - 148).
+                Assert.Equal("P,384,148", lines[0]);
+                Assert.Contains("NEXT", lines);
+                string footer = lines.Single(l => l.Contains("Footer1"));
+                Assert.StartsWith("TB,0,52,", footer);
+                Assert.True(Array.IndexOf(lines, footer) > Array.IndexOf(lines, "NEXT"));
+                p.Run(() => form.Close());
+
+                form = Open(p);
+                p.Run(() => form.ReadFile(file));
+                List<Control> placed = Placed(form);
+                Assert.Equal(200, placed.OfType<frm_ReceiptDesign.TextBox>().Single().Top);
+                Assert.Equal(148, placed.OfType<MyControl.Line>().Min(l => l.Top));
+            }
+        }
     }
 }

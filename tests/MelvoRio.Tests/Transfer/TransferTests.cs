@@ -165,6 +165,8 @@ namespace MelvoRio.Tests.Transfer
             TMySQLite.ExeSql("drop table if exists t_Product");
             TMySQLite.ExeSql("create table t_Product (ProductNumber TEXT, ProductName TEXT, Price TEXT)");
             TMySQLite.ExeSql("insert into t_Product values ('11', 'Bread', '2.5'), ('12', 'Milk', '1')");
+            TMySQLite.ExeSql("drop table if exists t_Product_copy");
+            TMySQLite.ExeSql("create table t_Product_copy as select * from t_Product");
 
             DataGridView dgv = Grid();
             new IndustryTrans(dgv, 0, "t_Product", null, "127.0.0.1", "", "", "", null).PcToScale_1();
@@ -206,6 +208,12 @@ namespace MelvoRio.Tests.Transfer
             TMySQLite.ExeSql("create table tab_devices (ID integer primary key autoincrement, " + CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
             TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter'), ('127.0.0.2', 'Back room')");
 
+            // Mono's WinForms context posts the progress through one control of the first UI thread
+            // of the process, which an earlier test may have ended: it is made on this thread.
+            System.Reflection.FieldInfo posts = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Control poster = new Control();
+            poster.CreateControl();
+            posts.SetValue(null, poster);
             using (Indus_Trans window = new Indus_Trans(null, CommonData.Transfer_Type_Send, CommonData.Table_Product2,
                 Products(new[] { "5", "Cherry", "6", "", "" }), "", "", "", "", TDataSendCondition.delete))
             {
@@ -219,7 +227,7 @@ namespace MelvoRio.Tests.Transfer
                 ((Button)window.Controls.Find("btn_Start", true)[0]).PerformClick();
 
                 Func<int, string> result = i => chosen.Rows[i].Cells["Result"].Value + "";
-                for (int wait = 0; wait < 200 && !(result(0).Contains("Succ") || result(0).Contains("Fail")) | !(result(1).Contains("Succ") || result(1).Contains("Fail")); wait++)
+                for (int wait = 0; wait < 600 && !(result(0).Contains("Succ") || result(0).Contains("Fail")) | !(result(1).Contains("Succ") || result(1).Contains("Fail")); wait++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);

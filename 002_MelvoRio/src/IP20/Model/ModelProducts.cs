@@ -8,7 +8,7 @@ namespace MelvoRio.IP20.Model
     /// </summary>
     public class ModelProducts
     {
-        public static ClassData C_ID = new ClassData("ID", "ID");
+        public static ClassData C_ID = new ClassData("C00", "ID");
         public static ClassData C_ProductNumber = new ClassData("C00", "PLU Number");
         public static ClassData C_Type = new ClassData("C01", "PLU Type");
         public static ClassData C_Code = new ClassData("C02", "Item Code");

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MelvoRio;
+using MelvoRio.Tests.Transfer;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MelvoRio.Tests.Products
+{
+    /// <summary>
+    /// Products sent from the product window through its transfer dialog (Indus_Trans) to the
+    /// stand-in scale of the project's device list.
+    /// </summary>
+    [Collection("UI")]
+    public class SendToScaleTests
+    {
+        [Fact]
+        public void TheTickedProductsGoToTheChosenScale()
+        {
+            using (ScaleFixture scale = new ScaleFixture())
+            using (ProductUi ui = new ProductUi())
+            {
+                ui.Scalar("insert into tab_devices(IPAddress, DeviceName) values('127.0.0.1', 'Counter')");
+                new INI(Path.Combine(ui.Dir, "Config.ini")).WriteValue("FIELD", "BusinessField", "ProductNumber,ProductName,Price");
+                Frm_ProductManager f = ui.Run(() => { Frm_ProductManager m = new Frm_ProductManager(); m.Show(); return m; });
+                DataGridView dgv = ProductUi.Field<DataGridView>(f, "dgv");
+                ui.Run(() =>
+                {
+                    ((Button)f.Controls.Find("btn_Add", true)[0]).PerformClick();
+                    ProductUi.Edit(dgv, 0, "ProductName", "Apple");
+                    ((Button)f.Controls.Find("btn_Add", true)[0]).PerformClick();
+                    ProductUi.Edit(dgv, 1, "ProductName", "Pear");
+                    ((Button)f.Controls.Find("btn_Save", true)[0]).PerformClick();
+                    dgv.Rows[1].Cells[0].Value = true;
+                });
+
+                string result = "";
+                ui.Run(() => ((Button)f.Controls.Find("btn_pcToscale", true)[0]).PerformClick(), "OK", w =>
+                {
+                    DataGridView chosen = ProductUi.Field<DataGridView>(w, "dgv");
+                    DataGridView all = ProductUi.Field<DataGridView>(w, "dgv_Bottom");
+                    if (chosen.Rows.Count == 0 && all.Rows.Count > 0)
+                    {
+                        all.Rows[0].Cells[0].Value = true;
+                        ((Button)w.Controls.Find("btn_Up", true)[0]).PerformClick();
+                        ((Button)w.Controls.Find("btn_Start", true)[0]).PerformClick();
+                    }
+                    else if (chosen.Rows.Count > 0)
+                    {
+                        result = chosen.Rows[0].Cells["Result"].Value + "";
+                        if (result.Contains("Succ") || result.Contains("Fail"))
+                            w.Close();
+                    }
+                    return true;
+                });
+                Assert.Equal("Successed", result);
+                JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "scale", "t_Product.json")));
+                Assert.Equal("Pear", (string)Assert.Single(arrived)["ProductName"]);
+            }
+        }
+    }
+}
