@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace MelvoRio.Tests.Shell
+{
+    /// <summary>
+    /// The main window's timed jobs on a loaded project: the product import from its folder to the
+    /// scales, the report export, and the price-tag program it starts.
+    /// </summary>
+    public class JobsTests : ShellFixture
+    {
+        [Fact]
+        public void TimedImport_TakesProductCsvFromItsFolderOnceTheIntervalHasPassed()
+        {
+            LoadProject("Shop1");
+            string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            string[] columns = Columns.Split(',');
+            string[] row = columns.Select(c => c == "product_num" ? "101" : c == "product_name" ? "Apple" : c == "price" ? "2.5" : c == "audio" ? "12345" : "0").ToArray();
+            File.WriteAllText(folder + "product.csv", string.Join(",", columns) + "\r\n" + string.Join(",", row) + "\r\n");
+
+            frm_Main.paths = folder;
+            frm_Main.intervals = 2;
+            frm_Main.p1 = true;
+            Click("timer1_Tick");
+            // Not yet: one minute of two.
+            Assert.True(File.Exists(folder + "product.csv"));
+            Click("timer1_Tick");
+            Assert.Empty(Messages);
+            Assert.False(File.Exists(folder + "product.csv"));
+            Assert.Equal("Apple|2.5|000012345", Scalar("select product_name||'|'||price||'|'||audio from tab_product where product_num='101'"));
+            Assert.Contains("auto import product", StatusText("toolStripStatusLabel2"));
+
+            frm_Main.p1 = false;
+            Click("timer1_Tick");
+            Assert.Equal("", StatusText("toolStripStatusLabel2"));
+        }
+
+        [Fact]
+        public void TimedImport_SendsTheProductsToTheEnabledScales()
+        {
+            LoadProject("Shop1");
+            string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            string[] columns = Columns.Split(',');
+            File.WriteAllText(folder + "product.csv", Columns + "\r\n" + string.Join(",", columns.Select(c => c == "product_num" ? "7" : c == "product_name" ? "Plum" : "0")) + "\r\n");
+            // The stand-in scale: this machine's MariaDB, the scale's p101 database. Its product
+            // table is non-transactional, as the send needs: the delete runs in a transaction and
+            // the rows go in on a second connection before it commits.
+            using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+            {
+                my.Open();
+                new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_product; create table p101.tab_product ("
+                    + string.Join(",", columns.Select(c => c + " text")) + ") engine=MyISAM; insert into p101.tab_product(product_num, product_name) values ('1', 'Old');", my).ExecuteNonQuery();
+            }
+            Scalar("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
+
+            frm_Main.paths = folder;
+            frm_Main.intervals = 1;
+            frm_Main.p1 = true;
+            Click("timer1_Tick");
+            Assert.Empty(Messages);
+            Assert.False(File.Exists(folder + "product.csv"));
+            MySqlHelper.ConnectionStringManager = "Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=p101";
+            Assert.Equal("7 Plum", Convert.ToString(TMysql.getTable("select concat(product_num, ' ', product_name) from tab_product").Rows.Cast<System.Data.DataRow>().Single()[0]));
+        }
+
+        [Fact]
+        public void TimedExport_WritesTheReportOnItsDayAndTime_AndNotOnAnotherDay()
+        {
+            string dir = LoadProject("Shop1");
+            string saveTo = Path.Combine(root, "reports");
+            Directory.CreateDirectory(saveTo);
+            INI ini = new INI(Path.Combine(dir, "Config.ini"));
+            DateTime now = DateTime.Now;
+            ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1,Saturday");
+            ini.WriteValue("OPTIONS", "AutoExportHour", now.Hour.ToString());
+            ini.WriteValue("OPTIONS", "AutoExportMiniutes", now.Minute.ToString());
+            ini.WriteValue("OPTIONS", "AutoExportDays", "1");
+            ini.WriteValue("OPTIONS", "ReportSavePath", saveTo);
+            ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
+            frm_Main.p2 = true;
+            string file = saveTo + "\\" + "Loop_" + now.ToString("yyyyMMdd") + "_" + now.ToString("yyyyMMdd") + ".xlsx";
+            if (now.DayOfWeek != DayOfWeek.Saturday)
+            {
+                Click("timer2_Tick");
+                Assert.False(File.Exists(file));
+            }
+            ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1," + now.DayOfWeek);
+            if (DateTime.Now.Minute != now.Minute) return; // the minute passed while the test ran
+            Click("timer2_Tick");
+            Assert.True(File.Exists(file));
+            Assert.Equal("add_time|product_name|report_total", string.Join("|", NPOIExcelHelper.GetExcelTable(file).Rows[0].ItemArray), StringComparer.OrdinalIgnoreCase);
+        }
+
+        [Fact]
+        public void ElectronicPriceTag_StartsTheProgramOfThatNameFromTheProjectFolder()
+        {
+            string dir = LoadProject("Shop1");
+            // The price-tag program: here one that leaves a mark beside itself.
+            System.CodeDom.Compiler.CompilerParameters exe = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(dir, "Electronic price tag.exe") };
+            Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(exe,
+                "class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started.txt\"), \"yes\"); } }").Errors.HasErrors);
+            Click("btn_electronicPriceTag_Click");
+            for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "started.txt")); i++) System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(Path.Combine(dir, "started.txt")));
+        }
+    }
+}
