@@ -279,7 +279,7 @@ namespace MelvoRio
 				{
 					btn_1.Text = "N:" + rm.GetString("Product Code");
 					btn_2.Text = "W:" + rm.GetString("Net");
-					btn_3.Text = "U:" + rm.GetString("Unit weight");
+					btn_3.Text = "U:" + rm.GetString("Unit Weight");
 					btn_4.Text = "A:" + rm.GetString("Count");
 					btn_5.Text = "G:" + rm.GetString("Gross Weight");
 					btn_6.Text = "T:" + rm.GetString("Total Weight");

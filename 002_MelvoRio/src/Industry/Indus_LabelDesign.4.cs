@@ -190,7 +190,7 @@ namespace MelvoRio.Industry
                                 NewRichTextBox(ModelLabelData.UnitWeightUnit, rmGetString("Unit Weight Unit"),  0, 0, _fFontSize, 1, 1, 0, 0, "1");
                                 break;
                             case "node_product_WeightUnit": //重量单位
-                                NewRichTextBox(ModelLabelData.WeightUnit, rmGetString("Weight Unit"), 0, 0, _fFontSize, 1, 1, 0, 0, "1");
+                                NewRichTextBox(ModelLabelData.WeightUnit, rmGetString("Weight unit"), 0, 0, _fFontSize, 1, 1, 0, 0, "1");
                                 break;
                             case "node_product_PercentageUnit": //百分比单位
                                 NewRichTextBox(ModelLabelData.PercentageUnit, rmGetString("Percentage Unit"), 0, 0, _fFontSize, 1, 1, 0, 0, "1");
@@ -238,7 +238,7 @@ namespace MelvoRio.Industry
                                 NewRichTextBox(ModelLabelData.TotalLow, rmGetString("Total Low"), 0, 0, 100, 24, _fFontSize, 1, 1, 0, 0, "1", 30);
                                 break;
                             case "node_total_TotalItems": //总笔数
-                                NewRichTextBox(ModelLabelData.TotalItems, rmGetString("Total Items"), 0, 0, 100, 24, _fFontSize, 1, 1, 0, 0, "1", 30);
+                                NewRichTextBox(ModelLabelData.TotalItems, rmGetString("Total items"), 0, 0, 100, 24, _fFontSize, 1, 1, 0, 0, "1", 30);
                                 break;
                             case "node_total_TotalGross": //毛重统计
                                 NewRichTextBox(ModelLabelData.TotalGross, rmGetString("Total Gross"), 0, 0, 100, 24, _fFontSize, 1, 1, 0, 0, "1", 30);

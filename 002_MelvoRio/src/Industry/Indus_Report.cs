@@ -283,7 +283,7 @@ namespace MelvoRio.Industry
         private void updateLanguage()
         {
             this.Text = MelvoRio.Language.Lang.rmGetString("Report");
-            rb_DailyReport.Text = MelvoRio.Language.Lang.rmGetString("Daily Report");
+            rb_DailyReport.Text = MelvoRio.Language.Lang.rmGetString("Daily report");
             rb_ProductReport.Text = MelvoRio.Language.Lang.rmGetString("Product")+" "+ MelvoRio.Language.Lang.rmGetString("Report");
             rb_OperateReport.Text = MelvoRio.Language.Lang.rmGetString("Operate") + " " + MelvoRio.Language.Lang.rmGetString("Report"); ;
             label1.Text=label3.Text = MelvoRio.Language.Lang.rmGetString("Start")+" "+ MelvoRio.Language.Lang.rmGetString("Date");

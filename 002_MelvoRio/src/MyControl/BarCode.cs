@@ -35,7 +35,7 @@ namespace MelvoRio.MyControl
         /// The Text setter matches these names as strings with the underscores removed, so "_1C" is
         /// looked up as "1C". Renaming a member changes which ZXing format it gets.
         /// </summary>
-        public enum BarCodeType { UA0, E80, E30, _3, _1, _1C, K, _2, E18, EANC, EAN, EAN8, ITF, ITF25, _0, EAN128, UPCA, UPCE, CODE39, CODE93, CODABAR, E30_ZULTEC };
+        public enum BarCodeType { UA0, E80, E30, _3, _1, _1C, K, _2, E18, EANC, EAN, EAN8, ITF, ITF25, _0, EAN128, UPCA, UPCE, CODE39, CODE93, CODABAR, E30_ZULTEC, E30_JALMENIX };
         public enum CheckSum { CS_STANDARD, CS_CUSTOMIZED, CS_ATRON };
 
         //===========================================================//
