@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelvoRio.Tests.Dialogs;
+using Xunit;
+
+namespace MelvoRio.Tests.Labels
+{
+    [Collection("UI")]
+    public class LabelDesignTests
+    {
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static Control[] Elements(Form designer)
+        {
+            global::Designer.Designer core = (global::Designer.Designer)designer.GetType().GetField("DesignerCore", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(designer);
+            Form root = (Form)core.DesignSurfaceManager.DesignSurfaces[0].GetIDesignerHost().RootComponent;
+            return root.Controls.Cast<Control>().OrderBy(c => c.TabIndex).ToArray();
+        }
+
+        static void Place(Form designer, string node)
+        {
+            TreeView tree = (TreeView)DialogFixture.Find(designer, "skinTreeView1");
+            tree.SelectedNode = tree.Nodes[node];
+            Call(designer, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void ALabelDesignedWithEachElementIsSavedAndReopensTheSame()
+        {
+            using (DialogFixture p = new DialogFixture())
+            {
+                string file = "unit_" + Guid.NewGuid().ToString("N") + ".fmt";
+                Frm_LabelDesignNew form = p.Show(() => new Frm_LabelDesignNew("test", "1", "Unit", file));
+                string[] before = null;
+                p.Run(() =>
+                {
+                    foreach (string node in new[] { "node_Text", "node_BarCode", "node_QRCode", "node_Picture", "node_Line", "node_Rectangle", "node_Round" })
+                        Place(form, node);
+                    Control[] placed = Elements(form);
+                    Assert.Equal(7, placed.Length);
+                    placed[0].Text = "Net weight";
+                    for (int i = 0; i < placed.Length; i++)
+                        placed[i].Location = new System.Drawing.Point(20 + 10 * i, 24 + 50 * i);
+                    before = Elements(form).Select(c => c.GetType().Name + "|" + c.Left + "," + c.Top + "|" + c.Size + "|" + c.Text).ToArray();
+                });
+                Assert.Empty(p.Messages);
+                p.Run(() => ((ToolStrip)DialogFixture.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick(), false);
+                DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.Count > 0 ? "" : null; });
+                string saved = File.ReadAllText(Path.Combine(Config.DataBaseDirectory, "Label", file));
+                Assert.StartsWith("P,", saved);
+                p.Run(() => form.Close());
+
+                Frm_LabelDesignNew again = p.Show(() => new Frm_LabelDesignNew("test", "1", "Unit", file));
+                string[] after = null;
+                p.Run(() => after = Elements(again).Select(c => c.GetType().Name + "|" + c.Left + "," + c.Top + "|" + c.Size + "|" + c.Text).ToArray());
+                Assert.Equal(before, after);
+            }
+        }
+    }
+}
