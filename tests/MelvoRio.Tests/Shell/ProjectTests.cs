@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MelvoRio.Tests.Shell
+{
+    /// <summary>
+    /// The project (new, close, open, save as) through the main window's File menu, its buttons by
+    /// the user's level, and the window each button and menu item opens.
+    /// </summary>
+    public class ProjectTests : ShellFixture
+    {
+        [Fact]
+        public void Project_IsCreatedClosedOpenedAndSavedUnderAnotherName()
+        {
+            ShowMain();
+            Assert.True(Find("pnl_StartPage").Visible);
+
+            string dir = NewProject("Shop1");
+            Assert.True(File.Exists(Path.Combine(dir, "DATA.db")));
+            Assert.Equal("P Series", new INI(Path.Combine(dir, "Config.ini")).ReadValue("OPTIONS", "SCALE"));
+            Assert.Equal(dir, new INI(appIni).ReadValue("AppFlag", "AppFlagPath"));
+            Assert.Equal("Project Path:" + dir, StatusText("tsslabel_ProjectPath"));
+            Assert.True(Find("pnl_DeviceManagement").Visible);
+            Assert.False(Find("pnl_StartPage").Visible);
+
+            Click("closeToolStripMenuItem_Click");
+            Assert.Equal("", new INI(appIni).ReadValue("AppFlag", "AppFlagPath"));
+            Assert.False(Find("pnl_DeviceManagement").Visible);
+            Assert.True(Find("pnl_StartPage").Visible);
+
+            // The folder dialog starts on the desktop folder: here the project.
+            string xdg = Path.Combine(root, "xdg");
+            Directory.CreateDirectory(xdg);
+            File.WriteAllText(Path.Combine(xdg, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + dir + "\"\n");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+            Config.DataBaseDirectory = root;
+            Click("openToolStripMenuItem_Click");
+            Assert.Equal(dir, Config.DataBaseDirectory);
+            Assert.Equal(dir, new INI(appIni).ReadValue("AppFlag", "AppFlagPath"));
+            Assert.True(Find("pnl_DeviceManagement").Visible);
+
+            SaveAs = Path.Combine(root, "Shop2");
+            Click("saveAsToolStripMenuItem_Click");
+            Assert.Empty(Messages);
+            Assert.True(File.Exists(Path.Combine(SaveAs, "DATA.db")));
+            Assert.Equal("P Series", new INI(Path.Combine(SaveAs, "Config.ini")).ReadValue("OPTIONS", "SCALE"));
+            // A second save under a name that exists is refused.
+            Click("saveAsToolStripMenuItem_Click");
+            Assert.Single(Messages);
+        }
+
+        [Fact]
+        public void Open_RefusesAFolderWithoutItsDatabase_AndKeepsTheProject()
+        {
+            ShowMain();
+            string dir = NewProject("Shop1");
+            string empty = Path.Combine(root, "Empty");
+            Directory.CreateDirectory(empty);
+            File.WriteAllText(Path.Combine(empty, "Config.ini"), "[OPTIONS]\nSCALE=P Series\n");
+            string xdg = Path.Combine(root, "xdg");
+            Directory.CreateDirectory(xdg);
+            File.WriteAllText(Path.Combine(xdg, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + empty + "\"\n");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+            Click("openToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Invalid Project Folder" }, Messages);
+            Assert.Equal(dir, Config.DataBaseDirectory);
+            Assert.False(File.Exists(Path.Combine(empty, "DATA.db")));
+        }
+
+        [Fact]
+        public void Buttons_OfTheMenusGrantedToTheUsersLevel_AreEnabled()
+        {
+            ShowMain();
+            Config.UserName = "admin";
+            string dir = NewProject("Shop1");
+            // The menus and rights come with the database's upgrade, on the project's next open.
+            Click("closeToolStripMenuItem_Click");
+            string xdg = Path.Combine(root, "xdg");
+            Directory.CreateDirectory(xdg);
+            File.WriteAllText(Path.Combine(xdg, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + dir + "\"\n");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+            Click("openToolStripMenuItem_Click");
+            Assert.False(Find("btn_promotionManagement").Enabled);
+
+            Scalar("insert into users_role(roleid,rolemenu_name,roletype) values('2','btn_promotionManagement','P Series')");
+            Click("closeToolStripMenuItem_Click");
+            Click("openToolStripMenuItem_Click");
+            Assert.True(Find("btn_promotionManagement").Enabled);
+
+            Config.UserName = "tech";
+            Scalar("delete from users_role");
+            Click("closeToolStripMenuItem_Click");
+            Click("openToolStripMenuItem_Click");
+            Assert.True(Find("btn_promotionManagement").Enabled);
+        }
+
+        [Fact]
+        public void EveryButtonAndMenuItem_OpensItsWindow()
+        {
+            ShowMain();
+            NewProject("Shop1");
+            string[] opens =
+            {
+                "btn_Devices Frm_Scale", "btn_Model Frm_DeviceModel", "btn_DeviceGroups Frm_DevicesGroup", "btn_Department Frm_Department",
+                "btn_Store Frm_Store", "button4 Frm_Store", "btn_Configurations Frm_Scale", "btn_plu Frm_ProductManager", "btn_Categories Frm_Category",
+                "btn_PresetKeys Frm_PreKey", "btn_promotionManagement Frm_Promotion", "btn_priceBillboards Frm_Price_Billboards",
+                "btn_Formats Frm_Print_Format", "btn_LabelFormats Frm_LabelDesign", "btn_2nd Frm_LabelDesign2", "btn_ReceiptFormats frm_ReceiptDesign",
+                "btn_BarCodeFormats Frm_BarCode1", "btn_QRCodeFormats Frm_QRCode", "btn_ui Frm_UiDesign", "btn_TotalReport Frm_Report2",
+                "btn_softupdate Indus_SoftUpdate", "btn_test FormTest", "btn_basicParameterSettings Frm_Basic", "btn_backupRestore Frm_BackupRestore",
+                "btn_sendFile Frm_SendFile", "btn_reportManagement4 Frm_Report", "changePasswordToolStripMenuItem Frm_Password",
+                "userRoleToolStripMenuItem Frm_UserRole", "onlineToolStripMenuItem Frm_Online",
+                "productInformationToolStripMenuItem1 Frm_Product", "ReportToolStripMenuItem Frm_Market_Report",
+                "advertisingScreenToolStripMenuItem Frm_Advertising_Screen", "priceBillboardsToolStripMenuItem Frm_Price_Billboards",
+                "groupsToolStripMenuItem Frm_Groups", "operatorToolStripMenuItem Frm_Operator_1", "iDGroupsToolStripMenuItem Frm_ID_Groups",
+                "storeManagementToolStripMenuItem Frm_Store", "promotionManagementToolStripMenuItem Frm_Promotion",
+                "Industnal btn_TraceGroup Frm_TraceGroup", "Car btn_TraceGroup Frm_Vehicle",
+            };
+            List<string> missing = new List<string>();
+            foreach (string open in opens)
+            {
+                string[] p = open.Split(' ');
+                if (p.Length == 3) frm_Main.scale = p[0];
+                string control = p[p.Length - 2], window = p[p.Length - 1];
+                Opened.Clear();
+                object c = typeof(frm_Main).GetField(control, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                if (c is ToolStripItem) ((ToolStripItem)c).PerformClick(); else ((Button)c).PerformClick();
+                for (int i = 0; i < 20 && Opened.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f != main).Select(f => f.GetType().Name));
+                if (!Opened.Contains(window)) missing.Add(open + " (" + string.Join(",", Opened) + ")");
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray()) f.Dispose();
+                Application.DoEvents();
+            }
+            Assert.Empty(missing);
+        }
+    }
+}
