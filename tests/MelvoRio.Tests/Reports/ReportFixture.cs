@@ -53,6 +53,15 @@ namespace MelvoRio.Tests.Reports
             });
         }
 
+        // Clicks after the dialog has taken its text, through a timer of this thread's own loop
+        // (Mono posts BeginInvoke through one control that an earlier test's thread may own).
+        static void Later(Action click)
+        {
+            System.Windows.Forms.Timer once = new System.Windows.Forms.Timer { Interval = 50 };
+            once.Tick += (o, e) => { once.Stop(); once.Dispose(); click(); };
+            once.Start();
+        }
+
         void Start()
         {
             answer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -67,7 +76,7 @@ namespace MelvoRio.Tests.Reports
                         // Mono's dialog: the file type box, then the file name box.
                         f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = SaveAs;
                         Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
-                        f.BeginInvoke((Action)(() => save.PerformClick()));
+                        Later(() => save.PerformClick());
                     }
                     else if (Drive != null && f != marshal && Drive(f))
                     {

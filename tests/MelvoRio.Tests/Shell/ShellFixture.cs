@@ -30,6 +30,15 @@ namespace MelvoRio.Tests.Shell
         protected const string Columns = "shop_id,branch_id,pos_no,product_num,taste,barcode,barcode_format,product_name,name_spell,abbr,abbr_spell,category,department,pcs_flag,default_pcs,unit_text,tare_num,tare,p_tare_unit,stock,stock_low,stock_top,FCL_ratio,score_type,score_ratio,exchange_score,price_lowest,price,price_vip1,price_vip2,price_vip3,group_qty,group_price,priceUnit,changePrice,discount,ingredient,period,recommend,labelFormat,trace,image,area,temp_index,temp_text,remark1,remark2,audio,disabled,mark_num,etag_id,nutritional,produced,remark3,remark4,remark5,remark6,remark7,remark8,kill_data,packing_data,used_data,freeimage";
         protected frm_Main main;
 
+        // Clicks after the dialog has taken its text, through a timer of this thread's own loop
+        // (Mono posts BeginInvoke through one control that an earlier test's thread may own).
+        static void Later(Action click)
+        {
+            Timer once = new Timer { Interval = 50 };
+            once.Tick += (o, e) => { once.Stop(); once.Dispose(); click(); };
+            once.Start();
+        }
+
         public ShellFixture()
         {
             Directory.CreateDirectory(root);
@@ -56,12 +65,12 @@ namespace MelvoRio.Tests.Shell
                         {
                             // Mono's file dialog: the file type box, then the file name box.
                             f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = SaveAs;
-                            f.BeginInvoke((Action)(() => save.PerformClick()));
+                            Later(() => save.PerformClick());
                         }
                         else
                         {
                             Button ok = f.Controls.OfType<Button>().First(b => b.Text == "OK");
-                            f.BeginInvoke((Action)(() => ok.PerformClick()));
+                            Later(() => ok.PerformClick());
                         }
                     }
                     else if (f.GetType().Name == "MessageBoxForm")
