@@ -373,8 +373,9 @@ namespace MelvoRio
         #region 稱重設備連接//
         /// <summary>
         /// Creates the IP20 device list tab_Devices (read by the transfer window and by the PLU load
-        /// job, which also reads ItemName1) and its product table t_Product22 (columns C00..C45 of
-        /// ModelProducts), keeping what they hold.
+        /// job, which also reads ItemName1), its product table t_Product22 (columns C00..C45 of
+        /// ModelProducts), the VTS customer's t_Product5001 of the same layout (read by the preset-key
+        /// tiles, KeyLayout1) and the preset tares t_PresetTare (KeyLayout), keeping what they hold.
         /// </summary>
         private static void CREATETAB_DEVICES()
         {
@@ -395,6 +396,9 @@ namespace MelvoRio
                     foreach (string column in MelvoRio.IP20.Model.ModelProducts.DaoField().Split(','))
                         products.Columns.Add(new SQLiteColumn(column, ColType.Varchar));
                     sh.CreateTable(products);
+                    products.TableName = MelvoRio.IP20.Data.CommonData.T_Product5001;
+                    sh.CreateTable(products);
+                    MelvoRio.IP20.Data.CommonData.CreateTable(MelvoRio.IP20.Data.CommonData.Table_PresetTare);
                 }
             }
         }

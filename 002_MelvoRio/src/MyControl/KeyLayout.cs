@@ -4,6 +4,7 @@ using MelvoRio.Common;
 using System.Data;
 using MelvoRio.IP20.Data;
 using MelvoRio.IP20.Model;
+using MelvoRio.Model;
 
 namespace MelvoRio.MyControl
 {

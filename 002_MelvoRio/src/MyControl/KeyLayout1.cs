@@ -20,10 +20,10 @@ namespace MelvoRio.MyControl
     /// </summary>
     public class KeyLayout1 : UserControl
     {
-        private Label lb_pluNumber;
-        private Label lb_pluName;
-        private Label lb_number;
-        private Label lb_leftbottom;
+        private System.Windows.Forms.Label lb_pluNumber;
+        private System.Windows.Forms.Label lb_pluName;
+        private System.Windows.Forms.Label lb_number;
+        private System.Windows.Forms.Label lb_leftbottom;
         public string _num = "";
         public string _name = "";
         public string _leftbottom = "";
@@ -212,11 +212,11 @@ namespace MelvoRio.MyControl
                         case ENUM_FeedKeyType.Tare:
                             // For tare keys the second column is the tare weight, so the tile's
                             // name line shows the weight.
-                            string sP_Tare = "SELECT " + Model.ModelIP20Tare.C_TareCode._name + " ," +
-                                 Model.ModelIP20Tare.C_TareWeight._name + " ," +
+                            string sP_Tare = "SELECT " + MelvoRio.Model.ModelIP20Tare.C_TareCode._name + " ," +
+                                 MelvoRio.Model.ModelIP20Tare.C_TareWeight._name + " ," +
                                 "'" + ENUM_FeedKeyType.Tare + "'" + " C00  FROM " + CommonData.T_IP_Tare + "  a ," + templateTabName + " b" +
                                     " where   b.ID=" + pIndex +
-                                    " and " + Model.ModelIP20Tare.C_TareCode._name + "=b.ProductNum";
+                                    " and " + MelvoRio.Model.ModelIP20Tare.C_TareCode._name + "=b.ProductNum";
                              result = TSQLite.getTable(sP_Tare);
                             break;
                         case ENUM_FeedKeyType.Vendor:
