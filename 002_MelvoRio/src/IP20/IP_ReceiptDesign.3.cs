@@ -114,9 +114,9 @@ namespace MelvoRio.IP20
                                 // "TEXT" marks fixed text as opposed to a "DATA" field.
                                 sb.Append("TEXT");
                                 sb.Append(",");
-                                // Label text goes through FormatTo.PrintSpecialFileTo before
+                                // Label text goes through Common.FormatTo.PrintSpecialFileTo before
                                 // writing.
-                                string text = FormatTo.PrintSpecialFileTo(control2.Text);
+                                string text = Common.FormatTo.PrintSpecialFileTo(control2.Text);
                                 // Line breaks become the two characters backslash and n, so the
                                 // record stays on one output line.
                                 sb.Append(text.Replace(Environment.NewLine, "\\n"));
@@ -437,7 +437,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append("TEXT");
                                     sb.Append(",");
-                                    string text3 = FormatTo.PrintSpecialFileTo(control3.Text);
+                                    string text3 = Common.FormatTo.PrintSpecialFileTo(control3.Text);
                                     sb.Append(text3.Replace(Environment.NewLine, "\\n"));
                                     sb.Append("\r\n");
                                 }
@@ -709,7 +709,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append("TEXT");
                                     sb.Append(",");
-                                    string text5 = FormatTo.PrintSpecialFileTo(control4.Text);
+                                    string text5 = Common.FormatTo.PrintSpecialFileTo(control4.Text);
                                     sb.Append(text5.Replace(Environment.NewLine, "\\n"));
                                     sb.Append(",");
                                     sb.Append(control4.TabIndex.ToString());
@@ -999,7 +999,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append("TEXT");
                                     sb.Append(",");
-                                    string text7 = FormatTo.PrintSpecialFileTo(control5.Text);
+                                    string text7 = Common.FormatTo.PrintSpecialFileTo(control5.Text);
                                     sb.Append(text7.Replace(Environment.NewLine, "\\n"));
                                     sb.Append(",");
                                     sb.Append(control5.TabIndex.ToString());
@@ -1287,7 +1287,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append("TEXT");
                                     sb.Append(",");
-                                    string text9 = FormatTo.PrintSpecialFileTo(control6.Text);
+                                    string text9 = Common.FormatTo.PrintSpecialFileTo(control6.Text);
                                     sb.Append(text9.Replace(Environment.NewLine, "\\n"));
                                     sb.Append(",");
                                     sb.Append(control6.TabIndex.ToString());
@@ -1511,7 +1511,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append("TEXT");
                                     sb.Append(",");
-                                    string text11 = FormatTo.PrintSpecialFileTo(control7.Text);
+                                    string text11 = Common.FormatTo.PrintSpecialFileTo(control7.Text);
                                     sb.Append(text11.Replace(Environment.NewLine, "\\n"));
                                     sb.Append(",");
                                     sb.Append(control7.TabIndex.ToString());

@@ -140,10 +140,10 @@ namespace MelvoRio.IP20
                 // file named after the format number, together with the dt field.
                 if (frm_Main.TTCUser == APPUSER.AU_IXNENOR)
                 {
-                    IP_Trans tran = new IP_Trans(null, frm_Main.TTCUser
+                    Industry.Indus_Trans tran = new Industry.Indus_Trans(null
                         , TDataCommon.Transfer_Type_Send, MelvoRio.IP20.Data
                         .CommonData.T_Ixnenor_Reciept
-                        , dt, null, this._FormatNumber + ".fmt",string.Empty);
+                        , dt, null, this._FormatNumber + ".fmt",string.Empty, string.Empty);
                     tran.StartPosition = FormStartPosition.CenterScreen;
                     tran.ShowDialog();
                 }
@@ -154,8 +154,8 @@ namespace MelvoRio.IP20
                     // only rows with an empty PRINT_FORMAT_NUM.
                     DataTable dt = TMySQLite.getTable("select * from " + this.TableName + " where PRINT_FORMAT_NUM='" + (this._FormatNumber ?? string.Empty).Replace("'", "''") + "'");
                     // Only the rows for this format number are passed to the transfer form, along
-                    // with the path and file name.
-                    Frm_Transfer frm=new Frm_Transfer(null, TDataCommon.Transfer_Type_Send, MelvoRio.IP20.Data.CommonData.Table_Print_Format_Receipt, dt, TDataCommon.Field_Print_Format, path, FileName, this._FormatNumber, TDataSendCondition.none,null);
+                    // with the path and the name of the file just saved in the Receipt folder.
+                    Industry.Indus_Trans frm=new Industry.Indus_Trans(null, TDataCommon.Transfer_Type_Send, MelvoRio.IP20.Data.CommonData.Table_Print_Format_Receipt, dt, TDataCommon.Field_Print_Format, path, this._FormatNumber + ".fmt", this._FormatNumber, TDataSendCondition.none,null);
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     // TopMost keeps the transfer dialog above the designer while it runs modally.
                     frm.TopMost = true;

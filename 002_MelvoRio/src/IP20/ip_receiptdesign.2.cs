@@ -124,7 +124,7 @@ namespace MelvoRio.IP20
                                     // single value is taken directly from arr[11].
                                     if(arr.Length>12)enStr = enStr.Remove(enStr.Length - 1, 1);
                                     else enStr = arr[11];
-                                    enStr = FormatTo.PrintSpecialToFile(enStr);
+                                    enStr = Common.FormatTo.PrintSpecialToFile(enStr);
                                     NewLabel(enStr, int.Parse(arr[1]), int.Parse(arr[2]) + y, int.Parse(arr[3]), int.Parse(arr[4]), int.Parse(arr[5]), int.Parse(arr[6]), int.Parse(arr[7]), int.Parse(arr[8]), int.Parse(arr[9]));
                                 }
                                 else if (arr[10] == "DATA")

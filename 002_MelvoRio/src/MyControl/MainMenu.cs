@@ -443,7 +443,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "IP_Receipt")
             {
-                frm_ReceiptDesign fForm = new frm_ReceiptDesign(sender.ToString());
+                IP20.IP_ReceiptDesign fForm = new IP20.IP_ReceiptDesign(sender.ToString());
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();
             }
