@@ -53,8 +53,8 @@ namespace MelvoRio.Tests.Data
             DATA.CREATEDATABASE("ALL");
 
             List<string> tables = Tables();
-            Assert.Equal(62, tables.Count);
-            foreach (string t in new[] { "USERS", "TAB_PRODUCT", "SCALES", "TAB_PRINT_FORMAT", "TAB_REPLACE", "TAB_FUNTYPE", "TAB_SETTING", "GOODS", "ID_SETTING", "TAB_NUTRITIONFACTS", "tab_Devices", "t_Product22" })
+            Assert.Equal(64, tables.Count);
+            foreach (string t in new[] { "USERS", "TAB_PRODUCT", "SCALES", "TAB_PRINT_FORMAT", "TAB_REPLACE", "TAB_FUNTYPE", "TAB_SETTING", "GOODS", "ID_SETTING", "TAB_NUTRITIONFACTS", "tab_Devices", "t_Product22", "t_Product5001", "t_PresetTare" })
                 Assert.Contains(t, tables);
             Assert.DoesNotContain("TAB_SALE_RECORD", tables);
 
