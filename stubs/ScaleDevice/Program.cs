@@ -1,9 +1,9 @@
 // Stand-in scale for 002_MelvoRio (the electronic scales are devices and are not rebuilt).
-// `mono ScaleDevice.exe [port] [textPort] [folder]` listens on 127.0.0.1: on port (2000, where
+// `mono ScaleDevice.exe [port] [textPort] [folder] [host:port]` listens on 127.0.0.1: on port (2000, where
 // IPTrans and IndustryTrans connect) it answers the framed scale protocol of IPTransBase, on
 // textPort (1000, Frm_Scale_SelectIndus) the "post:/set:/get:" text commands. What is sent is
-// kept in memory and in folder (one <type>.json a record type, received files as they are), and
-// a receive gets it back.
+// kept in memory and in folder (one <type>.json a record type, received files as they are, a
+// firmware as firmware.bin, a language file as language<mark>_<name>.csv), and a receive gets it back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +38,10 @@ namespace ScaleDevice
 
             Listen(port, Serve);
             Listen(textPort, ServeText);
+            // A fourth argument, host:port, is the program's own server (Frm_Online): the scale keeps
+            // a connection to it and takes the same text commands on it.
+            if (args.Length > 3)
+                new Thread(() => Dial(args[3])) { IsBackground = true }.Start();
             Console.WriteLine("scale listening on 127.0.0.1:" + port + " and :" + textPort + ", data in " + Path.GetFullPath(folder));
             Thread.Sleep(Timeout.Infinite);
         }
@@ -67,6 +71,22 @@ namespace ScaleDevice
             }) { IsBackground = true }.Start();
         }
 
+        static void Dial(string server)
+        {
+            while (true)
+            {
+                try
+                {
+                    using (TcpClient client = new TcpClient(server.Split(':')[0], int.Parse(server.Split(':')[1])))
+                        ServeText(client.GetStream());
+                }
+                catch (Exception)
+                {
+                }
+                Thread.Sleep(500);
+            }
+        }
+
         static byte[] Read(Stream s, int count)
         {
             byte[] data = new byte[count];
@@ -93,6 +113,14 @@ namespace ScaleDevice
             }
         }
 
+        static byte[] FromHex(byte[] hex)
+        {
+            byte[] data = new byte[hex.Length / 2];
+            for (int i = 0; i < data.Length; i++)
+                data[i] = Convert.ToByte(Encoding.ASCII.GetString(hex, 2 * i, 2), 16);
+            return data;
+        }
+
         static void Reply(Stream s, byte status = 0)
         {
             s.Write(new byte[] { Prefix[0], Prefix[1], 0x01, 0x00, status, Suffix[0], Suffix[1] }, 0, 7);
@@ -109,6 +137,8 @@ namespace ScaleDevice
 
         static void Serve(NetworkStream s)
         {
+            MemoryStream firmware = null, languageData = null;
+            string language = null;
             while (true)
             {
                 int b = s.ReadByte();
@@ -147,8 +177,15 @@ namespace ScaleDevice
                 }
                 else if (type == 0xF1 || type == 0xF5)
                 {
-                    // Firmware frames: hex digits between the marker and 0xFF 0xEE.
-                    ReadToEnd(s);
+                    // Firmware frames: hex digits between the marker and 0xFF 0xEE, after the length the
+                    // header (0x02), the numbered chunks (0x31) and the end (0x04), which keeps the file.
+                    byte[] frame = FromHex(ReadToEnd(s));
+                    if (frame[2] == 0x02)
+                        firmware = new MemoryStream();
+                    else if (frame[2] == 0x31 && firmware != null)
+                        firmware.Write(frame, 5, BitConverter.ToInt16(frame, 0) - 3);
+                    else if (frame[2] == 0x04 && firmware != null)
+                        File.WriteAllBytes(Path.Combine(folder, "firmware.bin"), firmware.ToArray());
                     byte[] reply = new byte[14];
                     reply[0] = 0xFF;
                     reply[1] = (byte)type;
@@ -158,9 +195,28 @@ namespace ScaleDevice
                     reply[13] = 0xEE;
                     s.Write(reply, 0, reply.Length);
                 }
+                else if (type == 0xF2)
+                {
+                    // Language frames: the file's mark and name, its numbered blocks of text, then
+                    // 0xFF 0xFF, which keeps the file.
+                    byte[] frame = ReadToEnd(s);
+                    if (language == null)
+                    {
+                        language = "language" + frame[1] + "_" + Utf8.GetString(frame, 2, frame.Length - 2) + ".csv";
+                        languageData = new MemoryStream();
+                    }
+                    else if (frame.Length == 2 && frame[0] == 0xFF && frame[1] == 0xFF)
+                    {
+                        File.WriteAllBytes(Path.Combine(folder, language), languageData.ToArray());
+                        language = null;
+                    }
+                    else
+                        languageData.Write(frame, 1, frame.Length - 1);
+                    Reply(s);
+                }
                 else
                 {
-                    // Language, advertisement and image frames: taken as they come.
+                    // Advertisement and image frames: taken as they come.
                     ReadToEnd(s);
                     Reply(s);
                 }

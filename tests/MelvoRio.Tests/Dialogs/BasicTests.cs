@@ -11,7 +11,7 @@ namespace MelvoRio.Tests.Dialogs
         [Fact]
         public void ReceiveReadsTheScalesParametersIntoTheProjectAndTheWindow()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 // The stand-in scale's settings database (MariaDB at 127.0.0.1, as the scale's own).
                 using (MySqlConnection my = new MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
@@ -19,19 +19,19 @@ namespace MelvoRio.Tests.Dialogs
                     my.Open();
                     new MySqlCommand("create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255)); insert into Misc.tab_setting values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", my).ExecuteNonQuery();
                 }
-                DialogFixture.Scalar("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
                 Frm_Basic basic = p.Show(() => new Frm_Basic(0));
 
-                p.Run(() => ((Button)DialogFixture.Find(basic, "btn_Receive")).PerformClick());
-                Frm_Scale_Select select = DialogFixture.Open<Frm_Scale_Select>();
+                p.Run(() => ((Button)Ui.Find(basic, "btn_Receive")).PerformClick());
+                Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
                 p.Run(() => { });
-                DataGridView dgv = DialogFixture.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
+                DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
                 p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
-                p.Run(() => ((Button)DialogFixture.Find(select, "btn_Start")).PerformClick(), false);
+                p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
 
-                DialogFixture.WaitFor(() => DialogFixture.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
-                Assert.Equal("Main St 1", DialogFixture.Find(basic, "txt_Address").Text);
-                Assert.Equal("Acme Market", DialogFixture.Scalar("select paravalue from tab_setting where parakey='company_name'"));
+                Ui.WaitFor(() => Ui.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
+                Assert.Equal("Main St 1", p.Run(() => Ui.Find(basic, "txt_Address").Text));
+                Assert.Equal("Acme Market", Ui.Sql("select paravalue from tab_setting where parakey='company_name'"));
             }
         }
     }

@@ -8,11 +8,11 @@ namespace MelvoRio.Tests.Dialogs
     public class StoreGroupDepartmentTests
     {
         // Adds a row in a table window, sets one column, saves, and reopens the window.
-        static DataGridView AddAndReopen<T>(DialogFixture p, System.Func<T> make, string column, string value) where T : Form
+        static DataGridView AddAndReopen<T>(Ui p, System.Func<T> make, string column, string value) where T : Form
         {
             T form = p.Show(make);
             DataGridView dgv = form.Controls.OfType<DataGridView>().Single();
-            p.Run(() => ((Button)DialogFixture.Find(form, "btn_Add")).PerformClick());
+            p.Run(() => ((Button)Ui.Find(form, "btn_Add")).PerformClick());
             p.Run(() => ((System.Data.DataTable)dgv.DataSource).Rows[0][column] = value);
             Assert.Equal("Save Success", p.Click(form, "btn_Save"));
             p.Run(() => form.Close());
@@ -23,14 +23,14 @@ namespace MelvoRio.Tests.Dialogs
         [Fact]
         public void TheStoreDeviceGroupAndDepartmentWindowsKeepTheirTables()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 Frm_Store store = p.Show(() => new Frm_Store());
-                p.Run(() => DialogFixture.Find(store, "txt2").Text = "Green Market");
+                p.Run(() => Ui.Find(store, "txt2").Text = "Green Market");
                 Assert.Equal("Save Success!", p.Click(store, "btn_Save"));
-                Assert.Equal("Green Market", DialogFixture.Scalar("select paravalue from tab_setting where parakey='marketname'"));
+                Assert.Equal("Green Market", Ui.Sql("select paravalue from tab_setting where parakey='marketname'"));
                 p.Run(() => store.Close());
-                Assert.Equal("Green Market", DialogFixture.Find(p.Show(() => new Frm_Store()), "txt2").Text);
+                Assert.Equal("Green Market", Ui.Find(p.Show(() => new Frm_Store()), "txt2").Text);
 
                 DataGridView groups = AddAndReopen(p, () => new Frm_DevicesGroup(), "GroupName", "Fruit");
                 Assert.Equal("Fruit", groups.Rows[0].Cells["GroupName"].Value);

@@ -10,12 +10,12 @@ namespace MelvoRio.Tests.Dialogs
         [Fact]
         public void TheCheckedMenusAreWhatTheAdministratorLevelMayOpen()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 Frm_UserRole form = p.Show(() => new Frm_UserRole());
-                DataGridView dgv = (DataGridView)DialogFixture.Find(form, "pnl1").Controls.OfType<DataGridView>().Single();
+                DataGridView dgv = (DataGridView)Ui.Find(form, "pnl1").Controls.OfType<DataGridView>().Single();
                 Assert.Empty(p.Messages);
-                Assert.Equal(DialogFixture.Scalar("select count(*) from TAB_MENU where MENUTYPE='Industnal'"), dgv.RowCount.ToString());
+                Assert.Equal(Ui.Sql("select count(*) from TAB_MENU where MENUTYPE='Industnal'"), dgv.RowCount.ToString());
                 string menu = null;
                 p.Run(() =>
                 {
@@ -24,8 +24,8 @@ namespace MelvoRio.Tests.Dialogs
                     menu = dgv.Rows[1].Cells["menuname"].Value.ToString();
                 });
                 Assert.Equal("Save Success", p.Click(form, "btn_Save"));
-                Assert.Equal("1", DialogFixture.Scalar("select count(*) from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
-                Assert.Equal(menu, DialogFixture.Scalar("select ROLEMENU_NAME from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
+                Assert.Equal("1", Ui.Sql("select count(*) from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
+                Assert.Equal(menu, Ui.Sql("select ROLEMENU_NAME from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
                 Assert.True(TSQLite.getAuthorityExist("2", menu));
             }
         }

@@ -1,8 +1,6 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelvoRio.Language;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Formats
@@ -10,11 +8,6 @@ namespace MelvoRio.Tests.Formats
     [Collection("UI")]
     public class QRCodeFormatTests
     {
-        static DataGridView Grid(Form form)
-        {
-            return (DataGridView)form.GetType().GetField("dgv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         static void Row(DataGridView dgv, int i, string variable, string length, string alignment, string data)
         {
             dgv.Rows[i].Cells["Variable"].Value = variable;
@@ -26,29 +19,29 @@ namespace MelvoRio.Tests.Formats
         [Fact]
         public void AQRFormatIsSavedInTabReplaceAndReopens()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 Frm_QRCode form = p.Show(() => new Frm_QRCode());
-                DataGridView dgv = Grid(form);
+                DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
                 p.Run(() =>
                 {
                     // The window opens with one empty row; a second is added.
-                    ((Button)DialogFixture.Find(form, "btn_AddRow")).PerformClick();
+                    ((Button)Ui.Find(form, "btn_AddRow")).PerformClick();
                     Row(dgv, 0, Lang.rmGetString("Fixed Text"), "2", "Center", "AB");
                     Row(dgv, 1, Lang.rmGetString("Product Name"), "12", "Left", "N");
-                    DialogFixture.Find(form, "cbo_Name").Text = "QR1";
+                    Ui.Find(form, "cbo_Name").Text = "QR1";
                 });
                 Assert.Equal("Save Success！", p.Click(form, "btn_save"));
                 Assert.Equal("TEXT,AB,DATA," + Industry.IndusModel.ModelLabelData.Product_name + ",N,1,12",
-                    DialogFixture.Scalar("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
+                    Ui.Sql("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
                 p.Run(() => form.Close());
 
                 // Reopened, the saved format fills the grid again.
                 form = p.Show(() => new Frm_QRCode());
-                dgv = Grid(form);
+                dgv = Ui.Field<DataGridView>(form, "dgv");
                 p.Run(() =>
                 {
-                    ComboBox names = (ComboBox)DialogFixture.Find(form, "cbo_Name");
+                    ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
                     names.SelectedItem = names.Items.Cast<object>().Single(o => o.ToString() == "QR1");
                 });
                 Assert.Equal(2, dgv.RowCount);
@@ -58,10 +51,10 @@ namespace MelvoRio.Tests.Formats
                 Assert.Equal("12", dgv.Rows[1].Cells["Length"].Value);
 
                 // A row left empty is refused and nothing is written.
-                p.Run(() => ((Button)DialogFixture.Find(form, "btn_AddRow")).PerformClick());
+                p.Run(() => ((Button)Ui.Find(form, "btn_AddRow")).PerformClick());
                 Assert.Equal("不可为空", p.Click(form, "btn_save"));
                 Assert.Equal("TEXT,AB,DATA," + Industry.IndusModel.ModelLabelData.Product_name + ",N,1,12",
-                    DialogFixture.Scalar("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
+                    Ui.Sql("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
             }
         }
     }

@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelvoRio.Industry;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Labels
@@ -14,7 +12,7 @@ namespace MelvoRio.Tests.Labels
     {
         static Control[] Elements(Form designer)
         {
-            global::Designer.Designer core = (global::Designer.Designer)typeof(ClassLabel).GetField("DesignerCore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(designer);
+            global::Designer.Designer core = Ui.Field<global::Designer.Designer>(designer, "DesignerCore");
             Form root = (Form)core.DesignSurfaceManager.DesignSurfaces[0].GetIDesignerHost().RootComponent;
             return root.Controls.Cast<Control>().OrderBy(c => c.TabIndex).ToArray();
         }
@@ -27,7 +25,7 @@ namespace MelvoRio.Tests.Labels
         [Fact]
         public void ALabelDesignedOnTheSurfaceIsWrittenToItsFileAndReadBackTheSame()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 string file = "indus_" + Guid.NewGuid().ToString("N") + ".fmt";
                 Directory.CreateDirectory(Path.Combine(Config.DataBaseDirectory, "Label"));
@@ -35,17 +33,17 @@ namespace MelvoRio.Tests.Labels
                 string[] before = null;
                 p.Run(() =>
                 {
-                    TreeView tree = (TreeView)DialogFixture.Find(form, "treeView1");
+                    TreeView tree = (TreeView)Ui.Find(form, "treeView1");
                     foreach (string node in new[] { "node_Text", "node_product_Net", "node_QRCode", "node_shape_Line", "node_shape_Rectangle", "node_shape_Round" })
                     {
                         tree.SelectedNode = tree.Nodes.Find(node, true)[0];
-                        typeof(Indus_LabelDesign).GetMethod("skinTreeView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { tree, EventArgs.Empty });
+                        Ui.Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
                     }
                     Control[] placed = Elements(form);
                     for (int i = 0; i < placed.Length; i++)
                         placed[i].Location = new System.Drawing.Point(16 + 8 * i, 16 + 48 * i);
                     before = Shape(form);
-                    typeof(Indus_LabelDesign).GetMethod("SaveToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Ui.Handler(form, "SaveToolStripMenuItem_Click");
                 });
                 string saved = Path.Combine(Config.DataBaseDirectory, "Label", file);
                 Assert.StartsWith("P,", File.ReadAllText(saved));

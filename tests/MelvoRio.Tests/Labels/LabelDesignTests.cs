@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Labels
@@ -11,29 +9,24 @@ namespace MelvoRio.Tests.Labels
     [Collection("UI")]
     public class LabelDesignTests
     {
-        static void Call(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
-
         static Control[] Elements(Form designer)
         {
-            global::Designer.Designer core = (global::Designer.Designer)designer.GetType().GetField("DesignerCore", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(designer);
+            global::Designer.Designer core = Ui.Field<global::Designer.Designer>(designer, "DesignerCore");
             Form root = (Form)core.DesignSurfaceManager.DesignSurfaces[0].GetIDesignerHost().RootComponent;
             return root.Controls.Cast<Control>().OrderBy(c => c.TabIndex).ToArray();
         }
 
         static void Place(Form designer, string node)
         {
-            TreeView tree = (TreeView)DialogFixture.Find(designer, "skinTreeView1");
+            TreeView tree = (TreeView)Ui.Find(designer, "skinTreeView1");
             tree.SelectedNode = tree.Nodes[node];
-            Call(designer, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+            Ui.Call(designer, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
         }
 
         [Fact]
         public void ALabelDesignedWithEachElementIsSavedAndReopensTheSame()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 string file = "unit_" + Guid.NewGuid().ToString("N") + ".fmt";
                 Frm_LabelDesignNew form = p.Show(() => new Frm_LabelDesignNew("test", "1", "Unit", file));
@@ -50,8 +43,8 @@ namespace MelvoRio.Tests.Labels
                     before = Elements(form).Select(c => c.GetType().Name + "|" + c.Left + "," + c.Top + "|" + c.Size + "|" + c.Text).ToArray();
                 });
                 Assert.Empty(p.Messages);
-                p.Run(() => ((ToolStrip)DialogFixture.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick(), false);
-                DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.Count > 0 ? "" : null; });
+                p.Post(() => ((ToolStrip)Ui.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick());
+                Ui.WaitFor(() => { lock (p.Messages) return p.Messages.Count > 0 ? "" : null; });
                 string saved = File.ReadAllText(Path.Combine(Config.DataBaseDirectory, "Label", file));
                 Assert.StartsWith("P,", saved);
                 p.Run(() => form.Close());

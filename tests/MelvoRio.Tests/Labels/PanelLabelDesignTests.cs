@@ -1,9 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Labels
@@ -11,20 +9,15 @@ namespace MelvoRio.Tests.Labels
     [Collection("UI")]
     public class PanelLabelDesignTests
     {
-        static void Call(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
-
         static string[] Rows(Form form)
         {
-            return DialogFixture.Find(form, "panel1").Controls.Cast<Control>().OrderBy(c => c.Top).ThenBy(c => c.Left).Select(c => c.Left + "," + c.Top + "|" + c.Text).ToArray();
+            return Ui.Find(form, "panel1").Controls.Cast<Control>().OrderBy(c => c.Top).ThenBy(c => c.Left).Select(c => c.Left + "," + c.Top + "|" + c.Text).ToArray();
         }
 
         [Fact]
         public void ADataFieldAndABarcodeAreSavedToTheFormatTableAndReopenTheSame()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 // A barcode format of tab_replace, written once the main window has opened the project.
                 p.Run(() =>
@@ -41,22 +34,22 @@ namespace MelvoRio.Tests.Labels
                 string[] before = null;
                 p.Run(() =>
                 {
-                    TreeView tree = (TreeView)DialogFixture.Find(form, "skinTreeView1");
+                    TreeView tree = (TreeView)Ui.Find(form, "skinTreeView1");
                     foreach (string node in new[] { Industry.IndusModel.ModelLabelData.Product_num, "BarCode" })
                     {
                         tree.SelectedNode = tree.Nodes.Find(node, true)[0];
-                        Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+                        Ui.Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
                     }
-                    Control bar = DialogFixture.Find(form, "panel1").Controls.Cast<Control>().OrderBy(c => c.Top).Last();
+                    Control bar = Ui.Find(form, "panel1").Controls.Cast<Control>().OrderBy(c => c.Top).Last();
                     MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-                    Call(form, "MouseDown", bar, left);
-                    Call(form, "MouseUp", bar, left);
-                    ((ComboBox)DialogFixture.Find(form, "cbb_barcodeformat")).SelectedItem = "Weight EAN";
+                    Ui.Call(form, "MouseDown", bar, left);
+                    Ui.Call(form, "MouseUp", bar, left);
+                    ((ComboBox)Ui.Find(form, "cbb_barcodeformat")).SelectedItem = "Weight EAN";
                     before = Rows(form);
                 });
                 Assert.Equal(new[] { "0,0|" + Industry.IndusModel.ModelLabelData.Product_num, "0,40|||| BarCode |||(Weight EAN)" }, before);
-                p.Run(() => ((ToolStrip)DialogFixture.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick(), false);
-                Assert.Equal("Save Success", DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); }));
+                p.Post(() => ((ToolStrip)Ui.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick());
+                Assert.Equal("Save Success", Ui.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); }));
                 p.Run(() => form.Close());
 
                 IP_lABELDe2 again = p.Show(() => new IP_lABELDe2("test", number, "Unit", "Unit"));
@@ -69,27 +62,27 @@ namespace MelvoRio.Tests.Labels
         [Fact]
         public void FieldsPlacedFreelyOnTheLabelAreSavedAndReopenWhereTheyWere()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 string number = (DateTime.Now.Ticks % 1000000).ToString();
                 IP_lABELDe1 form = p.Show(() => new IP_lABELDe1("test", number, "Unit", "Unit"));
                 string[] before = null;
                 p.Run(() =>
                 {
-                    TreeView tree = (TreeView)DialogFixture.Find(form, "skinTreeView1");
+                    TreeView tree = (TreeView)Ui.Find(form, "skinTreeView1");
                     foreach (string node in new[] { Industry.IndusModel.ModelLabelData.Product_num, Industry.IndusModel.ModelLabelData.Product_name })
                     {
                         tree.SelectedNode = tree.Nodes.Find(node, true)[0];
-                        Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+                        Ui.Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
                     }
-                    Control[] fields = DialogFixture.Find(form, "panel1").Controls.Cast<Control>().ToArray();
+                    Control[] fields = Ui.Find(form, "panel1").Controls.Cast<Control>().ToArray();
                     Assert.Equal(2, fields.Length);
                     fields[0].Location = new System.Drawing.Point(16, 40);
                     fields[1].Location = new System.Drawing.Point(120, 160);
                     before = Rows(form);
                 });
-                p.Run(() => ((ToolStrip)DialogFixture.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick(), false);
-                Assert.Equal("Save Success", DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); }));
+                p.Post(() => ((ToolStrip)Ui.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick());
+                Assert.Equal("Save Success", Ui.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); }));
                 p.Run(() => form.Close());
 
                 IP_lABELDe1 again = p.Show(() => new IP_lABELDe1("test", number, "Unit", "Unit"));

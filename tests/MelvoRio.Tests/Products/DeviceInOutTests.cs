@@ -10,7 +10,7 @@ namespace MelvoRio.Tests.Products
     [Collection("UI")]
     public class DeviceInOutTests
     {
-        static void Click(ProductUi ui, string button, string file)
+        static void Click(Ui ui, string button, string file)
         {
             IP_DeviceInOut f = ui.Run(() => { IP_DeviceInOut d = new IP_DeviceInOut(); d.Show(); return d; });
             ui.Files.Enqueue(file);
@@ -20,9 +20,9 @@ namespace MelvoRio.Tests.Products
         [Fact]
         public void DevicesAreExportedToCsvAndTheImportReplacesTheList()
         {
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
-                ui.Scalar("insert into tab_devices(IPAddress, DeviceName, StoreName, DepartmentID) values('127.0.0.1', 'Counter', 'Shop 1', '3'), ('10.0.0.9', 'Back', '', '')");
+                Ui.Sql("insert into tab_devices(IPAddress, DeviceName, StoreName, DepartmentID) values('127.0.0.1', 'Counter', 'Shop 1', '3'), ('10.0.0.9', 'Back', '', '')");
                 string csv = Path.Combine(ui.Dir, "Devices.csv");
                 Click(ui, "btn_PluToCsv", csv);
                 string[] lines = File.ReadAllLines(csv);
@@ -32,9 +32,9 @@ namespace MelvoRio.Tests.Products
                 // The import replaces the whole list; a line without an address is left out.
                 File.WriteAllLines(csv, new[] { lines[0], lines[1].Replace("Counter", "Front"), ",no address,,,,,,,", "192.168.1.20,Deli,,,,,,," });
                 Click(ui, "btn_CsvToPlu", csv);
-                Assert.Equal("2", ui.Scalar("select count(*) from tab_devices"));
-                Assert.Equal("Front", ui.Scalar("select DeviceName from tab_devices where IPAddress='127.0.0.1'"));
-                Assert.Equal("Deli", ui.Scalar("select DeviceName from tab_devices where IPAddress='192.168.1.20'"));
+                Assert.Equal("2", Ui.Sql("select count(*) from tab_devices"));
+                Assert.Equal("Front", Ui.Sql("select DeviceName from tab_devices where IPAddress='127.0.0.1'"));
+                Assert.Equal("Deli", Ui.Sql("select DeviceName from tab_devices where IPAddress='192.168.1.20'"));
             }
         }
     }

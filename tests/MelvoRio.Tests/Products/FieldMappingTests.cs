@@ -21,7 +21,7 @@ namespace MelvoRio.Tests.Products
         {
             string cwd = Directory.GetCurrentDirectory();
             string user = frm_Main.TTCUser;
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
                 try
                 {
@@ -32,13 +32,13 @@ namespace MelvoRio.Tests.Products
                     List<string> fields = new List<string> { ModelProducts.C_ProductNumber._text, ModelProducts.C_Name1._text };
 
                     IP_ProductFieldDefine f = ui.Run(() => { IP_ProductFieldDefine d = new IP_ProductFieldDefine(fields); d.Show(); return d; });
-                    DataGridView dgv = ProductUi.Field<DataGridView>(f, "dgv");
-                    Button save = ProductUi.Field<Button>(f, "btn_Export");
+                    DataGridView dgv = Ui.Field<DataGridView>(f, "dgv");
+                    Button save = Ui.Field<Button>(f, "btn_Export");
                     ui.Run(() =>
                     {
-                        ProductUi.Edit(dgv, 0, "import_rules", "0:4");
-                        ProductUi.Edit(dgv, 0, "data_conversion", "1:2;3:4");
-                        ProductUi.Edit(dgv, 3, "import_rules", "4:6;12:2");
+                        Ui.Edit(dgv, 0, "import_rules", "0:4");
+                        Ui.Edit(dgv, 0, "data_conversion", "1:2;3:4");
+                        Ui.Edit(dgv, 3, "import_rules", "4:6;12:2");
                         save.PerformClick();
                     });
                     Assert.Equal("Save Success", ui.Messages[ui.Messages.Count - 1]);
@@ -51,14 +51,14 @@ namespace MelvoRio.Tests.Products
 
                     // A rule that is not index:length is refused and the file stays as it was.
                     string before = File.ReadAllText(json);
-                    ui.Run(() => { ProductUi.Edit(dgv, 1, "import_rules", "a:b"); save.PerformClick(); ProductUi.Edit(dgv, 1, "import_rules", "1:2;"); save.PerformClick(); });
+                    ui.Run(() => { Ui.Edit(dgv, 1, "import_rules", "a:b"); save.PerformClick(); Ui.Edit(dgv, 1, "import_rules", "1:2;"); save.PerformClick(); });
                     Assert.Equal(new[] { "Save ERROR", "Save ERROR" }, ui.Messages.GetRange(ui.Messages.Count - 2, 2).ToArray());
                     Assert.Equal(before, File.ReadAllText(json));
                     ui.Run(f.Close);
 
                     // Opened again, the window shows the saved entries of the fields it is given.
                     f = ui.Run(() => { IP_ProductFieldDefine d = new IP_ProductFieldDefine(fields); d.Show(); return d; });
-                    dgv = ProductUi.Field<DataGridView>(f, "dgv");
+                    dgv = Ui.Field<DataGridView>(f, "dgv");
                     Assert.Equal(2, ui.Run(() => dgv.Rows.Count));
                     Assert.Equal("0:4", ui.Run(() => dgv.Rows[0].Cells["import_rules"].Value.ToString()));
                     ui.Run(f.Close);

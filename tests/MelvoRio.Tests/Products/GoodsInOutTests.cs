@@ -14,11 +14,11 @@ namespace MelvoRio.Tests.Products
         [Fact]
         public void GoodsAreExportedToCsvAndImportedBackIntoTheGoodsWindow()
         {
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
-                ui.Scalar("insert into GOODS(PRO_NUM, PRO_NAME, PRO_PRICE) values('7', 'Nails', '4.5')");
+                Ui.Sql("insert into GOODS(PRO_NUM, PRO_NAME, PRO_PRICE) values('7', 'Nails', '4.5')");
                 Frm_Product_1 goods = ui.Run(() => { Frm_Product_1 g = new Frm_Product_1(); g.Show(); return g; });
-                DataGridView grid = ProductUi.Field<DataGridView>(goods, "dgv");
+                DataGridView grid = Ui.Field<DataGridView>(goods, "dgv");
                 Assert.Equal(1, ui.Run(() => grid.Rows.Count));
 
                 string csv = Path.Combine(ui.Dir, "goods.csv");
@@ -28,7 +28,7 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal(2, lines.Length);
                 Assert.StartsWith("7,,Nails,,4.5,", lines[1]);
 
-                ui.Scalar("delete from GOODS");
+                Ui.Sql("delete from GOODS");
                 File.WriteAllText(csv, File.ReadAllText(csv).Replace("Nails", "Screws"));
                 ui.Files.Enqueue(csv);
                 ui.Run(() => { ((Button)goods.Controls.Find("btn_InOut", true)[0]).PerformClick(); ((Button)Application.OpenForms["Frm_Product_InOut1"].Controls["btn_CsvToPlu"]).PerformClick(); });
@@ -37,8 +37,8 @@ namespace MelvoRio.Tests.Products
                 {
                     System.Threading.Thread.Sleep(50);
                 }
-                Assert.Equal("Screws", ui.Scalar("select PRO_NAME from GOODS where PRO_NUM=7"));
-                Assert.Equal("4.5", ui.Scalar("select PRO_PRICE from GOODS"));
+                Assert.Equal("Screws", Ui.Sql("select PRO_NAME from GOODS where PRO_NUM=7"));
+                Assert.Equal("4.5", Ui.Sql("select PRO_PRICE from GOODS"));
                 // The goods window is refreshed when the import dialog closes.
                 Assert.Equal("Screws", ui.Run(() => grid.Rows[0].Cells["PRO_NAME"].Value.ToString()));
             }

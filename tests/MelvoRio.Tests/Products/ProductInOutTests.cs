@@ -14,18 +14,18 @@ namespace MelvoRio.Tests.Products
     [Collection("UI")]
     public class ProductInOutTests
     {
-        static Frm_Product_InOut OpenInOut(ProductUi ui)
+        static Frm_Product_InOut OpenInOut(Ui ui)
         {
             return ui.Run(() => { Frm_Product_InOut f = new Frm_Product_InOut(); f.Show(); return f; });
         }
 
-        static void Import(ProductUi ui, string method, object file)
+        static void Import(Ui ui, string method, object file)
         {
             Frm_Product_InOut f = OpenInOut(ui);
-            ui.Run(() => ProductUi.Call(f, method, file));
+            ui.Run(() => Ui.Call(f, method, file));
         }
 
-        static void Export(ProductUi ui, string mode, string file)
+        static void Export(Ui ui, string mode, string file)
         {
             Frm_Product_InOut owner = OpenInOut(ui);
             ui.Run(() =>
@@ -42,21 +42,21 @@ namespace MelvoRio.Tests.Products
         [Fact]
         public void ProductsAreImportedFromCsvByTheirHeaderAndExportedBack()
         {
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
                 string csv = Path.Combine(ui.Dir, "in.csv");
                 // A header cell is matched by its label or its column name; an unknown one is skipped.
                 File.WriteAllText(csv, "ProductNumber,product_name,Price,Foo\n101,Apple,2.5,x\n\"102\",\"Pear\",3,y\n", Encoding.Default);
                 Import(ui, "ImportProduct", csv);
-                Assert.Equal("2", ui.Scalar("select count(*) from TAB_PRODUCT"));
-                Assert.Equal("Pear", ui.Scalar("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='102'"));
-                Assert.Equal("2.5", ui.Scalar("select PRICE from TAB_PRODUCT where PRODUCT_NUM='101'"));
+                Assert.Equal("2", Ui.Sql("select count(*) from TAB_PRODUCT"));
+                Assert.Equal("Pear", Ui.Sql("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='102'"));
+                Assert.Equal("2.5", Ui.Sql("select PRICE from TAB_PRODUCT where PRODUCT_NUM='101'"));
 
                 // A product imported again replaces its older row.
                 File.WriteAllText(csv, "ProductNumber,ProductName\n101,Apple green\n", Encoding.Default);
                 Import(ui, "ImportProduct", csv);
-                Assert.Equal("2", ui.Scalar("select count(*) from TAB_PRODUCT"));
-                Assert.Equal("Apple green", ui.Scalar("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='101'"));
+                Assert.Equal("2", Ui.Sql("select count(*) from TAB_PRODUCT"));
+                Assert.Equal("Apple green", Ui.Sql("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='101'"));
 
                 string exported = Path.Combine(ui.Dir, "out.csv");
                 Export(ui, "csv", exported);
@@ -65,28 +65,28 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal("102,Pear,3", lines[1]);
 
                 // The exported file imports as it stands.
-                ui.Scalar("delete from TAB_PRODUCT");
+                Ui.Sql("delete from TAB_PRODUCT");
                 Import(ui, "ImportProduct", exported);
-                Assert.Equal("Apple green", ui.Scalar("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='101'"));
-                Assert.Equal("3", ui.Scalar("select PRICE from TAB_PRODUCT where PRODUCT_NUM='102'"));
+                Assert.Equal("Apple green", Ui.Sql("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='101'"));
+                Assert.Equal("3", Ui.Sql("select PRICE from TAB_PRODUCT where PRODUCT_NUM='102'"));
             }
         }
 
         [Fact]
         public void AnExcelExportReplacesTheProductsWhenImported()
         {
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
-                ui.Scalar("insert into TAB_PRODUCT(PRODUCT_NUM, PRODUCT_NAME, PRICE) values('7', 'Plum', 1.25)");
+                Ui.Sql("insert into TAB_PRODUCT(PRODUCT_NUM, PRODUCT_NAME, PRICE) values('7', 'Plum', 1.25)");
                 string xlsx = Path.Combine(ui.Dir, "product.xlsx");
                 Export(ui, "xlsx", xlsx);
-                ui.Scalar("update TAB_PRODUCT set PRODUCT_NAME='changed'");
-                ui.Scalar("insert into TAB_PRODUCT(PRODUCT_NUM, PRODUCT_NAME) values('8', 'not in the file')");
+                Ui.Sql("update TAB_PRODUCT set PRODUCT_NAME='changed'");
+                Ui.Sql("insert into TAB_PRODUCT(PRODUCT_NUM, PRODUCT_NAME) values('8', 'not in the file')");
 
                 Import(ui, "ImportProductFromXLSX", NPOIExcelHelper.GetExcelTable(xlsx));
-                Assert.Equal("1", ui.Scalar("select count(*) from TAB_PRODUCT"));
-                Assert.Equal("Plum", ui.Scalar("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='7'"));
-                Assert.Equal("1.25", ui.Scalar("select PRICE from TAB_PRODUCT"));
+                Assert.Equal("1", Ui.Sql("select count(*) from TAB_PRODUCT"));
+                Assert.Equal("Plum", Ui.Sql("select PRODUCT_NAME from TAB_PRODUCT where PRODUCT_NUM='7'"));
+                Assert.Equal("1.25", Ui.Sql("select PRICE from TAB_PRODUCT"));
             }
         }
     }

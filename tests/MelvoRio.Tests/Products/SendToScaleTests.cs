@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using MelvoRio;
-using MelvoRio.Tests.Transfer;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -18,28 +17,28 @@ namespace MelvoRio.Tests.Products
         [Fact]
         public void TheTickedProductsGoToTheChosenScale()
         {
-            using (ScaleFixture scale = new ScaleFixture())
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
+            using (Scale scale = new Scale(Path.Combine(ui.Dir, "scale")))
             {
-                ui.Scalar("insert into tab_devices(IPAddress, DeviceName) values('127.0.0.1', 'Counter')");
+                Ui.Sql("insert into tab_devices(IPAddress, DeviceName) values('127.0.0.1', 'Counter')");
                 new INI(Path.Combine(ui.Dir, "Config.ini")).WriteValue("FIELD", "BusinessField", "ProductNumber,ProductName,Price");
                 Frm_ProductManager f = ui.Run(() => { Frm_ProductManager m = new Frm_ProductManager(); m.Show(); return m; });
-                DataGridView dgv = ProductUi.Field<DataGridView>(f, "dgv");
+                DataGridView dgv = Ui.Field<DataGridView>(f, "dgv");
                 ui.Run(() =>
                 {
                     ((Button)f.Controls.Find("btn_Add", true)[0]).PerformClick();
-                    ProductUi.Edit(dgv, 0, "ProductName", "Apple");
+                    Ui.Edit(dgv, 0, "ProductName", "Apple");
                     ((Button)f.Controls.Find("btn_Add", true)[0]).PerformClick();
-                    ProductUi.Edit(dgv, 1, "ProductName", "Pear");
+                    Ui.Edit(dgv, 1, "ProductName", "Pear");
                     ((Button)f.Controls.Find("btn_Save", true)[0]).PerformClick();
                     dgv.Rows[1].Cells[0].Value = true;
                 });
 
                 string result = "";
-                ui.Run(() => ((Button)f.Controls.Find("btn_pcToscale", true)[0]).PerformClick(), "OK", w =>
+                ui.Drive = w =>
                 {
-                    DataGridView chosen = ProductUi.Field<DataGridView>(w, "dgv");
-                    DataGridView all = ProductUi.Field<DataGridView>(w, "dgv_Bottom");
+                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
+                    DataGridView all = Ui.Field<DataGridView>(w, "dgv_Bottom");
                     if (chosen.Rows.Count == 0 && all.Rows.Count > 0)
                     {
                         all.Rows[0].Cells[0].Value = true;
@@ -52,10 +51,10 @@ namespace MelvoRio.Tests.Products
                         if (result.Contains("Succ") || result.Contains("Fail"))
                             w.Close();
                     }
-                    return true;
-                });
+                };
+                ui.Run(() => ((Button)f.Controls.Find("btn_pcToscale", true)[0]).PerformClick());
                 Assert.Equal("Successed", result);
-                JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "scale", "t_Product.json")));
+                JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "t_Product.json")));
                 Assert.Equal("Pear", (string)Assert.Single(arrived)["ProductName"]);
             }
         }

@@ -14,14 +14,14 @@ namespace MelvoRio.Tests.Products
     [Collection("UI")]
     public class TareInOutTests
     {
-        static IP_TareInOut Open(ProductUi ui, out IP_Tare tare)
+        static IP_TareInOut Open(Ui ui, out IP_Tare tare)
         {
             IP_Tare t = ui.Run(() => { IP_Tare w = new IP_Tare(); w.Show(); return w; });
             tare = t;
             return ui.Run(() => { IP_TareInOut f = new IP_TareInOut(t); f.Show(); return f; });
         }
 
-        static void Click(ProductUi ui, Form f, string button)
+        static void Click(Ui ui, Form f, string button)
         {
             ui.Run(() => ((Button)f.Controls.Find(button, true)[0]).PerformClick());
         }
@@ -29,16 +29,16 @@ namespace MelvoRio.Tests.Products
         [Fact]
         public void TaresGoToCsvAndExcelAndComeBackWithTheirUnit()
         {
-            using (ProductUi ui = new ProductUi())
+            using (Ui ui = new Ui())
             {
                 IP_Tare tare;
                 string csv = Path.Combine(ui.Dir, "tare.csv");
                 File.WriteAllText(csv, "TareCode,TareWeight\n1,0.5 kg\n2,120 g\n", Encoding.UTF8);
                 ui.Files.Enqueue(csv);
                 Click(ui, Open(ui, out tare), "btn_CsvToPlu");
-                Assert.Equal("2", ui.Scalar("select count(*) from IP_Tare"));
-                Assert.Equal("0.5|kg", ui.Scalar("select C02||'|'||C03 from IP_Tare where C01='1'"));
-                Assert.Equal(2, ui.Run(() => ProductUi.Field<DataGridView>(tare, "dgv").Rows.Count));
+                Assert.Equal("2", Ui.Sql("select count(*) from IP_Tare"));
+                Assert.Equal("0.5|kg", Ui.Sql("select C02||'|'||C03 from IP_Tare where C01='1'"));
+                Assert.Equal(2, ui.Run(() => Ui.Field<DataGridView>(tare, "dgv").Rows.Count));
 
                 string outCsv = Path.Combine(ui.Dir, "out.csv");
                 ui.Files.Enqueue(outCsv);
@@ -48,11 +48,11 @@ namespace MelvoRio.Tests.Products
                 string xlsx = Path.Combine(ui.Dir, "tare.xlsx");
                 ui.Files.Enqueue(xlsx);
                 Click(ui, Open(ui, out tare), "btn_PluToExcel");
-                ui.Scalar("update IP_Tare set C02='9', C03='lb'");
+                Ui.Sql("update IP_Tare set C02='9', C03='lb'");
                 ui.Files.Enqueue(xlsx);
                 Click(ui, Open(ui, out tare), "btn_ExcelToPlu");
-                Assert.Equal("2", ui.Scalar("select count(*) from IP_Tare"));
-                Assert.Equal("120|g", ui.Scalar("select C02||'|'||C03 from IP_Tare where C01='2'"));
+                Assert.Equal("2", Ui.Sql("select count(*) from IP_Tare"));
+                Assert.Equal("120|g", Ui.Sql("select C02||'|'||C03 from IP_Tare where C01='2'"));
             }
         }
     }

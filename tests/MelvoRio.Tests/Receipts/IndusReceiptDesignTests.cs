@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelvoRio.DesignSurfaceExt;
 using MelvoRio.Industry;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Receipts
@@ -15,14 +13,9 @@ namespace MelvoRio.Tests.Receipts
     [Collection("UI")]
     public class IndusReceiptDesignTests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         static List<Control> Placed(Form form)
         {
-            global::Designer.Designer designer = (global::Designer.Designer)Field(form, "DesignerCore");
+            global::Designer.Designer designer = Ui.Field<global::Designer.Designer>(form, "DesignerCore");
             IDesignSurfaceExt surface = designer.DesignSurfaceManager.DesignSurfaces.Single();
             Control root = (Control)surface.GetIDesignerHost().RootComponent;
             return root.Controls.Cast<Control>().Single(c => c.Name == "Home_Panel").Controls.Cast<Control>().ToList();
@@ -30,14 +23,14 @@ namespace MelvoRio.Tests.Receipts
 
         static void Pick(Form form, string menu, string item)
         {
-            ToolStripDropDownItem m = (ToolStripDropDownItem)Field(form, menu);
+            ToolStripDropDownItem m = Ui.Field<ToolStripDropDownItem>(form, menu);
             m.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
         }
 
-        static Indus_ReceiptDesign Design(DialogFixture p, Indus_PrintFormatReceipt list)
+        static Indus_ReceiptDesign Design(Ui p, Indus_PrintFormatReceipt list)
         {
-            p.Run(() => ((Button)DialogFixture.Find(list, "btn_Design")).PerformClick(), false);
-            Indus_ReceiptDesign design = DialogFixture.Open<Indus_ReceiptDesign>();
+            p.Post(() => ((Button)Ui.Find(list, "btn_Design")).PerformClick());
+            Indus_ReceiptDesign design = Ui.Open<Indus_ReceiptDesign>();
             p.Run(() => { });
             return design;
         }
@@ -45,19 +38,19 @@ namespace MelvoRio.Tests.Receipts
         [Fact]
         public void AReceiptFormatIsListedDesignedSavedAndReopened()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 Indus_PrintFormatReceipt list = p.Show(() => new Indus_PrintFormatReceipt());
-                DataGridView dgv = (DataGridView)Field(list, "dgv");
+                DataGridView dgv = Ui.Field<DataGridView>(list, "dgv");
                 p.Run(() =>
                 {
-                    ((Button)DialogFixture.Find(list, "btn_Add")).PerformClick();
+                    ((Button)Ui.Find(list, "btn_Add")).PerformClick();
                     dgv.CurrentCell = dgv.Rows[0].Cells["print_format_name"];
                     dgv.Rows[0].Cells["print_format_num"].Value = 3;
                     dgv.Rows[0].Cells["print_format_name"].Value = "Shop";
                 });
                 Indus_ReceiptDesign design = Design(p, list);
-                Assert.Equal("Shop.fmt", DialogFixture.Scalar("select file_name from tab_print_format2 where print_format_num=3"));
+                Assert.Equal("Shop.fmt", Ui.Sql("select file_name from tab_print_format2 where print_format_num=3"));
                 p.Run(() =>
                 {
                     Pick(design, "tsmi_Receipt", "Text");

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelvoRio.DesignSurfaceExt;
-using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Receipts
@@ -14,15 +12,10 @@ namespace MelvoRio.Tests.Receipts
     [Collection("UI")]
     public class ReceiptDesignTests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>The controls placed on the receipt: the children of the surface's Home_Panel.</summary>
         static List<Control> Placed(Form form)
         {
-            global::Designer.Designer designer = (global::Designer.Designer)Field(form, "DesignerCore");
+            global::Designer.Designer designer = Ui.Field<global::Designer.Designer>(form, "DesignerCore");
             IDesignSurfaceExt surface = designer.DesignSurfaceManager.DesignSurfaces.Single();
             Control root = (Control)surface.GetIDesignerHost().RootComponent;
             return root.Controls.Cast<Control>().Single(c => c.Name == "Home_Panel").Controls.Cast<Control>().ToList();
@@ -30,22 +23,22 @@ namespace MelvoRio.Tests.Receipts
 
         static void Pick(Form form, string menu, string item)
         {
-            ToolStripDropDownItem m = (ToolStripDropDownItem)Field(form, menu);
+            ToolStripDropDownItem m = Ui.Field<ToolStripDropDownItem>(form, menu);
             m.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
         }
 
         /// <summary>Runs a menu command that ends in a message box and returns the box's text.</summary>
-        static string Command(DialogFixture p, Form form, string item)
+        static string Command(Ui p, Form form, string item)
         {
             int n;
             lock (p.Messages) n = p.Messages.Count;
-            p.Run(() => ((ToolStripItem)Field(form, item)).PerformClick(), false);
-            DialogFixture.WaitFor(() => { lock (p.Messages) return p.Messages.Count > n ? "" : null; });
+            p.Post(() => Ui.Field<ToolStripItem>(form, item).PerformClick());
+            Ui.WaitFor(() => { lock (p.Messages) return p.Messages.Count > n ? "" : null; });
             lock (p.Messages) return p.Messages[n];
         }
 
         /// <summary>Opens the designer as the main window does and waits for its Load.</summary>
-        static frm_ReceiptDesign Open(DialogFixture p)
+        static frm_ReceiptDesign Open(Ui p)
         {
             frm_ReceiptDesign form = p.Show(() => new frm_ReceiptDesign("Receipt"));
             p.Run(() => { });
@@ -55,10 +48,10 @@ namespace MelvoRio.Tests.Receipts
         [Fact]
         public void AReceiptIsDesignedSavedAndReopened()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 frm_ReceiptDesign form = Open(p);
-                string file = Path.Combine(p.Project, "Shop.fmt");
+                string file = Path.Combine(p.Dir, "Shop.fmt");
                 p.Run(() =>
                 {
                     Pick(form, "tsmi_Receipt", "Text");
@@ -66,8 +59,8 @@ namespace MelvoRio.Tests.Receipts
                     Pick(form, "tsddbtn_Variable", "product_name");
                     Pick(form, "tsddbtn_Variable", "price");
                     Pick(form, "tsmi_Receipt", "BarCode");
-                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Shop.fmt");
+                    Ui.SetField(form, "path", file);
+                    Ui.SetField(form, "FileName", "Shop.fmt");
                 });
                 Assert.Equal(5, Placed(form).Count);
                 Assert.Contains("Success", Command(p, form, "saveToolStripMenuItem"));
@@ -90,23 +83,23 @@ namespace MelvoRio.Tests.Receipts
         [Fact]
         public void DownloadMakesTheReceiptTheDefaultFormatAndHandsItsPackageToTheTransfer()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 frm_ReceiptDesign form = Open(p);
-                string folder = Path.Combine(p.Project, "fmt");
+                string folder = Path.Combine(p.Dir, "fmt");
                 Directory.CreateDirectory(folder);
                 string file = Path.Combine(folder, "Shop.fmt");
                 p.Run(() =>
                 {
                     Pick(form, "tsddbtn_Variable", "header1");
-                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Shop.fmt");
+                    Ui.SetField(form, "path", file);
+                    Ui.SetField(form, "FileName", "Shop.fmt");
                 });
                 Assert.Contains("Success", Command(p, form, "downLoadToolStripMenuItem"));
-                Industry.Indus_Trans transfer = DialogFixture.Open<Industry.Indus_Trans>();
+                Industry.Indus_Trans transfer = Ui.Open<Industry.Indus_Trans>();
                 p.Run(() => { });
-                Assert.Equal("1", DialogFixture.Scalar("select default_format from tab_print_format where file_name='Shop.fmt'"));
-                Assert.Equal("0", DialogFixture.Scalar("select count(*) from tab_print_format where default_format=1 and file_name<>'Shop.fmt'"));
+                Assert.Equal("1", Ui.Sql("select default_format from tab_print_format where file_name='Shop.fmt'"));
+                Assert.Equal("0", Ui.Sql("select count(*) from tab_print_format where default_format=1 and file_name<>'Shop.fmt'"));
                 string zip = Directory.GetFiles(folder, "data-*.zip").Single();
                 using (Ionic.Zip.ZipFile package = Ionic.Zip.ZipFile.Read(zip))
                 {
@@ -120,18 +113,18 @@ namespace MelvoRio.Tests.Receipts
         [Fact]
         public void APageBreakSplitsTheReceiptIntoSectionsThatReopenInPlace()
         {
-            using (DialogFixture p = new DialogFixture())
+            using (Ui p = new Ui(true))
             {
                 frm_ReceiptDesign form = Open(p);
-                string file = Path.Combine(p.Project, "Split.fmt");
+                string file = Path.Combine(p.Dir, "Split.fmt");
                 p.Run(() =>
                 {
                     Pick(form, "tsmi_Receipt", "Text");
                     Pick(form, "tsmi_Receipt", "Page Break");
                     Pick(form, "tsddbtn_Variable", "footer1");
                     Placed(form).OfType<frm_ReceiptDesign.TextBox>().Single().Top = 200;
-                    form.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-                    form.GetType().GetField("FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Split.fmt");
+                    Ui.SetField(form, "path", file);
+                    Ui.SetField(form, "FileName", "Split.fmt");
                 });
                 Assert.Contains("Success", Command(p, form, "saveToolStripMenuItem"));
                 string[] lines = File.ReadAllLines(file);

@@ -9,7 +9,7 @@ namespace MelvoRio.Tests.Reports
     /// <summary>The Industry report window over i_Report: by day, product and operator, and its CSV export.</summary>
     public class IndusReportTests : IDisposable
     {
-        readonly ReportFixture fx = new ReportFixture();
+        readonly Ui fx = new Ui();
 
         public void Dispose()
         {
@@ -19,19 +19,19 @@ namespace MelvoRio.Tests.Reports
         /// <summary>The window as a user opens it once the scales' records are in.</summary>
         Indus_Report Open()
         {
-            ReportFixture.Show(new Indus_Report()).Close();
-            ReportFixture.Exec("insert into i_Report(ir_Date,ir_PLUNumber,ir_ProductName,ir_Net,ir_ResultWeight,ir_User) values"
+            fx.Show(() => new Indus_Report()).Close();
+            Ui.Sql("insert into i_Report(ir_Date,ir_PLUNumber,ir_ProductName,ir_Net,ir_ResultWeight,ir_User) values"
                 + "('2026-12-10','2','Pear','0.5','1','tech'),('2026-12-12','1','Apple','1.5','1','tech'),"
                 + "('2026-12-13','1','Apple','2.0','2','admin'),('2026-12-14','3','Nuts','4.25','3','user')");
-            return ReportFixture.Show(new Indus_Report());
+            return fx.Show(() => new Indus_Report());
         }
 
         static string Daily(Indus_Report f, DateTime from, DateTime to)
         {
-            ((DateTimePicker)ReportFixture.Find(f, "dtp_start_daily")).Value = from;
-            ((DateTimePicker)ReportFixture.Find(f, "dtp_end_daily")).Value = to;
-            ReportFixture.Click(f, "btn_Search_Click");
-            return ReportFixture.Find(f, "lb_totalitems").Text + " " + ReportFixture.Find(f, "lb_totalNet").Text;
+            ((DateTimePicker)Ui.Find(f, "dtp_start_daily")).Value = from;
+            ((DateTimePicker)Ui.Find(f, "dtp_end_daily")).Value = to;
+            Ui.Handler(f, "btn_Search_Click");
+            return Ui.Find(f, "lb_totalitems").Text + " " + Ui.Find(f, "lb_totalNet").Text;
         }
 
         [Fact]
@@ -52,21 +52,21 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 Indus_Report f = Open();
-                ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
-                Assert.Equal("3 8.25", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
-                System.Data.DataTable dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                ((RadioButton)Ui.Find(f, "rb_ProductReport")).Checked = true;
+                Assert.Equal("3 8.25", Ui.Find(f, "lb_totalitems_product").Text + " " + Ui.Find(f, "lb_totalNet_product").Text);
+                System.Data.DataTable dt = Ui.Field<System.Data.DataTable>(f, "dt");
                 Assert.Equal("1|Apple|2|3.5|3", string.Join("|", dt.Rows[0].ItemArray));
 
-                ((ComboBox)ReportFixture.Find(f, "cbb_ProductName")).SelectedItem = "Apple";
-                ReportFixture.Click(f, "btn_Search_product_Click");
-                Assert.Equal("1 3.5", ReportFixture.Find(f, "lb_totalitems_product").Text + " " + ReportFixture.Find(f, "lb_totalNet_product").Text);
+                ((ComboBox)Ui.Find(f, "cbb_ProductName")).SelectedItem = "Apple";
+                Ui.Handler(f, "btn_Search_product_Click");
+                Assert.Equal("1 3.5", Ui.Find(f, "lb_totalitems_product").Text + " " + Ui.Find(f, "lb_totalNet_product").Text);
 
-                ((RadioButton)ReportFixture.Find(f, "rb_OperateReport")).Checked = true;
-                dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                ((RadioButton)Ui.Find(f, "rb_OperateReport")).Checked = true;
+                dt = Ui.Field<System.Data.DataTable>(f, "dt");
                 Assert.Equal(3, dt.Rows.Count);
-                ((ComboBox)ReportFixture.Find(f, "cbb_Operator")).SelectedItem = "tech";
-                ReportFixture.Click(f, "btn_Search_operator_Click");
-                dt = (System.Data.DataTable)ReportFixture.Field(f, "dt");
+                ((ComboBox)Ui.Find(f, "cbb_Operator")).SelectedItem = "tech";
+                Ui.Handler(f, "btn_Search_operator_Click");
+                dt = Ui.Field<System.Data.DataTable>(f, "dt");
                 Assert.Equal("tech|2|2|2", string.Join("|", dt.Rows[0].ItemArray));
             });
         }
@@ -77,11 +77,12 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 Indus_Report f = Open();
-                ((RadioButton)ReportFixture.Find(f, "rb_ProductReport")).Checked = true;
-                fx.SaveAs = Path.Combine(fx.Dir, "report.csv");
-                ReportFixture.Click(f, "btn_csv_product_Click");
+                ((RadioButton)Ui.Find(f, "rb_ProductReport")).Checked = true;
+                string saved = Path.Combine(fx.Dir, "report.csv");
+                fx.Files.Enqueue(saved);
+                Ui.Handler(f, "btn_csv_product_Click");
 
-                string[] lines = File.ReadAllLines(fx.SaveAs);
+                string[] lines = File.ReadAllLines(saved);
                 Assert.Equal(4, lines.Length);
                 Assert.Equal(5, lines[0].Split(',').Length);
                 Assert.Equal("\"1\",\"Apple\",\"2\",\"3.5\",\"3\"", lines[1]);

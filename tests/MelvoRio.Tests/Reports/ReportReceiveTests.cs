@@ -1,20 +1,27 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using MelvoRio.Industry;
-using MelvoRio.Tests.Transfer;
 using Xunit;
 
 namespace MelvoRio.Tests.Reports
 {
     /// <summary>The Industry report's "Scale to PC": the stand-in scale's records come into i_Report and the report shows them.</summary>
-    public class ReportReceiveTests : IClassFixture<ScaleFixture>, IDisposable
+    public class ReportReceiveTests : IDisposable
     {
-        readonly ReportFixture fx = new ReportFixture();
+        readonly Ui fx = new Ui();
+        readonly Scale scale;
+
+        public ReportReceiveTests()
+        {
+            scale = new Scale(Path.Combine(fx.Dir, "scale"));
+        }
 
         public void Dispose()
         {
+            scale.Dispose();
             fx.Dispose();
         }
 
@@ -26,8 +33,8 @@ namespace MelvoRio.Tests.Reports
                 TMySQLite.ExeSql("create table if not exists tab_devices (ID integer primary key autoincrement, " + MelvoRio.IP20.Data.CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
                 TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter')");
                 // A record on the scale, put there as a send does; a local one that the receive replaces.
-                ReportFixture.Show(new Indus_Report()).Close();
-                ReportFixture.Exec("insert into i_Report(ir_Date,ir_ProductName,ir_Net) values('2026-12-13','Old','9')");
+                fx.Show(() => new Indus_Report()).Close();
+                Ui.Sql("insert into i_Report(ir_Date,ir_ProductName,ir_Net) values('2026-12-13','Old','9')");
                 DataTable records = new DataTable("i_Report");
                 foreach (string c in new[] { "ir_Date", "ir_PLUNumber", "ir_ProductName", "ir_Net", "ir_ResultWeight", "ir_User" }) records.Columns.Add(c);
                 records.Rows.Add("2026-12-13", "2", "Pear", "0.75", "2", "admin");
@@ -37,31 +44,27 @@ namespace MelvoRio.Tests.Reports
                 grid.Rows.Add();
                 new IndustryTrans(grid, 0, "i_Report", records, "127.0.0.1", "", "", "", null).PcToScale_1();
 
-                Indus_Report f = ReportFixture.Show(new Indus_Report());
+                Indus_Report f = fx.Show(() => new Indus_Report());
                 bool started = false;
                 fx.Drive = w =>
                 {
-                    if (!(w is Indus_Trans)) return false;
-                    DataGridView chosen = (DataGridView)ReportFixture.Field(w, "dgv");
+                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
                     if (!started)
                     {
                         started = true;
-                        foreach (DataGridViewRow row in ((DataGridView)ReportFixture.Field(w, "dgv_Bottom")).Rows) row.Cells[0].Value = true;
-                        ((Button)ReportFixture.Find(w, "btn_Up")).PerformClick();
-                        ((Button)ReportFixture.Find(w, "btn_Start")).PerformClick();
-                        return false;
+                        foreach (DataGridViewRow row in Ui.Field<DataGridView>(w, "dgv_Bottom").Rows) row.Cells[0].Value = true;
+                        ((Button)Ui.Find(w, "btn_Up")).PerformClick();
+                        ((Button)Ui.Find(w, "btn_Start")).PerformClick();
                     }
                     string result = chosen.Rows.Count > 0 ? chosen.Rows[0].Cells["Result"].Value + "" : "";
-                    if (!result.Contains("Succ") && !result.Contains("Fail")) return false;
-                    w.Close();
-                    return true;
+                    if (result.Contains("Succ") || result.Contains("Fail")) w.Close();
                 };
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_start_daily")).Value = new DateTime(2026, 12, 13);
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_end_daily")).Value = new DateTime(2026, 12, 13);
-                ((TabControl)ReportFixture.Find(f, "tabControl1")).SelectedIndex = 0;
-                ReportFixture.Click(f, "btn_scaleTopc_Click");
+                ((DateTimePicker)Ui.Find(f, "dtp_start_daily")).Value = new DateTime(2026, 12, 13);
+                ((DateTimePicker)Ui.Find(f, "dtp_end_daily")).Value = new DateTime(2026, 12, 13);
+                ((TabControl)Ui.Find(f, "tabControl1")).SelectedIndex = 0;
+                Ui.Handler(f, "btn_scaleTopc_Click");
 
-                Assert.Equal("1 0.75", ReportFixture.Find(f, "lb_totalitems").Text + " " + ReportFixture.Find(f, "lb_totalNet").Text);
+                Assert.Equal("1 0.75", Ui.Find(f, "lb_totalitems").Text + " " + Ui.Find(f, "lb_totalNet").Text);
             });
         }
     }

@@ -13,7 +13,7 @@ namespace MelvoRio.Tests.Reports
     /// </summary>
     public class SalesReportTests : IDisposable
     {
-        readonly ReportFixture fx = new ReportFixture();
+        readonly Ui fx = new Ui();
 
         public void Dispose()
         {
@@ -29,20 +29,21 @@ namespace MelvoRio.Tests.Reports
             {
                 DATA.CREATEDATABASE("MARKET");
                 string today = DateTime.UtcNow.ToString("yyyy-MM-dd");
-                ReportFixture.Exec("insert into tab_sale_record(list_num,sale_product_name,weight,sale_total,add_time) values"
+                Ui.Sql("insert into tab_sale_record(list_num,sale_product_name,weight,sale_total,add_time) values"
                     + "('1','Apple',1.5,3,'" + today + " 09:15:00'),('1','Pear',0.5,1.25,'" + today + " 09:16:00'),('2','Nuts',2,10,'" + today + " 13:00:00'),"
                     + "('3','Old',9,9,'2020-01-01 09:00:00')");
-                Frm_Market_Report f = ReportFixture.Show(new Frm_Market_Report());
-                ReportFixture.Click(f, "rdo_Today_Click");
-                DataTable dt = (DataTable)ReportFixture.Field(f, "dt");
+                Frm_Market_Report f = fx.Show(() => new Frm_Market_Report());
+                Ui.Handler(f, "rdo_Today_Click");
+                DataTable dt = Ui.Field<DataTable>(f, "dt");
                 Assert.Equal(12, dt.Rows.Count);
                 Assert.Equal("'08-10|1|2|4.25", string.Join("|", dt.Rows[4].ItemArray.Take(4)));
                 Assert.Equal("'12-14|1|2|10", string.Join("|", dt.Rows[6].ItemArray.Take(4)));
                 Assert.Equal("'10-12|0|0|0", string.Join("|", dt.Rows[5].ItemArray.Take(4)));
 
-                fx.SaveAs = Path.Combine(fx.Dir, "today.csv");
-                ReportFixture.Click(f, "btn_Export_Click");
-                string[] lines = File.ReadAllLines(fx.SaveAs);
+                string saved = Path.Combine(fx.Dir, "today.csv");
+                fx.Files.Enqueue(saved);
+                Ui.Handler(f, "btn_Export_Click");
+                string[] lines = File.ReadAllLines(saved);
                 Assert.Equal(13, lines.Length);
                 Assert.StartsWith("Time,Count,Weight,Total", lines[0]);
                 Assert.StartsWith("'08-10,1,2,4.25", lines[5]);
@@ -54,13 +55,13 @@ namespace MelvoRio.Tests.Reports
         {
             fx.Run(() =>
             {
-                Frm_Report f = ReportFixture.Show(new Frm_Report());
-                ((CheckBox)ReportFixture.Find(f, "cb_Monday")).Checked = true;
-                ((CheckBox)ReportFixture.Find(f, "cb_Friday")).Checked = true;
-                ReportFixture.Find(f, "cbb_hour").Text = "08";
-                ReportFixture.Find(f, "cbb_minitues").Text = "30";
-                ReportFixture.Find(f, "cbb_days").Text = "03";
-                ReportFixture.Click(f, "btn_Auto_Click");
+                Frm_Report f = fx.Show(() => new Frm_Report());
+                ((CheckBox)Ui.Find(f, "cb_Monday")).Checked = true;
+                ((CheckBox)Ui.Find(f, "cb_Friday")).Checked = true;
+                Ui.Find(f, "cbb_hour").Text = "08";
+                Ui.Find(f, "cbb_minitues").Text = "30";
+                Ui.Find(f, "cbb_days").Text = "03";
+                Ui.Handler(f, "btn_Auto_Click");
 
                 INI ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
                 Assert.Equal("1,MondayFriday", ini.ReadValue("OPTIONS", "AutoExportWeekDay"));
@@ -68,14 +69,14 @@ namespace MelvoRio.Tests.Reports
                     + ini.ReadValue("OPTIONS", "AutoExportDays") + "|" + ini.ReadValue("OPTIONS", "AutoExporReport"));
                 Assert.True(frm_Main.p2);
                 Assert.Equal(new[] { 8, 30, 3 }, new[] { frm_Main.Hour, frm_Main.Minutes, frm_Main.Days });
-                Assert.False(ReportFixture.Find(f, "cbb_hour").Enabled);
+                Assert.False(Ui.Find(f, "cbb_hour").Enabled);
                 f.Close();
 
                 // Opened again, the window shows the schedule running; Stop ends it and keeps the days.
-                f = ReportFixture.Show(new Frm_Report());
-                Assert.True(((CheckBox)ReportFixture.Find(f, "cb_Friday")).Checked);
-                Assert.Equal("Stop", ReportFixture.Find(f, "btn_AutoExport").Text);
-                ReportFixture.Click(f, "btn_Auto_Click");
+                f = fx.Show(() => new Frm_Report());
+                Assert.True(((CheckBox)Ui.Find(f, "cb_Friday")).Checked);
+                Assert.Equal("Stop", Ui.Find(f, "btn_AutoExport").Text);
+                Ui.Handler(f, "btn_Auto_Click");
                 Assert.False(frm_Main.p2);
                 Assert.Equal("FALSE", ini.ReadValue("OPTIONS", "AutoExporReport"));
                 Assert.Equal("1,MondayFriday", ini.ReadValue("OPTIONS", "AutoExportWeekDay"));
@@ -88,15 +89,15 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 DATA.CREATEDATABASE("MARKET");
-                ReportFixture.Exec("insert into tab_bar_report(report_num,add_time,product_name,report_total) values"
+                Ui.Sql("insert into tab_bar_report(report_num,add_time,product_name,report_total) values"
                     + "(1,'2026-12-12 10:00:00','Apple','3'),(2,'2026-12-13 23:59:00','Pear','1.25'),(3,'2026-12-14 08:00:00','Nuts','10')");
                 INI ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
                 ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
                 ini.WriteValue("OPTIONS", "ReportSavePath", fx.Dir);
-                Frm_Report f = ReportFixture.Show(new Frm_Report());
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_BeginDate")).Value = new DateTime(2026, 12, 12);
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_EndDate")).Value = new DateTime(2026, 12, 13);
-                ReportFixture.Click(f, "btn_Export_Click");
+                Frm_Report f = fx.Show(() => new Frm_Report());
+                ((DateTimePicker)Ui.Find(f, "dtp_BeginDate")).Value = new DateTime(2026, 12, 12);
+                ((DateTimePicker)Ui.Find(f, "dtp_EndDate")).Value = new DateTime(2026, 12, 13);
+                Ui.Handler(f, "btn_Export_Click");
                 Application.OpenForms["frm_Scale_Select10"].Close();
 
                 DataTable sheet = NPOIExcelHelper.GetExcelTable(Path.Combine(fx.Dir, "Sales Report(2026-12-12_2026-12-13).xlsx"));

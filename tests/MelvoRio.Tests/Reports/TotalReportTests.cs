@@ -12,7 +12,7 @@ namespace MelvoRio.Tests.Reports
     /// </summary>
     public class TotalReportTests : IDisposable
     {
-        readonly ReportFixture fx = new ReportFixture();
+        readonly Ui fx = new Ui();
 
         public void Dispose()
         {
@@ -21,7 +21,7 @@ namespace MelvoRio.Tests.Reports
 
         static void Record(string table, string product, string client, string group, string weight, string day, string user, int pcs)
         {
-            ReportFixture.Exec("insert into " + table + "(pro_name,client,idgroup_name,weight,weight_unit,date,time,user_name,pcs) values('"
+            Ui.Sql("insert into " + table + "(pro_name,client,idgroup_name,weight,weight_unit,date,time,user_name,pcs) values('"
                 + product + "','" + client + "','" + group + "'," + weight + ",0,'" + day + " 00:00:00','10:00:00','" + user + "'," + pcs + ")");
         }
 
@@ -32,13 +32,13 @@ namespace MelvoRio.Tests.Reports
             Record("temp_record_chk", "Pear", "Bob", "A", "0.25", "2026-12-13", "tech", 1);
             Record("record_check", "Pear", "Ann", "B", "0.5", "2026-12-12", "tech", 1);
             Record("record_check", "Nuts", "Ann", "B", "4.0", "2026-11-30", "user", 3);
-            ReportFixture.Exec("insert into goods(pro_num,pro_name) values(1,'Apple'),(2,'Pear'),(3,'Nuts')");
-            return ReportFixture.Show(new Frm_Report2());
+            Ui.Sql("insert into goods(pro_num,pro_name) values(1,'Apple'),(2,'Pear'),(3,'Nuts')");
+            return fx.Show(() => new Frm_Report2());
         }
 
         static string Rows(Frm_Report2 f)
         {
-            DataTable dt = (DataTable)ReportFixture.Field(f, "dt");
+            DataTable dt = Ui.Field<DataTable>(f, "dt");
             string s = "";
             foreach (DataRow r in dt.Rows) s += string.Join("|", r.ItemArray) + ";";
             return s;
@@ -50,20 +50,20 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 Frm_Report2 f = Open();
-                Label date = (Label)ReportFixture.Find(f, "lbl_Daily_Date");
+                Label date = (Label)Ui.Find(f, "lbl_Daily_Date");
                 date.Text = "2026/12/14";
-                ReportFixture.Click(f, "btn_Daily_Previous_Click");
+                Ui.Handler(f, "btn_Daily_Previous_Click");
                 Assert.Equal("2026/12/13", date.Text);
                 // The day's records of both record tables.
-                Assert.Equal("3 3.750kg", ReportFixture.Find(f, "lbl_Daily_items").Text + " " + ReportFixture.Find(f, "lbl_Daily_Weight").Text);
-                ReportFixture.Click(f, "btn_Daily_Next_Click");
-                Assert.Equal("0 0.000kg", ReportFixture.Find(f, "lbl_Daily_items").Text + " " + ReportFixture.Find(f, "lbl_Daily_Weight").Text);
+                Assert.Equal("3 3.750kg", Ui.Find(f, "lbl_Daily_items").Text + " " + Ui.Find(f, "lbl_Daily_Weight").Text);
+                Ui.Handler(f, "btn_Daily_Next_Click");
+                Assert.Equal("0 0.000kg", Ui.Find(f, "lbl_Daily_items").Text + " " + Ui.Find(f, "lbl_Daily_Weight").Text);
 
-                ReportFixture.Find(f, "lbl_Monthly_Date").Text = "2026/12";
-                ReportFixture.Click(f, "rdo_Monthly_Click");
-                Assert.Equal("3 4.000kg", ReportFixture.Find(f, "lbl_Monthly_items").Text + " " + ReportFixture.Find(f, "lbl_Monthly_Weight").Text);
-                ReportFixture.Click(f, "btn_Monthly_Previous_Click");
-                Assert.Equal("1 4.000kg", ReportFixture.Find(f, "lbl_Monthly_items").Text + " " + ReportFixture.Find(f, "lbl_Monthly_Weight").Text);
+                Ui.Find(f, "lbl_Monthly_Date").Text = "2026/12";
+                Ui.Handler(f, "rdo_Monthly_Click");
+                Assert.Equal("3 4.000kg", Ui.Find(f, "lbl_Monthly_items").Text + " " + Ui.Find(f, "lbl_Monthly_Weight").Text);
+                Ui.Handler(f, "btn_Monthly_Previous_Click");
+                Assert.Equal("1 4.000kg", Ui.Find(f, "lbl_Monthly_items").Text + " " + Ui.Find(f, "lbl_Monthly_Weight").Text);
             });
         }
 
@@ -73,19 +73,19 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 Frm_Report2 f = Open();
-                ReportFixture.Click(f, "rdo_Product_Click");
-                ComboBox from = (ComboBox)ReportFixture.Find(f, "cbo_Product_From"), to = (ComboBox)ReportFixture.Find(f, "cbo_Product_To");
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_Product_Date_BeginDate")).Value = new DateTime(2026, 12, 12);
-                ((DateTimePicker)ReportFixture.Find(f, "dtp_Product_Date_EndDate")).Value = new DateTime(2026, 12, 13);
+                Ui.Handler(f, "rdo_Product_Click");
+                ComboBox from = (ComboBox)Ui.Find(f, "cbo_Product_From"), to = (ComboBox)Ui.Find(f, "cbo_Product_To");
+                ((DateTimePicker)Ui.Find(f, "dtp_Product_Date_BeginDate")).Value = new DateTime(2026, 12, 12);
+                ((DateTimePicker)Ui.Find(f, "dtp_Product_Date_EndDate")).Value = new DateTime(2026, 12, 13);
                 from.Text = "All";
                 to.Text = "All";
-                ReportFixture.Click(f, "btn_Product_Ok_Click");
+                Ui.Handler(f, "btn_Product_Ok_Click");
                 Assert.Equal("Apple|2|3.5kg|3pcs;Pear|1|0.5kg|1pcs;", Rows(f));
                 // One side "All" stands for the other product alone.
                 to.Text = "Pear";
-                ReportFixture.Click(f, "btn_Product_Ok_Click");
+                Ui.Handler(f, "btn_Product_Ok_Click");
                 Assert.Equal("Pear|1|0.5kg|1pcs;", Rows(f));
-                Assert.Equal(new System.Resources.ResourceManager(typeof(frm_Main)).GetString("Product1") + " Pear", ReportFixture.Find(f, "lbl_Product_Detail_Table").Text);
+                Assert.Equal(new System.Resources.ResourceManager(typeof(frm_Main)).GetString("Product1") + " Pear", Ui.Find(f, "lbl_Product_Detail_Table").Text);
                 // A range of names, and a date range with no records.
                 f.GetProduct("Apple", "Nuts", "2026-11-01", "2026-12-31");
                 Assert.Equal("Apple|2|3.5kg|3pcs;Nuts|1|4.0kg|3pcs;", Rows(f));
@@ -115,12 +115,13 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 Frm_Report2 f = Open();
-                ReportFixture.Find(f, "lbl_Daily_Date").Text = "2026/12/13";
-                ReportFixture.Click(f, "btn_Daily_Detail_Click");
-                fx.SaveAs = Path.Combine(fx.Dir, "daily.csv");
-                ReportFixture.Click(f, "btn_Daily_Detail_Export_Click");
+                Ui.Find(f, "lbl_Daily_Date").Text = "2026/12/13";
+                Ui.Handler(f, "btn_Daily_Detail_Click");
+                string saved = Path.Combine(fx.Dir, "daily.csv");
+                fx.Files.Enqueue(saved);
+                Ui.Handler(f, "btn_Daily_Detail_Export_Click");
 
-                string[] lines = File.ReadAllLines(fx.SaveAs);
+                string[] lines = File.ReadAllLines(saved);
                 Assert.StartsWith("No,Product,Weight,Unit,Result,Quantity,Time,", lines[0]);
                 Assert.Equal(3, lines.Length);
                 Assert.StartsWith("1,Apple,1.5,kg,", lines[1]);

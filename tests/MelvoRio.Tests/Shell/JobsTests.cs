@@ -9,103 +9,149 @@ namespace MelvoRio.Tests.Shell
     /// The main window's timed jobs on a loaded project: the product import from its folder to the
     /// scales, the report export, and the price-tag program it starts.
     /// </summary>
-    public class JobsTests : ShellFixture
+    public class JobsTests : IDisposable
     {
+        readonly Ui ui = new Ui();
+        readonly string root;
+        // The columns of product.csv: those of the product table, freeimage last (P Series).
+        const string Columns = "shop_id,branch_id,pos_no,product_num,taste,barcode,barcode_format,product_name,name_spell,abbr,abbr_spell,category,department,pcs_flag,default_pcs,unit_text,tare_num,tare,p_tare_unit,stock,stock_low,stock_top,FCL_ratio,score_type,score_ratio,exchange_score,price_lowest,price,price_vip1,price_vip2,price_vip3,group_qty,group_price,priceUnit,changePrice,discount,ingredient,period,recommend,labelFormat,trace,image,area,temp_index,temp_text,remark1,remark2,audio,disabled,mark_num,etag_id,nutritional,produced,remark3,remark4,remark5,remark6,remark7,remark8,kill_data,packing_data,used_data,freeimage";
+
+        public JobsTests()
+        {
+            root = ui.Dir;
+        }
+
+        public void Dispose()
+        {
+            ui.Dispose();
+        }
+
+        void Click(string handler)
+        {
+            Ui.Handler(ui.Main, handler);
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>A project folder (Config.ini, DATA.db) loaded as the main window loads the last one.</summary>
+        string LoadProject(string name)
+        {
+            string dir = Path.Combine(root, name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Config.ini"), "[OPTIONS]\nSCALE=P Series\n");
+            Config.DatabaseFile = dir + "\\DATA.db";
+            Config.DataBaseFile = "DATA";
+            Config.DataBaseDirectory = dir;
+            Ui.Call(ui.ShowMain(), "Loading");
+            return dir;
+        }
+
         [Fact]
         public void TimedImport_TakesProductCsvFromItsFolderOnceTheIntervalHasPassed()
         {
-            LoadProject("Shop1");
-            string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(folder);
-            string[] columns = Columns.Split(',');
-            string[] row = columns.Select(c => c == "product_num" ? "101" : c == "product_name" ? "Apple" : c == "price" ? "2.5" : c == "audio" ? "12345" : "0").ToArray();
-            File.WriteAllText(folder + "product.csv", string.Join(",", columns) + "\r\n" + string.Join(",", row) + "\r\n");
+            ui.Run(() =>
+            {
+                LoadProject("Shop1");
+                string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(folder);
+                string[] columns = Columns.Split(',');
+                string[] row = columns.Select(c => c == "product_num" ? "101" : c == "product_name" ? "Apple" : c == "price" ? "2.5" : c == "audio" ? "12345" : "0").ToArray();
+                File.WriteAllText(folder + "product.csv", string.Join(",", columns) + "\r\n" + string.Join(",", row) + "\r\n");
 
-            frm_Main.paths = folder;
-            frm_Main.intervals = 2;
-            frm_Main.p1 = true;
-            Click("timer1_Tick");
-            // Not yet: one minute of two.
-            Assert.True(File.Exists(folder + "product.csv"));
-            Click("timer1_Tick");
-            Assert.Empty(Messages);
-            Assert.False(File.Exists(folder + "product.csv"));
-            Assert.Equal("Apple|2.5|000012345", Scalar("select product_name||'|'||price||'|'||audio from tab_product where product_num='101'"));
-            Assert.Contains("auto import product", StatusText("toolStripStatusLabel2"));
+                frm_Main.paths = folder;
+                frm_Main.intervals = 2;
+                frm_Main.p1 = true;
+                Click("timer1_Tick");
+                // Not yet: one minute of two.
+                Assert.True(File.Exists(folder + "product.csv"));
+                Click("timer1_Tick");
+                Assert.Empty(ui.Messages);
+                Assert.False(File.Exists(folder + "product.csv"));
+                Assert.Equal("Apple|2.5|000012345", Ui.Sql("select product_name||'|'||price||'|'||audio from tab_product where product_num='101'"));
+                Assert.Contains("auto import product", ((System.Windows.Forms.StatusStrip)Ui.Find(ui.Main, "statusStrip1")).Items["toolStripStatusLabel2"].Text);
 
-            frm_Main.p1 = false;
-            Click("timer1_Tick");
-            Assert.Equal("", StatusText("toolStripStatusLabel2"));
+                frm_Main.p1 = false;
+                Click("timer1_Tick");
+                Assert.Equal("", ((System.Windows.Forms.StatusStrip)Ui.Find(ui.Main, "statusStrip1")).Items["toolStripStatusLabel2"].Text);
+            });
         }
 
         [Fact]
         public void TimedImport_SendsTheProductsToTheEnabledScales()
         {
-            LoadProject("Shop1");
-            string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(folder);
-            string[] columns = Columns.Split(',');
-            File.WriteAllText(folder + "product.csv", Columns + "\r\n" + string.Join(",", columns.Select(c => c == "product_num" ? "7" : c == "product_name" ? "Plum" : "0")) + "\r\n");
-            // The stand-in scale: this machine's MariaDB, the scale's p101 database. Its product
-            // table is non-transactional, as the send needs: the delete runs in a transaction and
-            // the rows go in on a second connection before it commits.
-            using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+            ui.Run(() =>
             {
-                my.Open();
-                new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_product; create table p101.tab_product ("
-                    + string.Join(",", columns.Select(c => c + " text")) + ") engine=MyISAM; insert into p101.tab_product(product_num, product_name) values ('1', 'Old');", my).ExecuteNonQuery();
-            }
-            Scalar("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
+                LoadProject("Shop1");
+                string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(folder);
+                string[] columns = Columns.Split(',');
+                File.WriteAllText(folder + "product.csv", Columns + "\r\n" + string.Join(",", columns.Select(c => c == "product_num" ? "7" : c == "product_name" ? "Plum" : "0")) + "\r\n");
+                // The stand-in scale: this machine's MariaDB, the scale's p101 database. Its product
+                // table is non-transactional, as the send needs: the delete runs in a transaction and
+                // the rows go in on a second connection before it commits.
+                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+                {
+                    my.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_product; create table p101.tab_product ("
+                        + string.Join(",", columns.Select(c => c + " text")) + ") engine=MyISAM; insert into p101.tab_product(product_num, product_name) values ('1', 'Old');", my).ExecuteNonQuery();
+                }
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
 
-            frm_Main.paths = folder;
-            frm_Main.intervals = 1;
-            frm_Main.p1 = true;
-            Click("timer1_Tick");
-            Assert.Empty(Messages);
-            Assert.False(File.Exists(folder + "product.csv"));
-            MySqlHelper.ConnectionStringManager = "Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=p101";
-            Assert.Equal("7 Plum", Convert.ToString(TMysql.getTable("select concat(product_num, ' ', product_name) from tab_product").Rows.Cast<System.Data.DataRow>().Single()[0]));
+                frm_Main.paths = folder;
+                frm_Main.intervals = 1;
+                frm_Main.p1 = true;
+                Click("timer1_Tick");
+                Assert.Empty(ui.Messages);
+                Assert.False(File.Exists(folder + "product.csv"));
+                MySqlHelper.ConnectionStringManager = "Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=p101";
+                Assert.Equal("7 Plum", Convert.ToString(TMysql.getTable("select concat(product_num, ' ', product_name) from tab_product").Rows.Cast<System.Data.DataRow>().Single()[0]));
+            });
         }
 
         [Fact]
         public void TimedExport_WritesTheReportOnItsDayAndTime_AndNotOnAnotherDay()
         {
-            string dir = LoadProject("Shop1");
-            string saveTo = Path.Combine(root, "reports");
-            Directory.CreateDirectory(saveTo);
-            INI ini = new INI(Path.Combine(dir, "Config.ini"));
-            DateTime now = DateTime.Now;
-            ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1,Saturday");
-            ini.WriteValue("OPTIONS", "AutoExportHour", now.Hour.ToString());
-            ini.WriteValue("OPTIONS", "AutoExportMiniutes", now.Minute.ToString());
-            ini.WriteValue("OPTIONS", "AutoExportDays", "1");
-            ini.WriteValue("OPTIONS", "ReportSavePath", saveTo);
-            ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
-            frm_Main.p2 = true;
-            string file = saveTo + "\\" + "Loop_" + now.ToString("yyyyMMdd") + "_" + now.ToString("yyyyMMdd") + ".xlsx";
-            if (now.DayOfWeek != DayOfWeek.Saturday)
+            ui.Run(() =>
             {
+                string dir = LoadProject("Shop1");
+                string saveTo = Path.Combine(root, "reports");
+                Directory.CreateDirectory(saveTo);
+                INI ini = new INI(Path.Combine(dir, "Config.ini"));
+                DateTime now = DateTime.Now;
+                ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1,Saturday");
+                ini.WriteValue("OPTIONS", "AutoExportHour", now.Hour.ToString());
+                ini.WriteValue("OPTIONS", "AutoExportMiniutes", now.Minute.ToString());
+                ini.WriteValue("OPTIONS", "AutoExportDays", "1");
+                ini.WriteValue("OPTIONS", "ReportSavePath", saveTo);
+                ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
+                frm_Main.p2 = true;
+                string file = saveTo + "\\" + "Loop_" + now.ToString("yyyyMMdd") + "_" + now.ToString("yyyyMMdd") + ".xlsx";
+                if (now.DayOfWeek != DayOfWeek.Saturday)
+                {
+                    Click("timer2_Tick");
+                    Assert.False(File.Exists(file));
+                }
+                ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1," + now.DayOfWeek);
+                if (DateTime.Now.Minute != now.Minute) return; // the minute passed while the test ran
                 Click("timer2_Tick");
-                Assert.False(File.Exists(file));
-            }
-            ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1," + now.DayOfWeek);
-            if (DateTime.Now.Minute != now.Minute) return; // the minute passed while the test ran
-            Click("timer2_Tick");
-            Assert.True(File.Exists(file));
-            Assert.Equal("add_time|product_name|report_total", string.Join("|", NPOIExcelHelper.GetExcelTable(file).Rows[0].ItemArray), StringComparer.OrdinalIgnoreCase);
+                Assert.True(File.Exists(file));
+                Assert.Equal("add_time|product_name|report_total", string.Join("|", NPOIExcelHelper.GetExcelTable(file).Rows[0].ItemArray), StringComparer.OrdinalIgnoreCase);
+            });
         }
 
         [Fact]
         public void ElectronicPriceTag_StartsTheProgramOfThatNameFromTheProjectFolder()
         {
-            string dir = LoadProject("Shop1");
-            // The price-tag program: here one that leaves a mark beside itself.
-            System.CodeDom.Compiler.CompilerParameters exe = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(dir, "Electronic price tag.exe") };
-            Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(exe,
-                "class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started.txt\"), \"yes\"); } }").Errors.HasErrors);
-            Click("btn_electronicPriceTag_Click");
-            for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "started.txt")); i++) System.Threading.Thread.Sleep(100);
-            Assert.True(File.Exists(Path.Combine(dir, "started.txt")));
+            ui.Run(() =>
+            {
+                string dir = LoadProject("Shop1");
+                // The price-tag program: here one that leaves a mark beside itself.
+                System.CodeDom.Compiler.CompilerParameters exe = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(dir, "Electronic price tag.exe") };
+                Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(exe,
+                    "class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started.txt\"), \"yes\"); } }").Errors.HasErrors);
+                Click("btn_electronicPriceTag_Click");
+                for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "started.txt")); i++) System.Threading.Thread.Sleep(100);
+                Assert.True(File.Exists(Path.Combine(dir, "started.txt")));
+            });
         }
     }
 }

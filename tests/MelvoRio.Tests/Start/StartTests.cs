@@ -35,27 +35,11 @@ namespace MelvoRio.Tests.Start
             Directory.Delete(project, true);
         }
 
-        static T WaitFor<T>(Func<T> get) where T : class
-        {
-            for (int i = 0; i < 300; i++)
-            {
-                T v = get();
-                if (v != null) return v;
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException(typeof(T).Name);
-        }
-
-        static T Open<T>() where T : Form
-        {
-            return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
-        }
-
         /// <summary>The main window, once it has loaded the project (its start page hidden).</summary>
         static frm_Main OpenProject()
         {
-            frm_Main main = Open<frm_Main>();
-            return WaitFor(() => (bool)main.Invoke((Func<bool>)(() => !main.Controls["pnl_StartPage"].Visible)) ? main : null);
+            frm_Main main = Ui.Open<frm_Main>();
+            return Ui.WaitFor(() => (bool)main.Invoke((Func<bool>)(() => !main.Controls["pnl_StartPage"].Visible)) ? main : null);
         }
 
         static Thread StartProgram()
@@ -70,7 +54,7 @@ namespace MelvoRio.Tests.Start
         static void RunMainWindow(string user, string password, Action check)
         {
             Thread ui = StartProgram();
-            LogIn(Open<Frm_Login>(), user, password);
+            LogIn(Ui.Open<Frm_Login>(), user, password);
             frm_Main main = OpenProject();
             try
             {
@@ -121,7 +105,7 @@ namespace MelvoRio.Tests.Start
         public void WrongPasswordIsRefused()
         {
             Thread ui = StartProgram();
-            Frm_Login login = Open<Frm_Login>();
+            Frm_Login login = Ui.Open<Frm_Login>();
             LogIn(login, "tech", "admin");
             string message = (string)login.Invoke((Func<string>)(() => login.Controls["lbl_Message"].Text));
             Assert.Equal("The user name or password is incorrect.", message);

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -16,54 +15,23 @@ using Xunit;
 
 namespace MelvoRio.Tests.Transfer
 {
-    /// <summary>
-    /// The stand-in scale (stubs/ScaleDevice) on 127.0.0.1:2000, the port the transfers connect
-    /// to, keeping what it gets in a folder of its own; and a project database of its own.
-    /// </summary>
+    /// <summary>The stand-in scale, keeping what it gets in Folder/scale, and a project database of its own in Folder.</summary>
     public class ScaleFixture : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "melvorio_scale_" + Guid.NewGuid().ToString("N"));
         readonly string oldFile = Config.DatabaseFile;
-        readonly Process scale;
+        readonly Scale scale;
 
         public ScaleFixture()
         {
             Directory.CreateDirectory(Folder);
             Config.DatabaseFile = Path.Combine(Folder, "DATA.db");
-            scale = Process.Start(new ProcessStartInfo("mono", "\"" + Exe() + "\" 2000 1001 \"" + Path.Combine(Folder, "scale") + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", 2000))
-                        return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new InvalidOperationException("the stand-in scale did not start");
-        }
-
-        static string Exe()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                foreach (string config in new[] { "Debug", "Release" })
-                {
-                    string exe = Path.Combine(dir.FullName, "stubs", "ScaleDevice", "bin", config, "ScaleDevice.exe");
-                    if (File.Exists(exe))
-                        return exe;
-                }
-            }
-            throw new FileNotFoundException("build stubs/ScaleDevice first");
+            scale = new Scale(Path.Combine(Folder, "scale"));
         }
 
         public void Dispose()
         {
-            scale.Kill();
-            scale.WaitForExit();
+            scale.Dispose();
             Config.DatabaseFile = oldFile;
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
@@ -208,12 +176,8 @@ namespace MelvoRio.Tests.Transfer
             TMySQLite.ExeSql("create table tab_devices (ID integer primary key autoincrement, " + CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
             TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter'), ('127.0.0.2', 'Back room')");
 
-            // Mono's WinForms context posts the progress through one control of the first UI thread
-            // of the process, which an earlier test may have ended: it is made on this thread.
-            System.Reflection.FieldInfo posts = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            Control poster = new Control();
-            poster.CreateControl();
-            posts.SetValue(null, poster);
+            // The transfer posts its progress through this thread.
+            Ui.PostHere();
             using (Indus_Trans window = new Indus_Trans(null, CommonData.Transfer_Type_Send, CommonData.Table_Product2,
                 Products(new[] { "5", "Cherry", "6", "", "" }), "", "", "", "", TDataSendCondition.delete))
             {

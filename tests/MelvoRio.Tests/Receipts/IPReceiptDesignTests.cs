@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MelvoRio.DesignSurfaceExt;
+using MelvoRio.IP20;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MelvoRio.Tests.Receipts
+{
+    /// <summary>The IP20 receipt designer (IP_ReceiptDesign), opened on a format number and driven through its menus.</summary>
+    [Collection("UI")]
+    public class IPReceiptDesignTests
+    {
+        /// <summary>The elements placed on the receipt: the children of the surface's root.</summary>
+        static List<Control> Placed(Form form)
+        {
+            global::Designer.Designer designer = Ui.Field<global::Designer.Designer>(form, "DesignerCore");
+            IDesignSurfaceExt surface = designer.DesignSurfaceManager.DesignSurfaces.Single();
+            return ((Control)surface.GetIDesignerHost().RootComponent).Controls.Cast<Control>().ToList();
+        }
+
+        static void Pick(Form form, string menu, string item)
+        {
+            Ui.Field<ToolStripDropDownItem>(form, menu).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        }
+
+        static IP_ReceiptDesign Open(Ui ui)
+        {
+            return ui.Run(() => { IP_ReceiptDesign d = new IP_ReceiptDesign("Receipt", "7", "Shop", "Shop.fmt"); d.Show(); return d; });
+        }
+
+        [Fact]
+        public void AReceiptIsDesignedSavedReopenedAndSentToTheScale()
+        {
+            using (Ui ui = new Ui())
+            using (Scale scale = new Scale(Path.Combine(ui.Dir, "scale")))
+            {
+                Ui.Sql("insert into tab_devices(IPAddress, DeviceName) values('127.0.0.1', 'Counter')");
+                Directory.CreateDirectory(Path.Combine(ui.Dir, "Receipt"));
+                IP_ReceiptDesign form = Open(ui);
+                ui.Run(() =>
+                {
+                    Pick(form, "tsmi_Receipt", "Text");
+                    Pick(form, "tsddbtn_Variable", "product_name");
+                    Pick(form, "tsddbtn_Barcode", "BarCode");
+                    Pick(form, "tsmi_Receipt", "Picture");
+                    List<Control> placed = Placed(form);
+                    placed.OfType<IP_ReceiptDesign.Label>().Single().Text = "MY SHOP";
+                    placed.OfType<IP_ReceiptDesign.Label>().Single().Location = new Point(20, 10);
+                    placed.OfType<IP_ReceiptDesign.TextBox>().Single().Location = new Point(20, 60);
+                    placed.OfType<IP_ReceiptDesign.BarCode>().Single().Location = new Point(20, 120);
+                    placed.OfType<IP_ReceiptDesign.Picture>().Single().Location = new Point(200, 200);
+                });
+                ui.Run(() => Ui.Field<ToolStripItem>(form, "saveToolStripMenuItem").PerformClick());
+                Assert.Equal("Success", ui.Messages.Last());
+                string file = Path.Combine(ui.Dir, "Receipt", "7.fmt");
+                string saved = File.ReadAllText(file);
+                Assert.StartsWith("P,384,400", saved);
+                Assert.Contains("TEXT,MY SHOP,", saved);
+                Assert.Contains(",DATA,Product_name,", saved);
+                Assert.Contains("B,20,120,", saved);
+                Assert.Contains("G,200,200,", saved);
+                ui.Run(() => form.Close());
+
+                form = Open(ui);
+                List<Control> reopened = Placed(form);
+                Assert.Equal("MY SHOP", reopened.OfType<IP_ReceiptDesign.Label>().Single().Text);
+                Assert.Equal(new Point(20, 60), reopened.OfType<IP_ReceiptDesign.TextBox>().Single(t => t.name == "Product_name").Location);
+                Assert.Equal(new Point(20, 120), reopened.OfType<IP_ReceiptDesign.BarCode>().Single().Location);
+                Assert.Equal(new Point(200, 200), reopened.OfType<IP_ReceiptDesign.Picture>().Single().Location);
+
+                string result = "";
+                ui.Drive = w =>
+                {
+                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
+                    DataGridView all = Ui.Field<DataGridView>(w, "dgv_Bottom");
+                    if (chosen.Rows.Count == 0 && all.Rows.Count > 0)
+                    {
+                        all.Rows[0].Cells[0].Value = true;
+                        ((Button)w.Controls.Find("btn_Up", true)[0]).PerformClick();
+                        ((Button)w.Controls.Find("btn_Start", true)[0]).PerformClick();
+                    }
+                    else if (chosen.Rows.Count > 0)
+                    {
+                        result = chosen.Rows[0].Cells["Result"].Value + "";
+                        if (result.Contains("Succ") || result.Contains("Fail"))
+                            w.Close();
+                    }
+                };
+                ui.Run(() => Ui.Field<ToolStripItem>(form, "downLoadToolStripMenuItem").PerformClick());
+                Assert.Equal("Successed", result);
+                JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "receiptformat.json")));
+                Assert.Equal(File.ReadAllLines(file), Assert.Single(arrived).Select(l => (string)l).ToArray());
+            }
+        }
+    }
+}
