@@ -34,26 +34,9 @@ namespace MelvoRio.Tests.Products
                     dgv.Rows[1].Cells[0].Value = true;
                 });
 
-                string result = "";
-                ui.Drive = w =>
-                {
-                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
-                    DataGridView all = Ui.Field<DataGridView>(w, "dgv_Bottom");
-                    if (chosen.Rows.Count == 0 && all.Rows.Count > 0)
-                    {
-                        all.Rows[0].Cells[0].Value = true;
-                        ((Button)w.Controls.Find("btn_Up", true)[0]).PerformClick();
-                        ((Button)w.Controls.Find("btn_Start", true)[0]).PerformClick();
-                    }
-                    else if (chosen.Rows.Count > 0)
-                    {
-                        result = chosen.Rows[0].Cells["Result"].Value + "";
-                        if (result.Contains("Succ") || result.Contains("Fail"))
-                            w.Close();
-                    }
-                };
+                ui.SendToAll();
                 ui.Run(() => ((Button)f.Controls.Find("btn_pcToscale", true)[0]).PerformClick());
-                Assert.Equal("Successed", result);
+                Assert.Equal("Successed", ui.Transferred);
                 JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "t_Product.json")));
                 Assert.Equal("Pear", (string)Assert.Single(arrived)["ProductName"]);
             }

@@ -72,26 +72,9 @@ namespace MelvoRio.Tests.Receipts
                 Assert.Equal(new Point(20, 120), reopened.OfType<IP_ReceiptDesign.BarCode>().Single().Location);
                 Assert.Equal(new Point(200, 200), reopened.OfType<IP_ReceiptDesign.Picture>().Single().Location);
 
-                string result = "";
-                ui.Drive = w =>
-                {
-                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
-                    DataGridView all = Ui.Field<DataGridView>(w, "dgv_Bottom");
-                    if (chosen.Rows.Count == 0 && all.Rows.Count > 0)
-                    {
-                        all.Rows[0].Cells[0].Value = true;
-                        ((Button)w.Controls.Find("btn_Up", true)[0]).PerformClick();
-                        ((Button)w.Controls.Find("btn_Start", true)[0]).PerformClick();
-                    }
-                    else if (chosen.Rows.Count > 0)
-                    {
-                        result = chosen.Rows[0].Cells["Result"].Value + "";
-                        if (result.Contains("Succ") || result.Contains("Fail"))
-                            w.Close();
-                    }
-                };
+                ui.SendToAll();
                 ui.Run(() => Ui.Field<ToolStripItem>(form, "downLoadToolStripMenuItem").PerformClick());
-                Assert.Equal("Successed", result);
+                Assert.Equal("Successed", ui.Transferred);
                 JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "receiptformat.json")));
                 Assert.Equal(File.ReadAllLines(file), Assert.Single(arrived).Select(l => (string)l).ToArray());
             }

@@ -45,20 +45,7 @@ namespace MelvoRio.Tests.Reports
                 new IndustryTrans(grid, 0, "i_Report", records, "127.0.0.1", "", "", "", null).PcToScale_1();
 
                 Indus_Report f = fx.Show(() => new Indus_Report());
-                bool started = false;
-                fx.Drive = w =>
-                {
-                    DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
-                    if (!started)
-                    {
-                        started = true;
-                        foreach (DataGridViewRow row in Ui.Field<DataGridView>(w, "dgv_Bottom").Rows) row.Cells[0].Value = true;
-                        ((Button)Ui.Find(w, "btn_Up")).PerformClick();
-                        ((Button)Ui.Find(w, "btn_Start")).PerformClick();
-                    }
-                    string result = chosen.Rows.Count > 0 ? chosen.Rows[0].Cells["Result"].Value + "" : "";
-                    if (result.Contains("Succ") || result.Contains("Fail")) w.Close();
-                };
+                fx.SendToAll();
                 ((DateTimePicker)Ui.Find(f, "dtp_start_daily")).Value = new DateTime(2026, 12, 13);
                 ((DateTimePicker)Ui.Find(f, "dtp_end_daily")).Value = new DateTime(2026, 12, 13);
                 ((TabControl)Ui.Find(f, "tabControl1")).SelectedIndex = 0;

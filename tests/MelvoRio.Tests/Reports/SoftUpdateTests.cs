@@ -37,23 +37,7 @@ namespace MelvoRio.Tests.Reports
             TMySQLite.ExeSql("create table if not exists tab_devices (ID integer primary key autoincrement, " + MelvoRio.IP20.Data.CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
             TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter')");
             Indus_SoftUpdate f = fx.Show(() => new Indus_SoftUpdate());
-            string result = null;
-            bool started = false;
-            fx.Drive = w =>
-            {
-                DataGridView chosen = Ui.Field<DataGridView>(w, "dgv");
-                if (!started)
-                {
-                    started = true;
-                    foreach (DataGridViewRow row in Ui.Field<DataGridView>(w, "dgv_Bottom").Rows) row.Cells[0].Value = true;
-                    ((Button)Ui.Find(w, "btn_Up")).PerformClick();
-                    ((Button)Ui.Find(w, "btn_Start")).PerformClick();
-                }
-                string r = chosen.Rows.Count > 0 ? chosen.Rows[0].Cells["Result"].Value + "" : "";
-                if (!r.Contains("Succ") && !r.Contains("Fail")) return;
-                result = r;
-                w.Close();
-            };
+            fx.SendToAll();
             fx.Run(() =>
             {
                 for (int i = 0; i < choose.Length; i += 2)
@@ -63,7 +47,7 @@ namespace MelvoRio.Tests.Reports
                 }
                 Ui.Handler(f, send);
             });
-            return result;
+            return fx.Transferred;
         }
 
         [Fact]

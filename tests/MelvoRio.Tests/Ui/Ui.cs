@@ -24,6 +24,8 @@ namespace MelvoRio.Tests
     ///   Show(make)     makes a window on the UI thread and shows it (owned by Main when there is one).
     ///   ShowMain()     (new Ui() only) the main window made and shown on the UI thread, as Main.
     ///   Click(f, b)    posts a click on f's button b and returns the text of the next message box.
+    ///   SendToAll()    Drive for the next transfer window (Indus_Trans): every device moved up and
+    ///                  started; the first row's result is kept in Transferred and the window closed.
     /// What the windows show is answered from a timer of the UI thread, on every tick while it is
     /// open: a message box with the button named Answer ("OK", "Yes", "No"; a box without it gets
     /// OK, else No), its text added to Messages; an open/save file dialog with the next path of
@@ -278,6 +280,28 @@ namespace MelvoRio.Tests
                 Application.DoEvents();
                 return main;
             });
+        }
+
+        public string Transferred;
+
+        public void SendToAll()
+        {
+            bool started = false;
+            Drive = w =>
+            {
+                DataGridView chosen = Field<DataGridView>(w, "dgv"), all = Field<DataGridView>(w, "dgv_Bottom");
+                if (!started && all.Rows.Count > 0)
+                {
+                    started = true;
+                    foreach (DataGridViewRow row in all.Rows) row.Cells[0].Value = true;
+                    ((Button)Find(w, "btn_Up")).PerformClick();
+                    ((Button)Find(w, "btn_Start")).PerformClick();
+                }
+                string r = chosen.Rows.Count > 0 ? chosen.Rows[0].Cells["Result"].Value + "" : "";
+                if (!r.Contains("Succ") && !r.Contains("Fail")) return;
+                Transferred = r;
+                w.Close();
+            };
         }
 
         public string Click(Form form, string button)
