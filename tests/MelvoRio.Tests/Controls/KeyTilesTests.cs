@@ -1,8 +1,4 @@
 using System;
-using System.Data.SQLite;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MelvoRio.IP20.Data;
 using Xunit;
@@ -11,40 +7,24 @@ namespace MelvoRio.Tests.Controls
 {
     /// <summary>
     /// The preset tiles over a project database built by the program's own schema code: a tare
-    /// tile (KeyLayout) and a preset-key tile (KeyLayout1), filled and clicked; the dialog a click
-    /// opens is answered by a timer of the test's thread.
+    /// tile (KeyLayout) and a preset-key tile (KeyLayout1), filled and clicked on the UI thread of
+    /// Ui, which hands the dialog that a click opens to Drive.
     /// </summary>
     public class KeyTilesTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "melvorio_keys_" + Guid.NewGuid().ToString("N"));
-        readonly string databaseBefore = Config.DatabaseFile;
+        readonly Ui fx = new Ui();
 
         public KeyTilesTests()
         {
-            Directory.CreateDirectory(dir);
-            Config.DatabaseFile = Path.Combine(dir, "DATA.db");
-            DATA.CREATEDATABASE("TAB_DEVICES");
             CommonData.CreateTable(CommonData.T_IP_Tare);
             CommonData.CreateTablePresetKey("1");
-            Sql("insert into IP_Tare(C00,C01,C02) values('1','7','0.250'),('2','8','0.500')");
-            Sql("insert into t_Product22(C00,C03) values('1001','Apple')");
+            Ui.Sql("insert into IP_Tare(C00,C01,C02) values('1','7','0.250'),('2','8','0.500')");
+            Ui.Sql("insert into t_Product22(C00,C03) values('1001','Apple')");
         }
 
         public void Dispose()
         {
-            Config.DatabaseFile = databaseBefore;
-            Directory.Delete(dir, true);
-        }
-
-        static string Sql(string sql)
-        {
-            using (SQLiteConnection cnn = new SQLiteConnection(Config.DataSource))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, cnn))
-            {
-                cnn.Open();
-                object o = cmd.ExecuteScalar();
-                return o == null ? null : o.ToString();
-            }
+            fx.Dispose();
         }
 
         static string Text(Control tile, string label)
@@ -52,29 +32,17 @@ namespace MelvoRio.Tests.Controls
             return tile.Controls[label].Text;
         }
 
-        /// <summary>Clicks the tile; answer runs on the dialog of type T that the click shows.</summary>
-        static void Click<T>(Control tile, Action<T> answer) where T : Form
+        /// <summary>Clicks the tile on the UI thread; answer works the dialog that the click shows.</summary>
+        void Click(Control tile, Action<Form> answer)
         {
-            Exception error = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                try { answer(dialog); }
-                catch (Exception ex) { error = ex; dialog.Close(); }
-            };
-            timer.Start();
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty });
-            timer.Dispose();
-            if (error != null) throw new Exception("answering " + typeof(T).Name, error);
+            fx.Drive = answer;
+            fx.Run(() => Ui.Call(tile, "OnClick", EventArgs.Empty));
         }
 
         [Fact]
         public void TareTile_ShowsItsPresetJoinedToTheTareTable_AndSavesThePickedTare()
         {
-            Sql("insert into t_PresetTare(C00,C01) values('10','7')");
+            Ui.Sql("insert into t_PresetTare(C00,C01) values('10','7')");
             MyControl.KeyLayout tile = new MyControl.KeyLayout();
             tile.SetLabel("10", "", APPTableName.TARE);
             Assert.Equal("V10", Text(tile, "lb_RightBottom"));
@@ -85,12 +53,12 @@ namespace MelvoRio.Tests.Controls
             tile.SetLabelTare("11");
             Assert.Equal("", Text(tile, "lb_LeftTop") + Text(tile, "lb_Mid"));
 
-            Click<Frm_Advertising_Screen>(tile, f => { f.SNumber = "8"; f.SText = "0.500"; f.DialogResult = DialogResult.OK; });
+            Click(tile, w => { Frm_Advertising_Screen f = (Frm_Advertising_Screen)w; f.SNumber = "8"; f.SText = "0.500"; f.DialogResult = DialogResult.OK; });
             Assert.Equal("8", Text(tile, "lb_LeftTop"));
-            Assert.Equal("8", Sql("select C01 from t_PresetTare where C00='11'"));
+            Assert.Equal("8", Ui.Sql("select C01 from t_PresetTare where C00='11'"));
             tile.SetLabelTare("10");
-            Click<Frm_Advertising_Screen>(tile, f => { f.SNumber = "8"; f.DialogResult = DialogResult.OK; });
-            Assert.Equal("8|2", Sql("select group_concat(distinct C01)||'|'||count(*) from t_PresetTare"));
+            Click(tile, w => { Frm_Advertising_Screen f = (Frm_Advertising_Screen)w; f.SNumber = "8"; f.DialogResult = DialogResult.OK; });
+            Assert.Equal("8|2", Ui.Sql("select group_concat(distinct C01)||'|'||count(*) from t_PresetTare"));
             tile.SetLabelTare("10");
             Assert.Equal("0.500", Text(tile, "lb_Mid"));
         }
@@ -98,14 +66,14 @@ namespace MelvoRio.Tests.Controls
         [Fact]
         public void PresetKeyTile_ShowsItsProduct_SavesThePickedTare_AndReadsItBack()
         {
-            Sql("insert into t_Prekey(ID,ProductNum,type) values('10','1001','0')");
+            Ui.Sql("insert into t_Prekey(ID,ProductNum,type) values('10','1001','0')");
             MyControl.KeyLayout1 tile = new MyControl.KeyLayout1();
             tile.setLabel("10", "", "", "1");
             Assert.Equal("1001|Apple|PLU", Text(tile, "lb_pluNumber") + "|" + Text(tile, "lb_pluName") + "|" + Text(tile, "lb_leftbottom"));
 
             // The dialog lists the tares for a tare key; the picked row is what the key calls up.
             int listed = 0;
-            Click<Frm_PreKeyB>(tile, f =>
+            Click(tile, f =>
             {
                 ((ComboBox)f.Controls["cbb_Type"]).SelectedIndex = (int)IP20.ENUM_FeedKeyType.Tare;
                 DataGridView dgv = (DataGridView)f.Controls["dgv"];
@@ -115,15 +83,15 @@ namespace MelvoRio.Tests.Controls
             });
             Assert.Equal(2, listed);
             Assert.Equal("8|0.500|Tare", Text(tile, "lb_pluNumber") + "|" + Text(tile, "lb_pluName") + "|" + Text(tile, "lb_leftbottom"));
-            Assert.Equal("8|1|1", Sql("select ProductNum||'|'||type||'|'||count(*) from t_Prekey"));
+            Assert.Equal("8|1|1", Ui.Sql("select ProductNum||'|'||type||'|'||count(*) from t_Prekey"));
             MyControl.KeyLayout1 again = new MyControl.KeyLayout1();
             again.setLabel("10", "", "", "1");
             Assert.Equal("8|0.500|Tare", Text(again, "lb_pluNumber") + "|" + Text(again, "lb_pluName") + "|" + Text(again, "lb_leftbottom"));
 
             // Cancel keeps the key as it was; the VTS customer's keys read its own product table.
-            Click<Frm_PreKeyB>(tile, f => ((Button)f.Controls["btn_Cancel"]).PerformClick());
-            Assert.Equal("8|1", Sql("select ProductNum||'|'||type from t_Prekey"));
-            Sql("insert into t_Product5001(C00,C03) values('8','Pear')");
+            Click(tile, f => ((Button)f.Controls["btn_Cancel"]).PerformClick());
+            Assert.Equal("8|1", Ui.Sql("select ProductNum||'|'||type from t_Prekey"));
+            Ui.Sql("insert into t_Product5001(C00,C03) values('8','Pear')");
             again.setLabel("10", Common.APPUSER.AU_SY_VTS, "", "1");
             Assert.Equal("8|Pear", Text(again, "lb_pluNumber") + "|" + Text(again, "lb_pluName"));
         }
