@@ -95,16 +95,7 @@ namespace MelvoRio.Industry
                     Form frm = desForm.GetIDesignerHost().RootComponent as Form;
                     Bitmap bm = new Bitmap(frm.Width, frm.Height);
                     frm.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, bm.Width, bm.Height));
-                    // Mono's DrawToBitmap paints the surface without its child controls, so the
-                    // label's elements are drawn onto it, the bottom one first.
-                    using (Graphics g = Graphics.FromImage(bm))
-                        for (int i = frm.Controls.Count - 1; i >= 0; i--)
-                        {
-                            Control ctl = frm.Controls[i];
-                            Bitmap part = new Bitmap(ctl.Width, ctl.Height);
-                            ctl.DrawToBitmap(part, new System.Drawing.Rectangle(0, 0, part.Width, part.Height));
-                            g.DrawImage(part, ctl.Left, ctl.Top);
-                        }
+                    DrawElements(frm, bm);
                     e.Graphics.DrawImage(bm, 0, 0, bm.Width, bm.Height);
                 }
             }

@@ -38,6 +38,22 @@ namespace MelvoRio.Industry
         protected ToolStripComboBox tscbo_LabelTemplates;
         protected ToolStripTextBox tstxt_LabelName;
         protected TreeView treeView1;
+
+        /// <summary>
+        /// Draws the elements of a design surface onto its picture bm, the bottom one first: Mono's
+        /// DrawToBitmap paints the surface without its child controls.
+        /// </summary>
+        internal static void DrawElements(Control surface, System.Drawing.Bitmap bm)
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm))
+                for (int i = surface.Controls.Count - 1; i >= 0; i--)
+                {
+                    Control ctl = surface.Controls[i];
+                    System.Drawing.Bitmap part = new System.Drawing.Bitmap(ctl.Width, ctl.Height);
+                    ctl.DrawToBitmap(part, new System.Drawing.Rectangle(0, 0, part.Width, part.Height));
+                    g.DrawImage(part, ctl.Left, ctl.Top);
+                }
+        }
         protected PrintDocument printDocument1;
         protected PrintDialog printDialog1;
         protected PageSetupDialog pageSetupDialog1;

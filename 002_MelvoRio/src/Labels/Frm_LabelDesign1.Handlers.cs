@@ -257,6 +257,7 @@ namespace MelvoRio
                 Form frm = (Form)ext.GetIDesignerHost().RootComponent;
                 Bitmap bm = new Bitmap(frm.Width, frm.Height);
                 frm.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, bm.Width, bm.Height));
+                Industry.ClassLabel.DrawElements(frm, bm);
                 e.Graphics.DrawImage(bm, 0, 0, bm.Width, bm.Height);
             }
         }
