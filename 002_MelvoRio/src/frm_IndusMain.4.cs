@@ -317,7 +317,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_Scale frm_departmentConfig = new Frm_Scale();
+                Frm_Devices frm_departmentConfig = new Frm_Devices();
                 frm_departmentConfig.Name = "frm_Devices";
                 frm_departmentConfig.StartPosition = FormStartPosition.CenterScreen;
                 frm_departmentConfig.Show();

@@ -69,8 +69,9 @@ namespace MelvoRio.Industry
             try
             {
                 sc1.Post(ProgressGrid, "initializing,1");
-                // A product send takes the rows the product window picked into t_Product_copy.
-                DataTable dt = _DataTable ?? TMySQLite.getTable("select * from " + (_StringTableName == "t_Product" ? "t_Product_copy" : _StringTableName));
+                // A product send takes the product window's fields of the rows it picked into
+                // t_Product_copy (their ID stays the table's own).
+                DataTable dt = _DataTable ?? TMySQLite.getTable(_StringTableName == "t_Product" ? "select " + TDataCommon.GetProductField() + " from t_Product_copy" : "select * from " + _StringTableName);
                 client = Connect();
                 if (client.Connected)
                 {
@@ -142,6 +143,11 @@ namespace MelvoRio.Industry
                     WriteJson(stream, "{\"url\":\"get\",\"type\":" + JsonConvert.ToString(_StringTableName) + ",\"no\":null,\"body\":" + body + "}");
 
                     DataTable received = new DataTable(_StringTableName);
+                    // A product receive fills the product window's fields of t_Product.
+                    string fields = _StringTableName == "t_Product" ? TDataCommon.GetProductField() : null;
+                    if (fields != null)
+                        foreach (string column in fields.Split(','))
+                            received.Columns.Add(column, typeof(string));
                     while (true)
                     {
                         byte head0 = 0, head1 = 0;
@@ -170,7 +176,7 @@ namespace MelvoRio.Industry
                         received.Rows.Add(dataRow);
                     }
                     if (ok && received.Rows.Count > 0)
-                        ok = TMySQLite.FillDataTable_Delete_Commit(received);
+                        ok = fields == null ? TMySQLite.FillDataTable_Delete_Commit(received) : TMySQLite.FillDataTable_Delete_Commit(received, fields);
                 }
                 else
                 {

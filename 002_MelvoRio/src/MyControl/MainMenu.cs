@@ -334,7 +334,7 @@ namespace MelvoRio.MyControl
                 }
                 else
                 {
-                    Frm_Scale fForm = new Frm_Scale();
+                    Frm_Devices fForm = new Frm_Devices();
                     fForm.Name = "frm_Devices";
                     fForm.StartPosition = FormStartPosition.CenterScreen;
                     fForm.Show();
@@ -655,7 +655,7 @@ namespace MelvoRio.MyControl
             }
             else if (_id == "Devices_Indus")
             {
-                Frm_Scale fForm = new Frm_Scale();
+                Frm_Devices fForm = new Frm_Devices();
                 fForm.Name = "indus_Devices";
                 fForm.StartPosition = FormStartPosition.CenterScreen;
                 fForm.ShowDialog();

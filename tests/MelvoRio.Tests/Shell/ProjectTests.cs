@@ -172,7 +172,7 @@ namespace MelvoRio.Tests.Shell
                 NewProject("Shop1");
                 string[] opens =
                 {
-                    "btn_Devices Frm_Scale", "btn_Model Frm_DeviceModel", "btn_DeviceGroups Frm_DevicesGroup", "btn_Department Frm_Department",
+                    "btn_Devices Frm_Devices", "btn_Model Frm_DeviceModel", "btn_DeviceGroups Frm_DevicesGroup", "btn_Department Frm_Department",
                     "btn_Store Frm_Store", "button4 Frm_Store", "btn_Configurations Frm_Scale", "btn_plu Frm_ProductManager", "btn_Categories Frm_Category",
                     "btn_PresetKeys Frm_PreKey", "btn_promotionManagement Frm_Promotion", "btn_priceBillboards Frm_Price_Billboards",
                     "btn_Formats Frm_Print_Format", "btn_LabelFormats Frm_LabelDesign", "btn_2nd Frm_LabelDesign2", "btn_ReceiptFormats frm_ReceiptDesign",

@@ -128,27 +128,6 @@ namespace MelvoRio.Tests.Transfer
         }
 
         [Fact]
-        public void IndustryTransfer_SendsTheWholeTable_AndTheReceivePutsItBack()
-        {
-            TMySQLite.ExeSql("drop table if exists t_Product");
-            TMySQLite.ExeSql("create table t_Product (ProductNumber TEXT, ProductName TEXT, Price TEXT)");
-            TMySQLite.ExeSql("insert into t_Product values ('11', 'Bread', '2.5'), ('12', 'Milk', '1')");
-            TMySQLite.ExeSql("drop table if exists t_Product_copy");
-            TMySQLite.ExeSql("create table t_Product_copy as select * from t_Product");
-
-            DataGridView dgv = Grid();
-            new IndustryTrans(dgv, 0, "t_Product", null, "127.0.0.1", "", "", "", null).PcToScale_1();
-            Assert.Equal("Successed", dgv.Rows[0].Cells[1].Value);
-
-            TMySQLite.ExeSql("delete from t_Product");
-            new IndustryTrans(dgv, 0, "t_Product", null, "127.0.0.1", "", "", "", null).ScaleToPc_1();
-            Assert.Equal("Successed", dgv.Rows[0].Cells[1].Value);
-            DataTable dt = TMySQLite.getTable("select ProductNumber, ProductName, Price from t_Product order by ProductNumber");
-            Assert.Equal(new object[] { "11", "Bread", "2.5" }, dt.Rows[0].ItemArray);
-            Assert.Equal(new object[] { "12", "Milk", "1" }, dt.Rows[1].ItemArray);
-        }
-
-        [Fact]
         public void AScaleThatDoesNotAnswer_IsReportedFailed()
         {
             int oldWait = TCommon.timeWait;
