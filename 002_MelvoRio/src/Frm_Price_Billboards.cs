@@ -1962,6 +1962,7 @@ namespace MelvoRio
                 // drawn over earlier ones.
                 Bitmap bitmap = new Bitmap(form.Width, form.Height);
                 form.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                Industry.ClassLabel.DrawElements(form, bitmap);
 
                 e.Graphics.DrawImage(bitmap, 0, 0, bitmap.Width, bitmap.Height);//指定你想要打印的图片的大小
 

@@ -15,7 +15,7 @@ namespace MelvoRio.Tests.Formats
         }
 
         [Fact]
-        public void APriceBoardIsDesignedSavedAndReopened()
+        public void APriceBoardIsDesignedPrintedSavedAndReopened()
         {
             using (Ui p = new Ui(true))
             {
@@ -29,6 +29,17 @@ namespace MelvoRio.Tests.Formats
                     Ui.SetField(typeof(Frm_Price_Billboards), "FileName", "board.ui");
                 });
                 Assert.Equal(1, Labels(form));
+                // File > Print to a file: the page shows the label (a page without its elements is one colour).
+                string output = Path.Combine(p.Dir, "board.ps");
+                p.Files.Enqueue(output);
+                p.Run(() =>
+                {
+                    PrintDialog dialog = Ui.Field<PrintDialog>(form, "printDialog1");
+                    Ui.Field<Form>(dialog, "form").Load += (o, e) => Ui.Field<CheckBox>(dialog, "chkbox_print").Checked = true;
+                });
+                p.Post(() => Ui.Field<ToolStripItem>(form, "printToolStripMenuItem").PerformClick());
+                Ui.WaitFor(() => File.Exists(output) && !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Text == "Printing") ? "" : null);
+                Assert.True(Tests.Labels.LabelPrintTests.Picture(File.ReadAllText(output)).Distinct().Count() > 1);
                 string saved = null;
                 p.Post(() => Ui.Call(form, "saveToolStripMenuItem_Click", null, null));
                 saved = Ui.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); });

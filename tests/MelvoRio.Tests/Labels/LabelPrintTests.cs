@@ -13,7 +13,7 @@ namespace MelvoRio.Tests.Labels
     public class LabelPrintTests
     {
         /// <summary>The pixels of the page's picture: cairo writes it as ASCII85 over Flate (zlib).</summary>
-        static byte[] Picture(string ps)
+        internal static byte[] Picture(string ps)
         {
             int start = ps.IndexOf('\n', ps.IndexOf("cairo_image", ps.IndexOf("/DataSource cairo_ascii85_file"))) + 1;
             List<byte> zlib = new List<byte>();
