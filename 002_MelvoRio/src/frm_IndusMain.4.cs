@@ -554,7 +554,7 @@ namespace MelvoRio
             }
             else
             {
-                Frm_LabelDesign frm_labelDesign = new Frm_LabelDesign(sender.ToString());
+                Frm_LabelDesignNew frm_labelDesign = new Frm_LabelDesignNew(sender.ToString());
                 frm_labelDesign.Name = "frm_labelDesign";
                 frm_labelDesign.StartPosition = FormStartPosition.CenterScreen;
                 frm_labelDesign.Show();

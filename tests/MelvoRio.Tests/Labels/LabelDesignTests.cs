@@ -24,12 +24,14 @@ namespace MelvoRio.Tests.Labels
         }
 
         [Fact]
-        public void ALabelDesignedWithEachElementIsSavedAndReopensTheSame()
+        public void ALabelDesignedFromTheTileWithEachElementIsSavedAndReopensTheSame()
         {
             using (Ui p = new Ui(true))
             {
-                string file = "unit_" + Guid.NewGuid().ToString("N") + ".fmt";
-                Frm_LabelDesignNew form = p.Show(() => new Frm_LabelDesignNew("test", "1", "Unit", file));
+                // The main window's Label Design tile opens the designer on the label "1".
+                string file = "1";
+                p.Run(() => ((Button)Ui.Find(p.Main, "btn_LabelFormats")).PerformClick());
+                Frm_LabelDesignNew form = Ui.Open<Frm_LabelDesignNew>();
                 string[] before = null;
                 p.Run(() =>
                 {
