@@ -565,7 +565,12 @@ namespace MelvoRio.Industry
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 DataGridViewCell ipCell = dgv.Rows[i].Cells["IPAddress"];
-                if (_IP20)
+                // A package (the zip that a format designer makes) goes to the scale as a file.
+                if (Path.GetExtension(_CloumnFilePath + "") == ".zip")
+                {
+                    new Thread(SendFile).Start(i + "," + ipCell.Value);
+                }
+                else if (_IP20)
                 {
                     IP20.IPTrans ipt = new IP20.IPTrans(
                         dgv, i, _StringTableName, _DataTable, ipCell.Value + "", _PageIndex20, _FileIndex, _CloumnFileName, _SendCondition, _JsonDic);
@@ -703,8 +708,31 @@ namespace MelvoRio.Industry
             }
         }
 
+        /// <summary>
+        /// obj is "row,address": the package _CloumnFilePath goes to that scale as the scale-select
+        /// window sends a file, "set:data:&lt;name&gt;:&lt;length&gt;" and its bytes, on port portNum40;
+        /// the row shows the result.
+        /// </summary>
         private void SendFile(object obj)
         {
+            string[] strs = ((string)obj).Split(',');
+            string result = "Fail";
+            try
+            {
+                byte[] data = File.ReadAllBytes(_CloumnFilePath);
+                using (TcpClient tc = new TcpClient(strs[1], portNum40))
+                using (NetworkStream ns = tc.GetStream())
+                {
+                    byte[] head = Encoding.Default.GetBytes("set:data:" + Path.GetFileName(_CloumnFilePath) + ":" + data.Length + "\r\n");
+                    ns.Write(head, 0, head.Length);
+                    ns.Write(data, 0, data.Length);
+                }
+                result = "Successed";
+            }
+            catch (Exception)
+            {
+            }
+            sc1.Post(new SendOrPostCallback(ProgressGrid), strs[0] + "," + result);
         }
 
         public static string Decompression(string strZipPath, string strUnZipPath, bool overWrite)

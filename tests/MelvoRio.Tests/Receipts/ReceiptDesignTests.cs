@@ -81,10 +81,12 @@ namespace MelvoRio.Tests.Receipts
         }
 
         [Fact]
-        public void DownloadMakesTheReceiptTheDefaultFormatAndHandsItsPackageToTheTransfer()
+        public void DownloadMakesTheReceiptTheDefaultFormatAndSendsItsPackageToTheScale()
         {
             using (Ui p = new Ui(true))
+            using (Scale scale = new Scale(Path.Combine(p.Dir, "scale")))
             {
+                Ui.Sql("insert into tab_devices(IPAddress, DeviceName) values('127.0.0.1', 'Counter')");
                 frm_ReceiptDesign form = Open(p);
                 string folder = Path.Combine(p.Dir, "fmt");
                 Directory.CreateDirectory(folder);
@@ -97,16 +99,18 @@ namespace MelvoRio.Tests.Receipts
                 });
                 Assert.Contains("Success", Command(p, form, "downLoadToolStripMenuItem"));
                 Industry.Indus_Trans transfer = Ui.Open<Industry.Indus_Trans>();
-                p.Run(() => { });
+                // The transfer window is not modal here: the fixture's drive is run on it by hand.
+                p.SendToAll();
+                Ui.WaitFor(() => { p.Run(() => { if (!transfer.IsDisposed) p.Drive(transfer); }); return p.Transferred; });
+                Assert.Equal("Successed", p.Transferred);
                 Assert.Equal("1", Ui.Sql("select default_format from tab_print_format where file_name='Shop.fmt'"));
                 Assert.Equal("0", Ui.Sql("select count(*) from tab_print_format where default_format=1 and file_name<>'Shop.fmt'"));
-                string zip = Directory.GetFiles(folder, "data-*.zip").Single();
+                string zip = Directory.GetFiles(scale.Folder, "data-*.zip").Single();
                 using (Ionic.Zip.ZipFile package = Ionic.Zip.ZipFile.Read(zip))
                 {
                     Assert.Contains("format_receipt/Shop.fmt", package.EntryFileNames);
                     Assert.Contains("format_receipt/default.txt", package.EntryFileNames);
                 }
-                p.Run(() => transfer.Close());
             }
         }
 
