@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,28 @@ namespace MelvoRio.Tests.Formats
                 Assert.Contains("B1", p.Click(form, "btn_Add"));
                 Assert.Equal("B|E30,0,BC,DATA,Product_code,01234,3,5,DATA,Net,01234,3,5|NNNNNWWWWW,E30,B1",
                     Ui.Sql("select parakey||'|'||paravalue||'|'||remark from tab_replace where paraname='B1'"));
+            }
+        }
+
+        [Fact]
+        public void DownloadPutsTheFormatsIntoTheScalesTabReplace()
+        {
+            using (Ui p = new Ui(true))
+            {
+                // A retail scale (P Series): the window offers Download.
+                new INI(Ui.AppIni).WriteValue("OPTIONS", "SCALE", "P Series");
+                new INI(System.IO.Path.Combine(p.Dir, "Config.ini")).WriteValue("OPTIONS", "SCALE", "P Series");
+                Ui.Sql("insert into tab_replace(paranum,paraname,parakey,paravalue) values (2,'B1','B','E30,0,BC,DATA,Product_code,01234,3,5')");
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+                Scale.Sql("delete from tab_replace; insert into tab_replace(paranum,paraname,parakey) values (2,'Old','B'),(9,'Kept','B')");
+                Frm_BarCode1 form = p.Show(() => new Frm_BarCode1(""));
+                p.Run(() => ((Button)Ui.Find(form, "btn_DownLoad")).PerformClick());
+                Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
+                p.Run(() => Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single().Rows[0].Cells["Select"].Value = true);
+                Assert.Contains("127.0.0.1 | Success", p.Click(select, "btn_Start").Replace("  ", " "));
+                // The formats of the same number are replaced, the others kept.
+                Assert.Equal("1|Default|B|;2|B1|B|E30,0,BC,DATA,Product_code,01234,3,5;9|Kept|B|",
+                    Scale.Sql("select group_concat(concat_ws('|',paranum,paraname,parakey,ifnull(paravalue,'')) order by paranum separator ';') from tab_replace"));
             }
         }
     }

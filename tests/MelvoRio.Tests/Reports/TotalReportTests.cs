@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,6 +65,28 @@ namespace MelvoRio.Tests.Reports
                 Assert.Equal("3 4.000kg", Ui.Find(f, "lbl_Monthly_items").Text + " " + Ui.Find(f, "lbl_Monthly_Weight").Text);
                 Ui.Handler(f, "btn_Monthly_Previous_Click");
                 Assert.Equal("1 4.000kg", Ui.Find(f, "lbl_Monthly_items").Text + " " + Ui.Find(f, "lbl_Monthly_Weight").Text);
+            });
+        }
+
+        [Fact]
+        public void Receive_BringsTheScalesRecordsIn_AndTheDailyAndProductReportsSumThem()
+        {
+            Scale.Sql("delete from record_check; insert into record_check(pro_name,weight,weight_unit,date,time,user_name,pcs) values"
+                + "('Apple',1.5,0,'2026-12-13','09:00:00','tech',1),('Apple',2,0,'2026-12-13','10:00:00','admin',2),('Pear',0.5,0,'2026-12-12','11:00:00','tech',1)");
+            Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+            Record("record_check", "Old", "Bob", "A", "9", "2026-12-13", "tech", 1);
+            Frm_Report2 f = fx.Show(() => new Frm_Report2());
+            fx.Run(() => ((Button)Ui.Find(f, "btn_Receive")).PerformClick());
+            Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
+            fx.Run(() => Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single().Rows[0].Cells["Select"].Value = true);
+            Assert.Equal("Sent successfully.", fx.Click(select, "btn_Start"));
+            fx.Run(() =>
+            {
+                Ui.Find(f, "lbl_Daily_Date").Text = "2026/12/14";
+                Ui.Handler(f, "btn_Daily_Previous_Click");
+                Assert.Equal("2 3.500kg", Ui.Find(f, "lbl_Daily_items").Text + " " + Ui.Find(f, "lbl_Daily_Weight").Text);
+                f.GetProduct("All", "All", "2026-12-12", "2026-12-13");
+                Assert.Equal("Apple|2|3.5kg|3pcs;Pear|1|0.5kg|1pcs;", Rows(f));
             });
         }
 

@@ -85,15 +85,7 @@ namespace MelvoRio.Tests.Shell
                 Directory.CreateDirectory(folder);
                 string[] columns = Columns.Split(',');
                 File.WriteAllText(folder + "product.csv", Columns + "\r\n" + string.Join(",", columns.Select(c => c == "product_num" ? "7" : c == "product_name" ? "Plum" : "0")) + "\r\n");
-                // The stand-in scale: this machine's MariaDB, the scale's p101 database. Its product
-                // table is non-transactional, as the send needs: the delete runs in a transaction and
-                // the rows go in on a second connection before it commits.
-                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
-                {
-                    my.Open();
-                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_product; create table p101.tab_product ("
-                        + string.Join(",", columns.Select(c => c + " text")) + ") engine=MyISAM; insert into p101.tab_product(product_num, product_name) values ('1', 'Old');", my).ExecuteNonQuery();
-                }
+                Scale.Sql("delete from tab_product; insert into tab_product(product_num, product_name) values ('1', 'Old');");
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
 
                 frm_Main.paths = folder;

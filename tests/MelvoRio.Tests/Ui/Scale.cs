@@ -34,6 +34,18 @@ namespace MelvoRio.Tests
             if (process.HasExited) throw new InvalidOperationException("the stand-in scale ended at its start (exit code " + process.ExitCode + ")");
         }
 
+        /// <summary>Runs sql on the scale's own database (p101 of stubs/ScaleDatabase, on this machine's MariaDB); its first value.</summary>
+        public static string Sql(string sql)
+        {
+            using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=p101"))
+            using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand(sql, my))
+            {
+                my.Open();
+                object o = cmd.ExecuteScalar();
+                return o == null ? null : o.ToString();
+            }
+        }
+
         static bool Taken(int port)
         {
             try
