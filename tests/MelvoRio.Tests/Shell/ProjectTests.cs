@@ -175,7 +175,7 @@ namespace MelvoRio.Tests.Shell
                     "btn_Devices Frm_Devices", "btn_Model Frm_DeviceModel", "btn_DeviceGroups Frm_DevicesGroup", "btn_Department Frm_Department",
                     "btn_Store Frm_Store", "button4 Frm_Store", "btn_Configurations Frm_Scale", "btn_plu Frm_ProductManager", "btn_Categories Frm_Category",
                     "btn_PresetKeys Frm_PreKey", "btn_promotionManagement Frm_Promotion", "btn_priceBillboards Frm_Price_Billboards",
-                    "btn_Formats Frm_Print_Format", "btn_LabelFormats Frm_LabelDesign", "btn_2nd Frm_LabelDesign2", "btn_ReceiptFormats frm_ReceiptDesign",
+                    "btn_Formats Frm_Print_Format", "btn_LabelFormats Frm_LabelDesignNew", "btn_2nd Frm_LabelDesign2", "btn_ReceiptFormats frm_ReceiptDesign",
                     "btn_BarCodeFormats Frm_BarCode1", "btn_QRCodeFormats Frm_QRCode", "btn_ui Frm_UiDesign", "btn_TotalReport Frm_Report2",
                     "btn_softupdate Indus_SoftUpdate", "btn_test FormTest", "btn_basicParameterSettings Frm_Basic", "btn_backupRestore Frm_BackupRestore",
                     "btn_sendFile Frm_SendFile", "btn_reportManagement4 Frm_Report", "changePasswordToolStripMenuItem Frm_Password",
