@@ -33,9 +33,9 @@ namespace MelvoRio
         /// </summary>
         INI Ini = new INI(Application.StartupPath + @"\settings");
         /// <summary>
-        /// Config.ini holds the scale series under OPTIONS/SCALE.
+        /// The project's Config.ini holds the scale series under OPTIONS/SCALE.
         /// </summary>
-        INI Ini1 = new INI(Application.StartupPath + @"\Config.ini");
+        INI Ini1 = new INI(Config.DataBaseDirectory + "\\Config.ini");
         private DataTable dt = new DataTable();
         /// <summary>
         /// FileName and path together describe the logo; both empty means none. path is the full

@@ -27,7 +27,7 @@ namespace MelvoRio
         List<string> path = new List<string>();
         SynchronizationContext sc1 = new SynchronizationContext();
 
-        INI Ini = new INI(Application.StartupPath + @"\Config.ini");
+        INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
         internal List<String> Row = new List<string>();
         internal List<String> RowDbField = new List<string>();
 

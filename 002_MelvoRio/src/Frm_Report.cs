@@ -495,9 +495,10 @@ namespace MelvoRio
         {
             try
             {
-                // The column list comes from AutoExportField, while lb_field shows
-                // AutoExportFieldShow. Both are written by the field dialog.
-                string query = "select  "+ Ini.ReadValue("OPTIONS", "AutoExportField").ToString();
+                // The column list comes from AutoExportField1, the table's own columns that the
+                // receive inserts under, while lb_field shows AutoExportFieldShow. Both are
+                // written by the field dialog.
+                string query = "select  "+ Ini.ReadValue("OPTIONS", "AutoExportField1").ToString();
                 // The picker texts are in yyyy-MM-dd because both pickers use that CustomFormat.
                 Frm_Scale_Select10 fss = new Frm_Scale_Select10(TableName, query,lb_savepath.Text, dtp_BeginDate.Text, dtp_EndDate.Text);
                 fss.Name = "frm_Scale_Select10";

@@ -23,7 +23,7 @@ namespace MelvoRio {
         }
 
         System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(frm_Main));
-        private INI Ini = new INI(Application.StartupPath + @"\Config.ini");
+        private INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
         string TableName = "tab_bar_report";
         List<int> rows = new List<int>();
 

@@ -10,7 +10,7 @@ namespace MelvoRio
 {
     public partial class Frm_Store : Form
     {
-        static INI Ini = new INI(Application.StartupPath + @"\Config.ini");
+        INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
         static string scale = string.Empty;
         string TableName = "tab_setting";
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -32,6 +33,33 @@ namespace MelvoRio.Tests.Dialogs
                 Ui.WaitFor(() => Ui.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
                 Assert.Equal("Main St 1", p.Run(() => Ui.Find(basic, "txt_Address").Text));
                 Assert.Equal("Acme Market", Ui.Sql("select paravalue from tab_setting where parakey='company_name'"));
+            }
+        }
+
+        [Fact]
+        public void DownloadSendsTheSettingsToTheScaleOfTheProjectsSeries()
+        {
+            using (Ui p = new Ui(true))
+            {
+                using (MySqlConnection my = new MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+                {
+                    my.Open();
+                    new MySqlCommand("create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255));", my).ExecuteNonQuery();
+                }
+                // The series is the project's (the program's Config.ini says Industnal).
+                new INI(p.Dir + "\\Config.ini").WriteValue("OPTIONS", "SCALE", "P Series");
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+                Frm_Basic basic = p.Show(() => new Frm_Basic(0));
+                p.Run(() => Ui.Find(basic, "txt_CompanyName").Text = "Fresh Corner");
+
+                p.Post(() => ((Button)Ui.Find(basic, "btn_DownLoad")).PerformClick());
+                Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
+                p.Run(() => { });
+                DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
+                p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
+                p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
+
+                Ui.WaitFor(() => Convert.ToString(MySql.Data.MySqlClient.MySqlHelper.ExecuteScalar("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=Misc", "select paravalue from tab_setting where parakey='company_name'")) == "Fresh Corner" ? "" : null);
             }
         }
     }

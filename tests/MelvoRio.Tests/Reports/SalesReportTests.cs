@@ -84,27 +84,40 @@ namespace MelvoRio.Tests.Reports
         }
 
         [Fact]
-        public void SalesReport_ManualExport_WritesTheRecordsOfTheDatesChosenToTheSavePath()
+        public void SalesReport_ManualExport_ReceivesThePickedFieldsOfTheDatesChosenAndWritesThemToTheSavePath()
         {
             fx.Run(() =>
             {
-                DATA.CREATEDATABASE("MARKET");
-                Ui.Sql("insert into tab_bar_report(report_num,add_time,product_name,report_total) values"
-                    + "(1,'2026-12-12 10:00:00','Apple','3'),(2,'2026-12-13 23:59:00','Pear','1.25'),(3,'2026-12-14 08:00:00','Nuts','10')");
-                INI ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
-                ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
-                ini.WriteValue("OPTIONS", "ReportSavePath", fx.Dir);
+                // The scale's records: this machine's MariaDB, the scale's p101 database.
+                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+                {
+                    my.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_bar_report; create table p101.tab_bar_report (report_num int, add_time datetime, product_name varchar(50), report_total double);"
+                        + "insert into p101.tab_bar_report values (1,'2026-12-12 10:00:00','Apple',3),(2,'2026-12-13 23:59:00','Pear',1.25),(3,'2026-12-14 08:00:00','Nuts',10);", my).ExecuteNonQuery();
+                }
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+                new INI(Config.DataBaseDirectory + "\\Config.ini").WriteValue("OPTIONS", "ReportSavePath", fx.Dir);
                 Frm_Report f = fx.Show(() => new Frm_Report());
+                // Select Field: Date, ProductName and Subtotal picked and saved.
+                fx.Drive = d =>
+                {
+                    DataGridView fields = Ui.Find(d, "pnl1").Controls.OfType<DataGridView>().Single();
+                    foreach (int i in new[] { 0, 5, 7 }) fields.Rows[i].Cells[0].Value = true;
+                    ((Button)Ui.Find(d, "btn_Save")).PerformClick();
+                };
+                Ui.Handler(f, "btn_selectField_Click");
+                fx.Drive = null;
+                Assert.Equal("Date,ProductName,Subtotal", Ui.Find(f, "lb_field").Text);
                 ((DateTimePicker)Ui.Find(f, "dtp_BeginDate")).Value = new DateTime(2026, 12, 12);
                 ((DateTimePicker)Ui.Find(f, "dtp_EndDate")).Value = new DateTime(2026, 12, 13);
                 Ui.Handler(f, "btn_Export_Click");
-                Application.OpenForms["frm_Scale_Select10"].Close();
+                Form select = Application.OpenForms["frm_Scale_Select10"];
+                Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single().Rows[0].Cells["Select"].Value = true;
+                ((Button)Ui.Find(select, "btn_Start")).PerformClick();
 
                 DataTable sheet = NPOIExcelHelper.GetExcelTable(Path.Combine(fx.Dir, "Sales Report(2026-12-12_2026-12-13).xlsx"));
-                Assert.Equal(3, sheet.Rows.Count);
                 Assert.Equal("ADD_TIME|PRODUCT_NAME|REPORT_TOTAL", string.Join("|", sheet.Rows[0].ItemArray).ToUpper());
-                Assert.Equal("Apple", sheet.Rows[1][1]);
-                Assert.Equal("Pear", sheet.Rows[2][1]);
+                Assert.Equal(new[] { "Apple", "Pear" }, sheet.Rows.Cast<DataRow>().Skip(1).Select(r => r[1]));
             });
         }
     }
