@@ -18,11 +18,11 @@ namespace MelvoRio
     public partial class frm_Main : Form
     {
         #region 其他窗口读写的状态
-        // Auto import of product.csv (set by Frm_Product_InOut, run by timer1).
+        // Auto import of product.csv (set by Frm_Product_InOut and as a project opens, run by timer1).
         public static bool p1 = false;
         public static string paths = "";
         public static int intervals = 0;
-        // Auto export of the sales report (set by Frm_Report, run by timer2).
+        // Auto export of the sales report (set by Frm_Report and as a project opens, run by timer2).
         public static bool p2 = false;
         public static int Hour = 0;
         public static int Minutes = 0;
@@ -93,6 +93,12 @@ namespace MelvoRio
         private void Loading()
         {
             scale = Ini.ReadValue("OPTIONS", "SCALE");
+            // The timed product import and report export of this project, read as
+            // Frm_Product_InOut and Frm_Report read them back.
+            paths = Ini.ReadValue("OPTIONS", "AutoImportPath");
+            p1 = Ini.ReadValue("OPTIONS", "AutoImportProduct") == "TRUE" && paths != "";
+            intervals = p1 ? 1 : 0;
+            p2 = Ini.ReadValue("OPTIONS", "AutoExporReport") == "TRUE";
             CreateDataBase();
             pnl_StartPage.Visible = false;
             SetAuthority();

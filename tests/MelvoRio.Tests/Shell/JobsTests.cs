@@ -32,12 +32,12 @@ namespace MelvoRio.Tests.Shell
             System.Windows.Forms.Application.DoEvents();
         }
 
-        /// <summary>A project folder (Config.ini, DATA.db) loaded as the main window loads the last one.</summary>
-        string LoadProject(string name)
+        /// <summary>A project folder (Config.ini with these options, DATA.db) loaded as the main window loads the last one.</summary>
+        string LoadProject(string name, string options = "")
         {
             string dir = Path.Combine(root, name);
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Config.ini"), "[OPTIONS]\nSCALE=P Series\n");
+            File.WriteAllText(Path.Combine(dir, "Config.ini"), "[OPTIONS]\nSCALE=P Series\n" + options);
             Config.DatabaseFile = dir + "\\DATA.db";
             Config.DataBaseFile = "DATA";
             Config.DataBaseDirectory = dir;
@@ -46,30 +46,25 @@ namespace MelvoRio.Tests.Shell
         }
 
         [Fact]
-        public void TimedImport_TakesProductCsvFromItsFolderOnceTheIntervalHasPassed()
+        public void TimedImport_OfTheOpenProject_TakesProductCsvFromItsFolder_AndStopsForAProjectWithoutIt()
         {
             ui.Run(() =>
             {
-                LoadProject("Shop1");
                 string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+                // As Frm_Product_InOut keeps it in the project's Config.ini.
+                LoadProject("Shop1", "AutoImportProduct=TRUE\nAutoImportPath=" + folder + "\n");
                 Directory.CreateDirectory(folder);
                 string[] columns = Columns.Split(',');
                 string[] row = columns.Select(c => c == "product_num" ? "101" : c == "product_name" ? "Apple" : c == "price" ? "2.5" : c == "audio" ? "12345" : "0").ToArray();
                 File.WriteAllText(folder + "product.csv", string.Join(",", columns) + "\r\n" + string.Join(",", row) + "\r\n");
 
-                frm_Main.paths = folder;
-                frm_Main.intervals = 2;
-                frm_Main.p1 = true;
-                Click("timer1_Tick");
-                // Not yet: one minute of two.
-                Assert.True(File.Exists(folder + "product.csv"));
                 Click("timer1_Tick");
                 Assert.Empty(ui.Messages);
                 Assert.False(File.Exists(folder + "product.csv"));
                 Assert.Equal("Apple|2.5|000012345", Ui.Sql("select product_name||'|'||price||'|'||audio from tab_product where product_num='101'"));
                 Assert.Contains("auto import product", ((System.Windows.Forms.StatusStrip)Ui.Find(ui.Main, "statusStrip1")).Items["toolStripStatusLabel2"].Text);
 
-                frm_Main.p1 = false;
+                LoadProject("Shop2");
                 Click("timer1_Tick");
                 Assert.Equal("", ((System.Windows.Forms.StatusStrip)Ui.Find(ui.Main, "statusStrip1")).Items["toolStripStatusLabel2"].Text);
             });
@@ -80,8 +75,8 @@ namespace MelvoRio.Tests.Shell
         {
             ui.Run(() =>
             {
-                LoadProject("Shop1");
                 string folder = Path.Combine(root, "in") + Path.DirectorySeparatorChar;
+                LoadProject("Shop1", "AutoImportProduct=TRUE\nAutoImportPath=" + folder + "\n");
                 Directory.CreateDirectory(folder);
                 string[] columns = Columns.Split(',');
                 File.WriteAllText(folder + "product.csv", Columns + "\r\n" + string.Join(",", columns.Select(c => c == "product_num" ? "7" : c == "product_name" ? "Plum" : "0")) + "\r\n");
@@ -96,9 +91,6 @@ namespace MelvoRio.Tests.Shell
                 }
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
 
-                frm_Main.paths = folder;
-                frm_Main.intervals = 1;
-                frm_Main.p1 = true;
                 Click("timer1_Tick");
                 Assert.Empty(ui.Messages);
                 Assert.False(File.Exists(folder + "product.csv"));
@@ -108,11 +100,20 @@ namespace MelvoRio.Tests.Shell
         }
 
         [Fact]
-        public void TimedExport_WritesTheReportOnItsDayAndTime_AndNotOnAnotherDay()
+        public void TimedExport_OfTheOpenProject_WritesTheScalesRecordsOfItsDaysOnItsDayAndTime_AndStopsForAProjectWithoutIt()
         {
             ui.Run(() =>
             {
-                string dir = LoadProject("Shop1");
+                // As Frm_Report and its Select Field keep them in the project's Config.ini.
+                string dir = LoadProject("Shop1", "AutoExporReport=TRUE\nAutoExportField=add_time  Date,product_name ProductName\nAutoExportField1=add_time,product_name\n");
+                // The scale's records (MariaDB p101 at 127.0.0.1): one of today, one older.
+                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
+                {
+                    my.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_bar_report; create table p101.tab_bar_report (add_time datetime, product_name varchar(50));"
+                        + "insert into p101.tab_bar_report values (now(),'Apple'),('2020-01-01 09:00:00','Old');", my).ExecuteNonQuery();
+                }
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
                 string saveTo = Path.Combine(root, "reports");
                 Directory.CreateDirectory(saveTo);
                 INI ini = new INI(Path.Combine(dir, "Config.ini"));
@@ -122,8 +123,6 @@ namespace MelvoRio.Tests.Shell
                 ini.WriteValue("OPTIONS", "AutoExportMiniutes", now.Minute.ToString());
                 ini.WriteValue("OPTIONS", "AutoExportDays", "1");
                 ini.WriteValue("OPTIONS", "ReportSavePath", saveTo);
-                ini.WriteValue("OPTIONS", "AutoExportField", "add_time,product_name,report_total");
-                frm_Main.p2 = true;
                 string file = saveTo + "\\" + "Loop_" + now.ToString("yyyyMMdd") + "_" + now.ToString("yyyyMMdd") + ".xlsx";
                 if (now.DayOfWeek != DayOfWeek.Saturday)
                 {
@@ -133,8 +132,15 @@ namespace MelvoRio.Tests.Shell
                 ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1," + now.DayOfWeek);
                 if (DateTime.Now.Minute != now.Minute) return; // the minute passed while the test ran
                 Click("timer2_Tick");
-                Assert.True(File.Exists(file));
-                Assert.Equal("add_time|product_name|report_total", string.Join("|", NPOIExcelHelper.GetExcelTable(file).Rows[0].ItemArray), StringComparer.OrdinalIgnoreCase);
+                System.Data.DataTable sheet = NPOIExcelHelper.GetExcelTable(file);
+                Assert.Equal("Date|ProductName", string.Join("|", sheet.Rows[0].ItemArray));
+                Assert.Equal(new object[] { "Apple" }, sheet.Rows.Cast<System.Data.DataRow>().Skip(1).Select(r => r[1]));
+
+                // Another project, without the export: its tick does nothing.
+                File.Delete(file);
+                LoadProject("Shop2");
+                Click("timer2_Tick");
+                Assert.False(File.Exists(file));
             });
         }
 
