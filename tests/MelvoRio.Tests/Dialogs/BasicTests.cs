@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace MelvoRio.Tests.Dialogs
@@ -9,27 +8,34 @@ namespace MelvoRio.Tests.Dialogs
     [Collection("UI")]
     public class BasicTests
     {
+        const string Misc = "Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD";
+
+        /// <summary>
+        /// The stand-in scale's settings database (MariaDB at 127.0.0.1, as the scale's own) with
+        /// these rows, the scale in the project, and the window: after edit, its button opens the
+        /// scale select, where that scale is picked and started.
+        /// </summary>
+        static Frm_Basic ToTheScale(Ui p, string rows, Action<Frm_Basic> edit, string button)
+        {
+            MySql.Data.MySqlClient.MySqlHelper.ExecuteNonQuery(Misc, "create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255));" + rows);
+            Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
+            Frm_Basic basic = p.Show(() => new Frm_Basic(0));
+            p.Run(() => edit(basic));
+            p.Post(() => ((Button)Ui.Find(basic, button)).PerformClick());
+            Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
+            p.Run(() => { });
+            DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
+            p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
+            p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
+            return basic;
+        }
+
         [Fact]
         public void ReceiveReadsTheScalesParametersIntoTheProjectAndTheWindow()
         {
             using (Ui p = new Ui(true))
             {
-                // The stand-in scale's settings database (MariaDB at 127.0.0.1, as the scale's own).
-                using (MySqlConnection my = new MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
-                {
-                    my.Open();
-                    new MySqlCommand("create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255)); insert into Misc.tab_setting values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", my).ExecuteNonQuery();
-                }
-                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
-                Frm_Basic basic = p.Show(() => new Frm_Basic(0));
-
-                p.Run(() => ((Button)Ui.Find(basic, "btn_Receive")).PerformClick());
-                Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
-                p.Run(() => { });
-                DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
-                p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
-                p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
-
+                Frm_Basic basic = ToTheScale(p, "insert into Misc.tab_setting values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", b => { }, "btn_Receive");
                 Ui.WaitFor(() => Ui.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
                 Assert.Equal("Main St 1", p.Run(() => Ui.Find(basic, "txt_Address").Text));
                 Assert.Equal("Acme Market", Ui.Sql("select paravalue from tab_setting where parakey='company_name'"));
@@ -41,25 +47,10 @@ namespace MelvoRio.Tests.Dialogs
         {
             using (Ui p = new Ui(true))
             {
-                using (MySqlConnection my = new MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
-                {
-                    my.Open();
-                    new MySqlCommand("create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255));", my).ExecuteNonQuery();
-                }
                 // The series is the project's (the program's Config.ini says Industnal).
                 new INI(p.Dir + "\\Config.ini").WriteValue("OPTIONS", "SCALE", "P Series");
-                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
-                Frm_Basic basic = p.Show(() => new Frm_Basic(0));
-                p.Run(() => Ui.Find(basic, "txt_CompanyName").Text = "Fresh Corner");
-
-                p.Post(() => ((Button)Ui.Find(basic, "btn_DownLoad")).PerformClick());
-                Frm_Scale_Select select = Ui.Open<Frm_Scale_Select>();
-                p.Run(() => { });
-                DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
-                p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
-                p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
-
-                Ui.WaitFor(() => Convert.ToString(MySql.Data.MySqlClient.MySqlHelper.ExecuteScalar("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD;Database=Misc", "select paravalue from tab_setting where parakey='company_name'")) == "Fresh Corner" ? "" : null);
+                ToTheScale(p, "", b => Ui.Find(b, "txt_CompanyName").Text = "Fresh Corner", "btn_DownLoad");
+                Ui.WaitFor(() => Convert.ToString(MySql.Data.MySqlClient.MySqlHelper.ExecuteScalar(Misc, "select paravalue from Misc.tab_setting where parakey='company_name'")) == "Fresh Corner" ? "" : null);
             }
         }
     }
