@@ -17,7 +17,7 @@ namespace MelvoRio.Tests.Dialogs
         /// </summary>
         static Frm_Basic ToTheScale(Ui p, string rows, Action<Frm_Basic> edit, string button)
         {
-            MySql.Data.MySqlClient.MySqlHelper.ExecuteNonQuery(Misc, "create database if not exists Misc; drop table if exists Misc.tab_setting; create table Misc.tab_setting (parakey varchar(50), paravalue varchar(255));" + rows);
+            MySql.Data.MySqlClient.MySqlHelper.ExecuteNonQuery(Misc, "create database if not exists Misc; create table if not exists Misc.tab_setting (parakey varchar(64) primary key, paravalue text); delete from Misc.tab_setting;" + rows);
             Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
             Frm_Basic basic = p.Show(() => new Frm_Basic(0));
             p.Run(() => edit(basic));
@@ -35,7 +35,7 @@ namespace MelvoRio.Tests.Dialogs
         {
             using (Ui p = new Ui(true))
             {
-                Frm_Basic basic = ToTheScale(p, "insert into Misc.tab_setting values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", b => { }, "btn_Receive");
+                Frm_Basic basic = ToTheScale(p, "insert into Misc.tab_setting (parakey, paravalue) values ('company_name', 'Acme Market'), ('company_address', 'Main St 1');", b => { }, "btn_Receive");
                 Ui.WaitFor(() => Ui.Find(basic, "txt_CompanyName").Text == "Acme Market" ? "" : null);
                 Assert.Equal("Main St 1", p.Run(() => Ui.Find(basic, "txt_Address").Text));
                 Assert.Equal("Acme Market", Ui.Sql("select paravalue from tab_setting where parakey='company_name'"));

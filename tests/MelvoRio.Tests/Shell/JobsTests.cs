@@ -110,8 +110,8 @@ namespace MelvoRio.Tests.Shell
                 using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
                 {
                     my.Open();
-                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; drop table if exists p101.tab_bar_report; create table p101.tab_bar_report (add_time datetime, product_name varchar(50));"
-                        + "insert into p101.tab_bar_report values (now(),'Apple'),('2020-01-01 09:00:00','Old');", my).ExecuteNonQuery();
+                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; create table if not exists p101.tab_bar_report (add_time datetime, product_name varchar(50)); delete from p101.tab_bar_report;"
+                        + "insert into p101.tab_bar_report (add_time, product_name) values (now(),'Apple'),('2020-01-01 09:00:00','Old');", my).ExecuteNonQuery();
                 }
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
                 string saveTo = Path.Combine(root, "reports");
