@@ -32,9 +32,9 @@ namespace MelvoRio
                     DATA.CREATEDATABASE("MARKET");
                 }
             }
-            else
             {
-                // This branch upgrades an existing database in place. Every step checks first and
+                // This block upgrades the database in place, the one just built too (the upgrade
+                // adds TAB_MENU, USERS_ROLE, USERS_VER and more). Every step checks first and
                 // acts only when something is missing, so running it again on an up-to-date file
                 // changes nothing.
                 using (SQLiteConnection cnn = new SQLiteConnection(Config.DataSource))

@@ -7,8 +7,9 @@ using System.Windows.Forms;
 namespace MelvoRio
 {
     /// <summary>
-    /// The login in front of the main window: checks a user against USERS (passwords stored as
-    /// DES.MD5Encrypt with Config.Key), sets Config.UserName and keeps the user and the
+    /// The login in front of the main window: checks a user against USERS of the project that
+    /// the main window opens (passwords stored as DES.MD5Encrypt with Config.Key), or in
+    /// web-service mode against the server, sets Config.UserName and keeps the user and the
     /// auto-login flag in the program's Config.ini ([USERS] USERNAME and REMEMBER, encrypted as
     /// Frm_Password reads and clears them).
     /// </summary>
@@ -27,9 +28,15 @@ namespace MelvoRio
             lbl_UserName.Text = rm.GetString("User Name");
             btn_Login.Text = rm.GetString("Ok");
             btn_Exit.Text = rm.GetString("Exit");
-            // On the first start the database that holds the users is created with its seeded
-            // accounts (tech, admin, user).
-            if (!File.Exists(Config.DatabaseFile))
+            // The users are those of the project that the main window opens, the last one, where
+            // Change Password changes them. Without it, on the first start, the database beside
+            // the program is created with the seeded accounts (tech, admin, user).
+            string last = AppIni.ReadValue("AppFlag", "AppFlagPath");
+            if (AppIni.ReadValue("AppFlag", "AppFlagStart") != "1" && last != "" && File.Exists(last + "\\DATA.db"))
+            {
+                Config.DatabaseFile = last + "\\DATA.db";
+            }
+            else if (!File.Exists(Config.DatabaseFile))
             {
                 DATA.CREATEDATABASE("USERS");
             }
@@ -45,9 +52,18 @@ namespace MelvoRio
             }
         }
 
-        /// <summary>True when USERS has the user with this password (any password when null).</summary>
+        /// <summary>
+        /// True when USERS has the user with this password (any password when null); in web-service
+        /// mode the password is checked by the server, as Frm_Password does.
+        /// </summary>
         private bool CheckUser(string userName, string passWord)
         {
+            if (passWord != null && AppIni.ReadValue("OPTIONS", "WEBSERVICE") == "TRUE")
+            {
+                WebReference.Service ws = new WebReference.Service();
+                ws.Url = AppIni.ReadValue("WEBSERVICE", "URI");
+                return ws.CheckUser(userName, passWord).ToUpper() == "TRUE";
+            }
             using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))
             {
                 using (SQLiteCommand comm = new SQLiteCommand())

@@ -111,12 +111,6 @@ namespace MelvoRio
                 cmd.Parameters.AddWithValue("@name", Config.UserName);
                 cnn.Open();
                 string authority = Convert.ToString(cmd.ExecuteScalar());
-                // A database built at this start gets TAB_MENU from the upgrade of the next one.
-                cmd.CommandText = "select count(*) from sqlite_master where type='table' and name='TAB_MENU';";
-                if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
-                {
-                    return;
-                }
                 cmd.CommandText = "select menuname from TAB_MENU where menutype=@type;";
                 cmd.Parameters.AddWithValue("@type", scale == "Industnal" ? "Industnal" : "Label");
                 DataTable menus = new DataTable();

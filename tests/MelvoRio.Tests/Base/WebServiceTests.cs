@@ -3,11 +3,13 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using MelvoRio.Tests.Dialogs;
 using Xunit;
 
 namespace MelvoRio.Tests.Base
 {
     /// <summary>The program's SOAP proxy (WebReference.Service) against the stand-in server of stubs/WebService.</summary>
+    [Collection("UI")]
     public class WebServiceTests : IDisposable
     {
         readonly WebService.Server server;
@@ -52,6 +54,25 @@ namespace MelvoRio.Tests.Base
             DataRow row = server.Data.Tables["USERS"].Select("USERNAME='admin'")[0];
             Assert.Equal("Administrator", row["INSTRUCTION"]);
             Assert.Equal("tech", row["UPDATEUSER"]);
+        }
+
+        [Fact]
+        public void InWebServiceMode_APasswordChangedOnTheServerIsTheOneTheLoginTakes()
+        {
+            using (Ui p = new Ui(true))
+            {
+                new INI(Ui.AppIni).WriteValue("OPTIONS", "WEBSERVICE", "TRUE");
+                new INI(Ui.AppIni).WriteValue("WEBSERVICE", "URI", url);
+                Assert.Equal("The password has been changed.", PasswordTests.ChangePassword(p, "admin", "s3cret"));
+                DataSet saved = new DataSet();
+                saved.ReadXml(dataFile, XmlReadMode.ReadSchema);
+                DataRow row = saved.Tables["USERS"].Select("USERNAME='admin'")[0];
+                Assert.Equal("s3cret", row["PASSWORD"]);
+                Assert.Equal("admin", row["UPDATEUSER"]);
+
+                Assert.Equal("The user name or password is incorrect.", PasswordTests.LogIn(p, "admin", "admin"));
+                Assert.Equal("", PasswordTests.LogIn(p, "admin", "s3cret"));
+            }
         }
 
         [Fact]

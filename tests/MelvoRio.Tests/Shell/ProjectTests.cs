@@ -134,32 +134,32 @@ namespace MelvoRio.Tests.Shell
         }
 
         [Fact]
-        public void Buttons_OfTheMenusGrantedToTheUsersLevel_AreEnabled()
+        public void Buttons_OfTheMenusGrantedToTheUsersLevel_AreEnabled_MenuRightsRightAfterNew()
         {
             ui.Run(() =>
             {
                 ShowMain();
                 Config.UserName = "admin";
-                string dir = NewProject("Shop1");
-                // The menus and rights come with the database's upgrade, on the project's next open.
-                Click("closeToolStripMenuItem_Click");
-                string xdg = Path.Combine(root, "xdg");
-                Directory.CreateDirectory(xdg);
-                File.WriteAllText(Path.Combine(xdg, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + dir + "\"\n");
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
-                Click("openToolStripMenuItem_Click");
+                NewProject("Shop1");
                 Assert.False(Find("btn_promotionManagement").Enabled);
 
-                Ui.Sql("insert into users_role(roleid,rolemenu_name,roletype) values('2','btn_promotionManagement','P Series')");
-                Click("closeToolStripMenuItem_Click");
-                Click("openToolStripMenuItem_Click");
+                // Settings > Menu Rights on the new project: the administrator's level gets Promotion management.
+                ui.Drive = f =>
+                {
+                    foreach (DataGridViewRow r in Ui.Find(f, "pnl1").Controls.OfType<DataGridView>().Single().Rows)
+                        r.Cells["Select"].Value = r.Cells["menuname"].Value.ToString() == "btn_promotionManagement";
+                    ((Button)Ui.Find(f, "btn_Save")).PerformClick();
+                    f.Close();
+                };
+                Click("userRoleToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Save Success" }, Messages);
                 Assert.True(Find("btn_promotionManagement").Enabled);
+                Assert.False(Find("btn_backupRestore").Enabled);
 
                 Config.UserName = "tech";
-                Ui.Sql("delete from users_role");
-                Click("closeToolStripMenuItem_Click");
-                Click("openToolStripMenuItem_Click");
-                Assert.True(Find("btn_promotionManagement").Enabled);
+                ui.Drive = f => f.Close();
+                Click("userRoleToolStripMenuItem_Click");
+                Assert.True(Find("btn_backupRestore").Enabled);
             });
         }
 
@@ -169,6 +169,8 @@ namespace MelvoRio.Tests.Shell
             ui.Run(() =>
             {
                 ShowMain();
+                // The technician, whom the menu rights of the new project leave every button.
+                Config.UserName = "tech";
                 NewProject("Shop1");
                 string[] opens =
                 {
