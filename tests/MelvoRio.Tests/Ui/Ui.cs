@@ -115,13 +115,12 @@ namespace MelvoRio.Tests
                 if (!ready.WaitOne(60000)) throw new TimeoutException("the UI thread did not start");
                 if (!program)
                 {
-                    // A project made, then opened again: the second pass brings the schema up to date.
+                    // The project's database, made and brought up to date by the main window.
                     Run(() =>
                     {
                         using (frm_Main main = new frm_Main())
                         {
                             main.GetType().GetField("Ini", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new INI(Path.Combine(Dir, "Config.ini")));
-                            Call(main, "CreateDataBase");
                             Call(main, "CreateDataBase");
                         }
                     });
