@@ -135,8 +135,8 @@ namespace MelvoRio
         }
 
         /// <summary>
-        /// Commits a checkbox change at once. Without this, CellContentClick would still read the
-        /// checkbox's previous Value and track the opposite state.
+        /// Commits a checkbox change at once, so the cell's Value follows the tick.
+        /// CellContentClick reads the edited value, which is the new state before the commit too.
         /// </summary>
         void dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
@@ -160,7 +160,7 @@ namespace MelvoRio
                     if (dgv.Columns[e.ColumnIndex].Name.Equals("Select"))
                     {
                         DataGridViewCheckBoxCell ChkBoxUpdate = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
-                        string check = ChkBoxUpdate.Value.ToString();
+                        string check = ChkBoxUpdate.EditedFormattedValue.ToString();
                         if (check == "True")
                         {
                             bool b = false;
@@ -495,8 +495,8 @@ namespace MelvoRio
 
                             ListViewItem lvi1 = new ListViewItem("*");
                             lvi1.SubItems.Add(rm.GetString("ShowAll"));
-                            lvi1.Selected = true;
                             lvw_Dept.Items.Add(lvi1);
+                            lvi1.Selected = true;
                             foreach (DataRow dr in dt1.Rows)
                             {
                                 ListViewItem lvi = new ListViewItem(dr[0].ToString());
@@ -844,9 +844,10 @@ namespace MelvoRio
         /// <summary>
         /// Runs on its own thread, started at the end of Frm_Scale_Load. Each cycle pings every
         /// grid row, waits 10000 ms, then reloads the grid on the UI thread. mStopPing is checked
-        /// only at the top of the loop, so after the form closes one more ping pass and one more
-        /// 10-second wait can still run. The thread is created without IsBackground, so it is a
-        /// foreground thread and keeps the process alive until the loop ends.
+        /// at the top of the loop and again after the wait, so a ping pass and a 10-second wait
+        /// that have begun still run after the form closes, but the closed form is not reloaded.
+        /// The thread is created without IsBackground, so it is a foreground thread and keeps the
+        /// process alive until the loop ends.
         /// </summary>
         private void ThreadFun()
         {
@@ -854,7 +855,8 @@ namespace MelvoRio
             {
                 Ping(rows);
                 Thread.Sleep(10000);
-                SetData();
+                if (!mStopPing)
+                    SetData();
             }
         }
 
