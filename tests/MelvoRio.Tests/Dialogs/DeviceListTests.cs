@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,10 +20,15 @@ namespace MelvoRio.Tests.Dialogs
             });
         }
 
-        // The grid's own click handler, as a click in the row's cell raises it.
-        static void ClickCell(Ui p, Frm_Scale form, DataGridView dgv, string column, int row)
+        // A click in the middle of a cell, as the grid takes it from the mouse.
+        static void ClickCell(Ui p, DataGridView dgv, string column, int row)
         {
-            p.Post(() => Ui.Call(form, "dgv_CellContentClick", dgv, new DataGridViewCellEventArgs(dgv.Columns[column].Index, row)));
+            p.Run(() =>
+            {
+                System.Drawing.Rectangle c = dgv.GetCellDisplayRectangle(dgv.Columns[column].Index, row, false);
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, c.X + c.Width / 2, c.Y + c.Height / 2, 0);
+                foreach (string on in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Ui.Call(dgv, on, e);
+            });
         }
 
         [Fact]
@@ -37,7 +44,7 @@ namespace MelvoRio.Tests.Dialogs
                 Assert.Equal("Scale A", Ui.Sql("select SCALENAME from SCALES where IPADDRESS='127.0.0.1'"));
                 Assert.Equal(1, dgv.RowCount);
 
-                ClickCell(p, form, dgv, "Edit", 0);
+                ClickCell(p, dgv, "Edit", 0);
                 Frm_Scale_Data data = Ui.Open<Frm_Scale_Data>();
                 p.Run(() => { });
                 Assert.Equal("Scale A", Ui.Find(data, "txt_SCALENAME").Text);
@@ -45,13 +52,43 @@ namespace MelvoRio.Tests.Dialogs
                 Assert.Equal("Scale B", Ui.Sql("select SCALENAME from SCALES"));
                 Assert.Equal("1", Ui.Sql("select count(*) from SCALES"));
 
-                p.Run(() => dgv.Rows[0].Cells["Select"].Value = true);
-                ClickCell(p, form, dgv, "Select", 0);
+                ClickCell(p, dgv, "Select", 0);
                 p.Answer = "Yes";
                 Assert.Equal("Do you want to delete", p.Click(form, "btn_Delete"));
                 p.Run(() => { });
                 Assert.Equal("0", Ui.Sql("select count(*) from SCALES"));
                 Assert.Equal(0, dgv.RowCount);
+            }
+        }
+
+        [Fact]
+        public void TheScalesTileListsTheDepartments_OneShowsItsScales_AndTheClosedWindowStopsItsPing()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Ui.Sql("insert into tab_department(department_num,department_name) values(1,'Bakery'),(2,'Fruit')");
+                Ui.Sql("insert into scales(branch_id,pos_no,scalename,ipaddress) values('1',11,'B1','127.0.0.1'),('1',12,'B2','127.0.0.1'),('2',21,'F1','127.0.0.1')");
+                p.Run(() => ((Button)Ui.Find(p.Main, "btn_Configurations")).PerformClick());
+                Frm_Scale form = Ui.Open<Frm_Scale>();
+                ListView depts = (ListView)Ui.Find(form, "lvw_Dept");
+                DataGridView dgv = Ui.Find(form, "pnl3").Controls.OfType<DataGridView>().Single();
+                Assert.Equal("*,1,2", p.Run(() => string.Join(",", depts.Items.Cast<ListViewItem>().Select(i => i.Text))));
+
+                // A click on an item selects it, as the list does.
+                p.Run(() => depts.Items[1].Selected = true);
+                Assert.Equal("B2,B1", p.Run(() => string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["scalename"].Value))));
+                // Show All again: the filter is kept for the next window.
+                p.Run(() => depts.Items[0].Selected = true);
+
+                // The window's ping loop, on a thread of the test that sees what it throws (the test
+                // host lets a thread die quietly, the program ends on it); closed during its wait.
+                Exception thrown = null;
+                Thread ping = new Thread(() => { try { Ui.Call(form, "ThreadFun"); } catch (Exception e) { thrown = e; } });
+                ping.Start();
+                Thread.Sleep(1000);
+                p.Run(() => form.Close());
+                ping.Join();
+                Assert.Null(thrown);
             }
         }
     }
