@@ -64,7 +64,7 @@ namespace MelvoRio
 		private Button btn_DownLoad;
 		private ComboBox1 cbAlign;
 		private Label label1;
-		INI Ini = new INI(Application.StartupPath + "\\Config.ini");
+		INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
 		string scale = string.Empty;
         private Button btn_savefile;
 		private System.ComponentModel.IContainer components = null;

@@ -25,7 +25,7 @@ namespace MelvoRio
         /// Static, so the path to Config.ini in the program folder is set up once for all
         /// instances.
         /// </summary>
-        private static INI Ini = new INI(Application.StartupPath + "\\Config.ini");
+        private INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
         /// <summary>
         /// Filled in Load. The catch blocks use it to choose between the log file and a message
         /// box.

@@ -28,7 +28,7 @@ namespace MelvoRio
         {
             try
             {
-                scale = Ini.ReadValue("OPTIONS", "SCALE");
+                scale = new INI(Config.DataBaseDirectory + "\\Config.ini").ReadValue("OPTIONS", "SCALE");
 
                 if (File.Exists(Application.StartupPath + @"\image\logo.jpg"))
                 {

@@ -446,7 +446,7 @@ namespace MelvoRio
         {
             try
             {
-                scale = Ini.ReadValue("OPTIONS", "SCALE");
+                scale = new INI(Config.DataBaseDirectory + "\\Config.ini").ReadValue("OPTIONS", "SCALE");
                 if(scale=="L Series" || scale =="J7" || scale == "Industnal")
                     btn_DownLoad.Visible=false;
                 else
@@ -1052,7 +1052,7 @@ namespace MelvoRio
                                             // yyyyMMddHHmmss, followed by CRLF. For example,
                                             // 14:05:09 ends the 14 digits with 140509. It is
                                             // encoded with the system default code page.
-                                            if (Ini.ReadValue("OPTIONS", "ISSERVER") != "TRUE")
+                                            if (new INI(Config.DataBaseDirectory + "\\Config.ini").ReadValue("OPTIONS", "ISSERVER") != "TRUE")
                                             {
 
                                                 String ipaddress = dr[0]["ipaddress"].ToString();

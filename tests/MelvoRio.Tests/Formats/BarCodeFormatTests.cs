@@ -52,7 +52,6 @@ namespace MelvoRio.Tests.Formats
             using (Ui p = new Ui(true))
             {
                 // A retail scale (P Series): the window offers Download.
-                new INI(Ui.AppIni).WriteValue("OPTIONS", "SCALE", "P Series");
                 new INI(System.IO.Path.Combine(p.Dir, "Config.ini")).WriteValue("OPTIONS", "SCALE", "P Series");
                 Ui.Sql("insert into tab_replace(paranum,paraname,parakey,paravalue) values (2,'B1','B','E30,0,BC,DATA,Product_code,01234,3,5')");
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
