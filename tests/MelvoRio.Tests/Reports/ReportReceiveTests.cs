@@ -30,7 +30,6 @@ namespace MelvoRio.Tests.Reports
         {
             fx.Run(() =>
             {
-                TMySQLite.ExeSql("create table if not exists tab_devices (ID integer primary key autoincrement, " + MelvoRio.IP20.Data.CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
                 TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter')");
                 // A record on the scale, put there as a send does; a local one that the receive replaces.
                 fx.Show(() => new Indus_Report()).Close();

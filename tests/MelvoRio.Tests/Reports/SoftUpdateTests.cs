@@ -34,7 +34,6 @@ namespace MelvoRio.Tests.Reports
         /// </summary>
         string Send(string send, params string[] choose)
         {
-            TMySQLite.ExeSql("create table if not exists tab_devices (ID integer primary key autoincrement, " + MelvoRio.IP20.Data.CommonData.Devices_DataFiled.Replace(",", " TEXT,") + " TEXT)");
             TMySQLite.ExeSql("insert into tab_devices (IPAddress, DeviceName) values ('127.0.0.1', 'Counter')");
             Indus_SoftUpdate f = fx.Show(() => new Indus_SoftUpdate());
             fx.SendToAll();
