@@ -53,7 +53,7 @@ namespace MelvoRio
         {
             if (id == "0")
             {
-                Inputs["ENABLE"].Text = "1";
+                Inputs["ENABLE"].Text = "TRUE";
                 return;
             }
             using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))

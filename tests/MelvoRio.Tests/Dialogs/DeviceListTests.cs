@@ -43,6 +43,8 @@ namespace MelvoRio.Tests.Dialogs
                 Fill(p, Ui.Open<Frm_Scale_Data>(), "Scale A", "127.0.0.1");
                 Assert.Equal("Scale A", Ui.Sql("select SCALENAME from SCALES where IPADDRESS='127.0.0.1'"));
                 Assert.Equal(1, dgv.RowCount);
+                // Enabled as the grid and the timed jobs read it (ENABLE='TRUE').
+                Assert.Equal("Yes", p.Run(() => dgv.Rows[0].Cells["enable"].FormattedValue));
 
                 ClickCell(p, dgv, "Edit", 0);
                 Frm_Scale_Data data = Ui.Open<Frm_Scale_Data>();
