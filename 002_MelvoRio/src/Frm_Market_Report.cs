@@ -22,8 +22,8 @@ namespace MelvoRio
         private ResourceManager rm = new ResourceManager(typeof(frm_Main));
 
         /// <summary>
-        /// Static, so the path to Config.ini in the program folder is set up once for all
-        /// instances.
+        /// The Config.ini of the project open when the window is made, where the main window keeps
+        /// the scale series.
         /// </summary>
         private INI Ini = new INI(Config.DataBaseDirectory + "\\Config.ini");
         /// <summary>

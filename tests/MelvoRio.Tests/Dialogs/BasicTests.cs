@@ -8,8 +8,6 @@ namespace MelvoRio.Tests.Dialogs
     [Collection("UI")]
     public class BasicTests
     {
-        const string Misc = "Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD";
-
         /// <summary>
         /// The stand-in scale's settings database (MariaDB at 127.0.0.1, as the scale's own) with
         /// these rows, the scale in the project, and the window: after edit, its button opens the
@@ -17,7 +15,7 @@ namespace MelvoRio.Tests.Dialogs
         /// </summary>
         static Frm_Basic ToTheScale(Ui p, string rows, Action<Frm_Basic> edit, string button)
         {
-            MySql.Data.MySqlClient.MySqlHelper.ExecuteNonQuery(Misc, "create database if not exists Misc; create table if not exists Misc.tab_setting (parakey varchar(64) primary key, paravalue text); delete from Misc.tab_setting;" + rows);
+            Scale.Sql("delete from Misc.tab_setting;" + rows);
             Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
             Frm_Basic basic = p.Show(() => new Frm_Basic(0));
             p.Run(() => edit(basic));
@@ -50,7 +48,7 @@ namespace MelvoRio.Tests.Dialogs
                 // The series is the project's (the program's Config.ini says Industnal).
                 new INI(p.Dir + "\\Config.ini").WriteValue("OPTIONS", "SCALE", "P Series");
                 ToTheScale(p, "", b => Ui.Find(b, "txt_CompanyName").Text = "Fresh Corner", "btn_DownLoad");
-                Ui.WaitFor(() => Convert.ToString(MySql.Data.MySqlClient.MySqlHelper.ExecuteScalar(Misc, "select paravalue from Misc.tab_setting where parakey='company_name'")) == "Fresh Corner" ? "" : null);
+                Ui.WaitFor(() => Scale.Sql("select paravalue from Misc.tab_setting where parakey='company_name'") == "Fresh Corner" ? "" : null);
             }
         }
     }

@@ -89,12 +89,7 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 // The scale's records: this machine's MariaDB, the scale's p101 database.
-                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
-                {
-                    my.Open();
-                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; create table if not exists p101.tab_bar_report (add_time datetime, product_name varchar(50), report_total double); delete from p101.tab_bar_report;"
-                        + "insert into p101.tab_bar_report (add_time, product_name, report_total) values ('2026-12-12 10:00:00','Apple',3),('2026-12-13 23:59:00','Pear',1.25),('2026-12-14 08:00:00','Nuts',10);", my).ExecuteNonQuery();
-                }
+                Scale.Sql("delete from tab_bar_report; insert into tab_bar_report (add_time, product_name, report_total) values ('2026-12-12 10:00:00','Apple',3),('2026-12-13 23:59:00','Pear',1.25),('2026-12-14 08:00:00','Nuts',10);");
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', '1')");
                 new INI(Config.DataBaseDirectory + "\\Config.ini").WriteValue("OPTIONS", "ReportSavePath", fx.Dir);
                 Frm_Report f = fx.Show(() => new Frm_Report());

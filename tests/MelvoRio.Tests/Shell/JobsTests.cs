@@ -99,12 +99,7 @@ namespace MelvoRio.Tests.Shell
                 // As Frm_Report and its Select Field keep them in the project's Config.ini.
                 string dir = LoadProject("Shop1", "AutoExporReport=TRUE\nAutoExportField=add_time  Date,product_name ProductName\nAutoExportField1=add_time,product_name\n");
                 // The scale's records (MariaDB p101 at 127.0.0.1): one of today, one older.
-                using (MySql.Data.MySqlClient.MySqlConnection my = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;UserId=root;Password=YOUR_DB_PASSWORD"))
-                {
-                    my.Open();
-                    new MySql.Data.MySqlClient.MySqlCommand("create database if not exists p101; create table if not exists p101.tab_bar_report (add_time datetime, product_name varchar(50)); delete from p101.tab_bar_report;"
-                        + "insert into p101.tab_bar_report (add_time, product_name) values (now(),'Apple'),('2020-01-01 09:00:00','Old');", my).ExecuteNonQuery();
-                }
+                Scale.Sql("delete from tab_bar_report; insert into tab_bar_report (add_time, product_name) values (now(),'Apple'),('2020-01-01 09:00:00','Old');");
                 Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.1', 'TRUE')");
                 string saveTo = Path.Combine(root, "reports");
                 Directory.CreateDirectory(saveTo);
