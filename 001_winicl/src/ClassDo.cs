@@ -25,7 +25,7 @@ namespace winicl
                 if (Directory.Exists(path))
                 {
                     // Only the ".jpeg" pattern is searched, and the returned order is not sorted,
-                    // so the numbers passed along follow that order, not numeric order.
+                    // so the list is sorted by file number before it is passed along.
                     string[] files = Directory.GetFiles(path, "*.jpeg");
                     if (files.Length > 0)
                     {
@@ -40,6 +40,7 @@ namespace winicl
                             fileint[i] = int.Parse(strName);
                             filelist[i] = files[i];
                         }
+                        Array.Sort(fileint, filelist);
 
                         // The folder string is joined to the start number with no separator, so it
                         // must already end with a path separator for the file to land inside the
