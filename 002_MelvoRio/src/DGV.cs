@@ -126,6 +126,8 @@ namespace MelvoRio
 				// decimal.
 				dataGridViewComboBoxColumn.ValueType = typeof(decimal);
 				dataGridViewComboBoxColumn.Name = ctrlName;
+				dataGridViewComboBoxColumn.HeaderText = Headertext;
+				dataGridViewComboBoxColumn.ToolTipText = ToolTipText;
 				dataGridViewComboBoxColumn.DataSource = dtsource;
 				dataGridViewComboBoxColumn.DisplayMember = DisplayMember;
 				dataGridViewComboBoxColumn.ValueMember = ValueMember;
@@ -151,6 +153,7 @@ namespace MelvoRio
 				dataGridViewLinkColumn.HeaderText = Headertext;
 				dataGridViewLinkColumn.Visible = Visible;
 				dataGridViewLinkColumn.Text = "Delete";
+				dataGridViewLinkColumn.UseColumnTextForLinkValue = true;
 				dataGridView.Columns.Add(dataGridViewLinkColumn);
 				break;
 			}
