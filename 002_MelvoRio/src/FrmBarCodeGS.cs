@@ -193,6 +193,8 @@ namespace MelvoRio
         private void cbb_model_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox cb_model = sender as ComboBox;
+            if (cb_model.SelectedIndex < 0)
+                return;
             if (dgv.CurrentCell.Value != null)
             {
                 this.cellBeforeValue = dgv.CurrentCell.Value.ToString();
@@ -277,6 +279,7 @@ namespace MelvoRio
                 {
                     this.cbb_alignment.Visible = false;
                     this.cbo_identi.Visible = false;
+                    this.cbb_Variable.SelectedIndex = -1;
                     //获取单元格各项数值
                     Rectangle r = this.dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false);
                     //相应的移动控件
@@ -290,6 +293,7 @@ namespace MelvoRio
                 {
                     this.cbb_Variable.Visible = false;
                     this.cbo_identi.Visible = false;
+                    this.cbb_alignment.SelectedIndex = -1;
                     //获取单元格各项数值
                     Rectangle r = this.dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false);
                     //相应的移动控件
@@ -812,6 +816,8 @@ namespace MelvoRio
 
         private void cbo_Name_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cbo_Name.SelectedItem == null)
+                return;
             string strParaValue = ((MyListItem)cbo_Name.SelectedItem).Key;
             dgv.Rows.Clear();
             string[] sArray3 = strParaValue.Split(',');
@@ -828,14 +834,14 @@ namespace MelvoRio
                     dgvRow.Height = 30;
                     dgvRow.Cells[0].ValueType = typeof(string);
                     dgvRow.Cells[0].Value = getVariableText("Fixed Text");
-                    dgvRow.Cells[1].ValueType = typeof(string);
+                    dgvRow.Cells[2].ValueType = typeof(string);
                     // A TEXT segment stores only the text. Its length is rebuilt from the text's
                     // own length, and its alignment is always reloaded as Center.
-                    dgvRow.Cells[1].Value = sArray3[i + 1].Length.ToString();
-                    dgvRow.Cells[2].ValueType = typeof(string);
-                    dgvRow.Cells[2].Value = "Center";
+                    dgvRow.Cells[2].Value = sArray3[i + 1].Length.ToString();
                     dgvRow.Cells[3].ValueType = typeof(string);
-                    dgvRow.Cells[3].Value = sArray3[i + 1];
+                    dgvRow.Cells[3].Value = "Center";
+                    dgvRow.Cells[4].ValueType = typeof(string);
+                    dgvRow.Cells[4].Value = sArray3[i + 1];
                     dgv.Rows.Add(dgvRow);
                 }
                 else if (sArray3[i] == "DATA")
@@ -843,22 +849,22 @@ namespace MelvoRio
                     DataGridViewRow dgvRow = new DataGridViewRow();
                     dgvRow.CreateCells(dgv);
                     dgvRow.Height = 30;
-                    dgvRow.Cells[5].ValueType = typeof(string);
-                    dgvRow.Cells[5].Value = sArray3[i + 1];
+                    dgvRow.Cells[6].ValueType = typeof(string);
+                    dgvRow.Cells[6].Value = sArray3[i + 1];
                     dgvRow.Cells[0].ValueType = typeof(string);
                     dgvRow.Cells[0].Value = getVariableText(sArray3[i + 1]);
-                    dgvRow.Cells[1].ValueType = typeof(string);
-                    dgvRow.Cells[1].Value = sArray3[i + 4] == null ? "" : sArray3[i + 4] + "";
                     dgvRow.Cells[2].ValueType = typeof(string);
+                    dgvRow.Cells[2].Value = sArray3[i + 4] == null ? "" : sArray3[i + 4] + "";
+                    dgvRow.Cells[3].ValueType = typeof(string);
                     // These codes mirror the save mapping: 1 is Left, 2 is Center and 3 is Right.
                     if (sArray3[i + 3] == "1")
-                        dgvRow.Cells[2].Value = "Left";
+                        dgvRow.Cells[3].Value = "Left";
                     else if (sArray3[i + 3] == "2")
-                        dgvRow.Cells[2].Value = "Center";
+                        dgvRow.Cells[3].Value = "Center";
                     else if (sArray3[i + 3] == "3")
-                        dgvRow.Cells[2].Value = "Right";
-                    dgvRow.Cells[3].ValueType = typeof(string);
-                    dgvRow.Cells[3].Value = sArray3[i + 2];
+                        dgvRow.Cells[3].Value = "Right";
+                    dgvRow.Cells[4].ValueType = typeof(string);
+                    dgvRow.Cells[4].Value = sArray3[i + 2];
 
                     dgv.Rows.Add(dgvRow);
                 }
@@ -951,6 +957,7 @@ namespace MelvoRio
             this.btn_AddRow.TabIndex = 4;
             this.btn_AddRow.Text = "Add Row";
             this.btn_AddRow.UseVisualStyleBackColor = true;
+            this.btn_AddRow.Click += new System.EventHandler(this.btn_AddRow_Click);
             // 
             // cbo_Name
             // 
@@ -960,6 +967,7 @@ namespace MelvoRio
             this.cbo_Name.Name = "cbo_Name";
             this.cbo_Name.Size = new System.Drawing.Size(332, 25);
             this.cbo_Name.TabIndex = 50;
+            this.cbo_Name.SelectedIndexChanged += new System.EventHandler(this.cbo_Name_SelectedIndexChanged);
             // 
             // cbo_type
             // 
@@ -1027,6 +1035,7 @@ namespace MelvoRio
             this.btn_save.TabIndex = 0;
             this.btn_save.Text = "Save";
             this.btn_save.UseVisualStyleBackColor = true;
+            this.btn_save.Click += new System.EventHandler(this.btn_save_Click);
             // 
             // btn_Delete
             // 
@@ -1036,6 +1045,7 @@ namespace MelvoRio
             this.btn_Delete.TabIndex = 0;
             this.btn_Delete.Text = "Delete";
             this.btn_Delete.UseVisualStyleBackColor = true;
+            this.btn_Delete.Click += new System.EventHandler(this.btn_Delete_Click);
             // 
             // pnl_gridview
             // 
