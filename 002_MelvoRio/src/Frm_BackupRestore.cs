@@ -128,6 +128,7 @@ namespace MelvoRio
 
                 foreach (FileInfo NextFile in theFolder.GetFiles())
                 {
+                    if (FolderName == path && NextFile.Name.StartsWith("data-") && NextFile.Extension == ".zip") { continue; }
                     // Filelsit is new on every call, so duplicates are checked only within one
                     // folder level. Files and subfolders share the list, so a subfolder with the
                     // same name as a file beside it is skipped.
@@ -168,8 +169,8 @@ namespace MelvoRio
                 zip = new ZipFile();
                 ZIPFolder(path);
                 // ToFileTimeUtc counts 100-nanosecond ticks since 1601, so each export gets its
-                // own name. The archive is written into the folder it just packed, so data-*.zip
-                // files from earlier exports are packed into later ones.
+                // own name. The archive is written into the folder it just packed; ZIPFolder skips
+                // data-*.zip files there, so earlier exports are not packed into later ones.
                 string ZIPFileName = path + "\\data-" + DateTime.Now.ToFileTimeUtc() + ".zip";
                 zip.Save(ZIPFileName);
 
@@ -229,15 +230,17 @@ namespace MelvoRio
                     // The first test deletes any file whose full path contains one of the six
                     // subfolder names. The second deletes the listed csv files only when the path
                     // contains none of them. The two tests exclude each other, so a file is never
-                    // deleted twice. Both are substring tests on the whole path.
-                    if (NextFile.FullName.Contains("format_label") || NextFile.FullName.Contains("image_category") || NextFile.FullName.Contains("image_product") || NextFile.FullName.Contains("media") || NextFile.FullName.Contains("translation") || NextFile.FullName.Contains("format_receipt")) { NextFile.IsReadOnly = false; NextFile.Delete(); } //工作目录下的文件
+                    // deleted twice. Both are substring tests on the path below the backup folder.
+                    string RelName = NextFile.FullName.Substring(path.Length);
+                    if (RelName.Contains("format_label") || RelName.Contains("image_category") || RelName.Contains("image_product") || RelName.Contains("media") || RelName.Contains("translation") || RelName.Contains("format_receipt")) { NextFile.IsReadOnly = false; NextFile.Delete(); } //工作目录下的文件
                     //工作文件刪除規則--According to Table Delete File
-                    if (!NextFile.FullName.Contains("format_label") && !NextFile.FullName.Contains("image_category") && !NextFile.FullName.Contains("image_product") && !NextFile.FullName.Contains("media") && !NextFile.FullName.Contains("translation") && !NextFile.FullName.Contains("format_receipt") && (NextFile.FullName.Contains("bar_report.csv") || NextFile.FullName.Contains("category_a.csv") || NextFile.FullName.Contains("category_b.csv") || NextFile.FullName.Contains("category_c.csv") || NextFile.FullName.Contains("department.csv") || NextFile.FullName.Contains("keys_key.csv") || NextFile.FullName.Contains("keys_keypage.csv") || NextFile.FullName.Contains("operator.csv") || NextFile.FullName.Contains("print_format.csv") || NextFile.FullName.Contains("product.csv") || NextFile.FullName.Contains("tag.csv") || NextFile.FullName.Contains("tax.csv"))) { NextFile.IsReadOnly = false; NextFile.Delete(); } //工作目录下的文件
+                    if (!RelName.Contains("format_label") && !RelName.Contains("image_category") && !RelName.Contains("image_product") && !RelName.Contains("media") && !RelName.Contains("translation") && !RelName.Contains("format_receipt") && (RelName.Contains("bar_report.csv") || RelName.Contains("category_a.csv") || RelName.Contains("category_b.csv") || RelName.Contains("category_c.csv") || RelName.Contains("department.csv") || RelName.Contains("keys_key.csv") || RelName.Contains("keys_keypage.csv") || RelName.Contains("operator.csv") || RelName.Contains("print_format.csv") || RelName.Contains("product.csv") || RelName.Contains("tag.csv") || RelName.Contains("tax.csv"))) { NextFile.IsReadOnly = false; NextFile.Delete(); } //工作目录下的文件
                 }
                 foreach (DirectoryInfo NextFolder in theFolder.GetDirectories())
                 {
                     //工作目录下的子目录
-                    if (NextFolder.FullName.Contains("format_label") || NextFolder.FullName.Contains("image_category") || NextFolder.FullName.Contains("image_product") || NextFolder.FullName.Contains("media") || NextFolder.FullName.Contains("translation") || NextFolder.FullName.Contains("format_receipt"))
+                    string RelFolder = NextFolder.FullName.Substring(path.Length);
+                    if (RelFolder.Contains("format_label") || RelFolder.Contains("image_category") || RelFolder.Contains("image_product") || RelFolder.Contains("media") || RelFolder.Contains("translation") || RelFolder.Contains("format_receipt"))
                     {
                         // Every file and subfolder path under a managed folder contains that
                         // folder's name, so the recursion empties the whole subtree first. This is
