@@ -459,11 +459,11 @@ namespace MelvoRio
 									break;
                                 case "SE_W":
                                     txt_value.MaxLength = 13;
-                                    cbo_type.Text = "ITF25";
+                                    cbo_type.Text = "SE_W";
                                     break;
                                 case "SE_P":
                                     txt_value.MaxLength = 13;
-                                    cbo_type.Text = "ITF25";
+                                    cbo_type.Text = "SE_P";
                                     break;
 							}
 							// Setting cbo_type.Text above raises cbo_type_SelectedIndexChanged,
@@ -1133,7 +1133,7 @@ namespace MelvoRio
 						{
 							if (result[1] != string.Empty)
 							{
-								// Type codes without a case here (EANC, EAN5, SE_W, SE_P) leave
+								// Type codes without a case here leave
 								// MaxLength as it was. Setting cbo_type.Text raises the type
 								// change, which clears txt_value, so the pattern is assigned after
 								// the switch.
@@ -1186,6 +1186,22 @@ namespace MelvoRio
 									case "ITF25":
 										txt_value.MaxLength = 30;
 										cbo_type.Text = "ITF25";
+										break;
+									case "EANC":
+										txt_value.MaxLength = 18;
+										cbo_type.Text = "EANC18";
+										break;
+									case "EAN5":
+										txt_value.MaxLength = 5;
+										cbo_type.Text = "EAN5";
+										break;
+									case "SE_W":
+										txt_value.MaxLength = 12;
+										cbo_type.Text = "SE_W";
+										break;
+									case "SE_P":
+										txt_value.MaxLength = 12;
+										cbo_type.Text = "SE_P";
 										break;
 								}
 								txt_value.Text = result[0];
