@@ -84,7 +84,6 @@ namespace MelvoRio
                 FilterredPropertyNames.Add("ContextMenuStrip", null);
                 FilterredPropertyNames.Add("Enabled", null);
                 FilterredPropertyNames.Add("ImeMode", null);
-                FilterredPropertyNames.Add("TabIndex", null);
                 FilterredPropertyNames.Add("TabStop", null);
                 FilterredPropertyNames.Add("Visible", null);
 
@@ -303,7 +302,6 @@ namespace MelvoRio
                 FilterredPropertyNames.Add("ContextMenuStrip", null);
                 FilterredPropertyNames.Add("Enabled", null);
                 FilterredPropertyNames.Add("ImeMode", null);
-                FilterredPropertyNames.Add("TabIndex", null);
                 FilterredPropertyNames.Add("TabStop", null);
                 FilterredPropertyNames.Add("Visible", null);
 
