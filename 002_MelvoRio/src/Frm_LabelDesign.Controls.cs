@@ -549,8 +549,9 @@ namespace MelvoRio
                                                 x += "012345678911121314151617181920".Substring(0, item.Value);
                                                 break;
                                             default:
-                                                y = y + "TEXT" + "," + ((char)item.Value).ToString() + ",";
-                                                x += ((char)item.Value).ToString();
+                                                var lit = item.Key.Length == 1 ? new string(item.Key[0], item.Value) : ((char)item.Value).ToString();
+                                                y = y + "TEXT" + "," + lit + ",";
+                                                x += lit;
                                                 break;
                                         }
                                     }
