@@ -574,7 +574,10 @@ namespace MelvoRio
                                 }
                             }
                         #endregion
-                            sb.Remove(sb.ToString().LastIndexOf(','), 1);
+                            if (sb.Length > 0 && sb[sb.Length - 1] == ',')
+                            {
+                                sb.Remove(sb.Length - 1, 1);
+                            }
                         
                         // save tab order
                         sb.Append(",");
@@ -655,7 +658,7 @@ namespace MelvoRio
                         {
                             sb.Append("GP"); //打印printerLogo.GP; 参数：  起始点坐标,宽高,图像文件路径
                             sb.Append(",");
-                            sb.Append(control.Left - page_left_space);
+                            sb.Append(control.Left - page_left_space + page_left_move);
                             sb.Append(",");
                             sb.Append(control.Top - page_top_space);
                             sb.Append(",");
