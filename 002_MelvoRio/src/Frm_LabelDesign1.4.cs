@@ -518,8 +518,8 @@ namespace MelvoRio
                                        // Non-letter characters arrive here with their character
                                        // code as value and are written back as literal text.
                                        default:
-                                            SHR += "TEXT," + ((Char)(dat.Value)).ToString() + ",";
-                                            sText += ((Char)(dat.Value)).ToString();
+                                            SHR += "TEXT," + (dat.Key.Length < 2 ? dat.Key : ((Char)(dat.Value)).ToString()) + ",";
+                                            sText += (dat.Key.Length < 2 ? dat.Key : ((Char)(dat.Value)).ToString());
                                         break;
                                     }
                                 }
