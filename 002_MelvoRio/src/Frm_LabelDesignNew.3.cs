@@ -947,9 +947,8 @@ namespace MelvoRio
 								}
 							}
 							// This drops the trailing comma added by the loop. When paravalue has
-							// three fields or fewer, text2 is empty, LastIndexOf returns -1 and
-							// Remove throws.
-							base.Code = text2.Remove(text2.ToString().LastIndexOf(','), 1);
+							// three fields or fewer, text2 is empty and the Code is set empty.
+							base.Code = (text2.Length > 0) ? text2.Remove(text2.ToString().LastIndexOf(','), 1) : text2;
 							base.Text = text3;
 							return;
 						}
