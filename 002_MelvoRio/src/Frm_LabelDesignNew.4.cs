@@ -107,13 +107,13 @@ namespace MelvoRio
                 get
                 {
                     string tempResult = "";
-                    if (_Content != null || _Content != "")
+                    if (_Content != null && _Content != "")
                     {
                         tempResult = _Content;
                     }
                     else
                     {
-                        if (MelvoRio.MyControl.GlobalVars4.List4.Count > 0)
+                        if (MelvoRio.MyControl.GlobalVars4.List4 != null && MelvoRio.MyControl.GlobalVars4.List4.Count > 0)
                         {
                             tempResult = MelvoRio.MyControl.GlobalVars4.List4[0];
                         }
@@ -212,13 +212,13 @@ namespace MelvoRio
                 get
                 {
                     string tempResult = "";
-                    if (_QRFormat != null || _QRFormat != "")
+                    if (_QRFormat != null && _QRFormat != "")
                     {
                         tempResult = _QRFormat;
                     }
                     else
                     {
-                        if (MelvoRio.MyControl.GlobalVars4.List5.Count > 0)
+                        if (MelvoRio.MyControl.GlobalVars4.List5 != null && MelvoRio.MyControl.GlobalVars4.List5.Count > 0)
                         {
                             tempResult = MelvoRio.MyControl.GlobalVars4.List5[0];
                         }
@@ -351,13 +351,13 @@ namespace MelvoRio
                 get
                 {
                     string tempResult = "";
-                    if (_Content != null || _Content != "")
+                    if (_Content != null && _Content != "")
                     {
                         tempResult = _Content;
                     }
                     else 
                     {
-                        if (MelvoRio.MyControl.GlobalVars4.List4.Count > 0)
+                        if (MelvoRio.MyControl.GlobalVars4.List4 != null && MelvoRio.MyControl.GlobalVars4.List4.Count > 0)
                         {
                             tempResult = MelvoRio.MyControl.GlobalVars4.List4[0];
                         }
