@@ -346,8 +346,8 @@ namespace MelvoRio
                         // to '12-14' and 23 to '22-24'. The inner query groups by LIST_NUM and
                         // slot with a constant '1' as Count. One receipt with three lines at 09:15
                         // therefore adds 1 to '08-10', while its weights and totals are summed. A
-                        // receipt whose lines fall into two slots counts once in each. DATE('now')
-                        // is SQLite's current UTC date, compared with the date part of add_time as
+                        // receipt whose lines fall into two slots counts once in each. DATE('now',
+                        // 'localtime') is the current local date, compared with the date part of add_time as
                         // stored. Each slot label comes out with a leading single quote, so '08-10
                         // is the text the grid, charts and CSV receive. Way takes the largest pay
                         // way in each group.
@@ -448,7 +448,7 @@ max(Pay_Way) AS 'Way'
 			FROM
 				TAB_SALE_RECORD
 			WHERE
-				DATE('now') = DATE(add_time)
+				DATE('now', 'localtime') = DATE(add_time)
 			GROUP BY LIST_NUM,
 				CASE
 			CAST (
@@ -610,13 +610,12 @@ max(Pay_Way) AS 'Way'
                         conn.Open();
                         SQLiteHelper sh = new SQLiteHelper(cmd);
                         // The range is one Monday-to-Sunday week found with SQLite date modifiers.
-                        // 'now' is UTC, 'start of day' drops the time, and '-7 day' followed by
+                        // 'now' is UTC, 'start of day' drops the time, and '-6 day' followed by
                         // 'weekday 1' moves to the first Monday on or after that point. On a
                         // Wednesday the lower bound lands on this week's Monday and the upper
-                        // bound, 'weekday 1' from today, is next Monday, so the current week is
-                        // shown. On a Monday the lower bound goes back to last Monday and the
-                        // upper bound stays on today, so the whole previous week is shown and
-                        // today's sales are left out. Both bounds are compared as text, so
+                        // bound, 'weekday 1' from tomorrow, is next Monday, so the current week is
+                        // shown. On a Monday the lower bound is today and the upper bound is next
+                        // Monday, so today's sales are included. Both bounds are compared as text, so
                         // ADD_TIME has to be stored as 'YYYY-MM-DD HH:MM:SS' for them to hold. The
                         // inner query groups by LIST_NUM and weekday, so a receipt counts once per
                         // day however many lines it has. strftime('%w') gives 0 for Sunday. The
@@ -678,13 +677,13 @@ max(Pay_Way) AS 'Way'
 				ADD_TIME >= datetime(
 					'now',
 					'start of day',
-					'-7 day',
+					'-6 day',
 					'weekday 1'
 				)
 			AND ADD_TIME < datetime(
 				'now',
 				'start of day',
-				'+0 day',
+				'+1 day',
 				'weekday 1'
 			)
 			GROUP BY LIST_NUM,
@@ -824,8 +823,8 @@ max(Pay_Way) AS 'Way'
                         dt = sh.Select(@"SELECT
 	date(ADD_TIME) AS 'Time',
 	Count(*) AS 'Count',
-	Weight AS 'Weight',
-	Sale_TOTAL AS 'Total',
+	sum(Weight) AS 'Weight',
+	sum(Sale_TOTAL) AS 'Total',
 	PAY_WAY AS 'Way'
 FROM
 	TAB_SALE_RECORD
@@ -833,8 +832,8 @@ WHERE
 	ADD_TIME >= datetime(
 		'" + DateTime.Parse(start.ToShortDateString()).ToString("yyyy-MM-dd") + @"'
 	)
-AND ADD_TIME <= datetime(
-	'" + DateTime.Parse(end.ToShortDateString()).ToString("yyyy-MM-dd") + @"'
+AND ADD_TIME < datetime(
+	'" + DateTime.Parse(end.ToShortDateString()).ToString("yyyy-MM-dd") + @"', '+1 day'
 )
 GROUP BY
 	date(ADD_TIME)
@@ -1286,8 +1285,8 @@ WHERE
                 pnl_Top.Visible = false;
                 pnl_Center.Controls.Clear();
 
-                // The label shows this local date, while the query below uses SQLite's
-                // DATE('now').
+                // The label shows this local date, which the query below also uses through
+                // DATE('now', 'localtime').
                 date = DateTime.Now.ToString("yyyy-MM-dd");
                 Panel pnl = new Panel();
                 pnl.BackColor = Color.Gray;
@@ -1372,7 +1371,7 @@ WHERE
                         cmd.Connection = conn;
                         conn.Open();
                         SQLiteHelper sh = new SQLiteHelper(cmd);
-                        // One row per product name whose add_time date equals SQLite's current UTC
+                        // One row per product name whose add_time date equals SQLite's current local
                         // date, with summed weight, summed total and count(*) as the number of
                         // sale rows. The Ranking column is blank text, and the position is given
                         // by the row numbers that dgv_RowPostPaint draws.
@@ -1382,7 +1381,7 @@ WHERE
 	sum(WEIGHT) AS 'Weight',
 	sum(SALE_TOTAL) AS 'Total',
 	count(*) AS 'Count',PAY_WAY AS 'Way' 
- FROM TAB_SALE_RECORD WHERE DATE('now') = DATE(add_time) GROUP BY SALE_PRODUCT_NAME");
+ FROM TAB_SALE_RECORD WHERE DATE('now', 'localtime') = DATE(add_time) GROUP BY SALE_PRODUCT_NAME");
                         conn.Close();
                         dgv.DataSource = null;
                         if (dt.Rows.Count > 0)
