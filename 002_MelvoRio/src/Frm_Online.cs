@@ -25,7 +25,7 @@ namespace MelvoRio
                         // Cell (i, j) on page n shows ip entry i + j*col + num*(n-1). For example,
                         // page 2, column 2, row 1 is 2 + 5 + 15 = 22. Cells past the end of ip get
                         // no controls.
-                        if ((i + (j * col)) < (ip.Count - num * (number - 1)))
+                        if (((i + (j * col)) < num || number == tab1.TabPages.Count) && (i + (j * col)) < (ip.Count - num * (number - 1)))
                         {
                             p.Location = new System.Drawing.Point(i * x, j * y);
                             p.Name = "pictureBox" + (i + (j * col) + num * (number - 1));
@@ -72,35 +72,35 @@ namespace MelvoRio
                                     break;
                                 case 2:
                                     {
-                                        NewPage(1);
+                                        if (i == 0 && j == 0) NewPage(1);
                                         pnl2.Controls.Add(p);
                                         pnl2.Controls.Add(l);
                                     }
                                     break;
                                 case 3:
                                     {
-                                        NewPage(2);
+                                        if (i == 0 && j == 0) NewPage(2);
                                         pnl3.Controls.Add(p);
                                         pnl3.Controls.Add(l);
                                     }
                                     break;
                                 case 4:
                                     {
-                                        NewPage(3);
+                                        if (i == 0 && j == 0) NewPage(3);
                                         pnl4.Controls.Add(p);
                                         pnl4.Controls.Add(l);
                                     }
                                     break;
                                 case 5:
                                     {
-                                        NewPage(4);
+                                        if (i == 0 && j == 0) NewPage(4);
                                         pnl5.Controls.Add(p);
                                         pnl5.Controls.Add(l);
                                     }
                                     break;
                                 case 6:
                                     {
-                                        NewPage(5);
+                                        if (i == 0 && j == 0) NewPage(5);
                                         pnl6.Controls.Add(p);
                                         pnl6.Controls.Add(l);
                                     }
@@ -121,12 +121,12 @@ namespace MelvoRio
             {
                 // Old pictures and labels are removed first, so each refresh builds the pages from
                 // empty panels.
-                pnl1.Controls.Clear();
-                pnl2.Controls.Clear();
-                pnl3.Controls.Clear();
-                pnl4.Controls.Clear();
-                pnl5.Controls.Clear();
-                pnl6.Controls.Clear();
+                DisposeControls(pnl1);
+                DisposeControls(pnl2);
+                DisposeControls(pnl3);
+                DisposeControls(pnl4);
+                DisposeControls(pnl5);
+                DisposeControls(pnl6);
                 List<string> li = new List<string>();
                 for (int a = 0; a < connect.Count; ++a)
                 {
@@ -135,8 +135,18 @@ namespace MelvoRio
                     // key.
                     if (!list.Contains(connect[a].Split(':')[0] + ",M-BOX") && !list.Contains(connect[a].Split(':')[0] + ",J7"))
                     {
-                        dictConn[connect[a]].Send(Encoding.Default.GetBytes("get:scale_info\r\n"));
-                        bytes = dictConn[connect[a]].Receive(recvBytes, recvBytes.Length, SocketFlags.None);
+                        try
+                        {
+                            dictConn[connect[a]].Send(Encoding.Default.GetBytes("get:scale_info\r\n"));
+                            bytes = dictConn[connect[a]].Receive(recvBytes, recvBytes.Length, SocketFlags.None);
+                        }
+                        catch (SocketException)
+                        {
+                            dictConn[connect[a]].Close();
+                            dictConn.Remove(connect[a]);
+                            connect.RemoveAt(a--);
+                            continue;
+                        }
                         recvStr = Encoding.UTF8.GetString(recvBytes, 0, bytes);
                         // Only "M-BOX" is looked for in the reply, so any other answer, even an
                         // empty one, is recorded as J7.
@@ -271,6 +281,18 @@ namespace MelvoRio
             catch (Exception err)
             {
                 MessageBox.Show("Frm_Online Err2 " + err.Message);
+            }
+        }
+        private static void DisposeControls(Control pnl)
+        {
+            while (pnl.Controls.Count > 0)
+            {
+                Control ctl = pnl.Controls[0];
+                Image img = ctl is PictureBox ? ((PictureBox)ctl).Image : null;
+                Font font = ctl is Label && ctl.Font != pnl.Font ? ctl.Font : null;
+                ctl.Dispose();
+                if (img != null) img.Dispose();
+                if (font != null) font.Dispose();
             }
         }
         private void HidePage()
