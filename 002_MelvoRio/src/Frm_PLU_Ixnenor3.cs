@@ -579,6 +579,7 @@ namespace MelvoRio
             {
                 if (MessageBox.Show(" delete ?", rm.GetString("title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
+                    _RowsID.Clear();
                     for (int row = 0; row < dgv.Rows.Count; row++)
                     {
                         if ((bool)dgv.Rows[row].Cells[0].EditedFormattedValue)
