@@ -196,7 +196,7 @@ namespace MelvoRio
         /// </summary>
         private void btn_Shelf_FontColor_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_Shelf_FontColor.BackColor = colorDialog1.Color;
             lbl_Top.ForeColor = colorDialog1.Color;
             btn_Shelf_FontColor.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
@@ -204,7 +204,7 @@ namespace MelvoRio
 
         private void btn_Shelf_BackColor_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_Shelf_BackColor.BackColor = colorDialog1.Color;
             lbl_Top.BackColor = colorDialog1.Color;
             btn_Shelf_BackColor.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
@@ -217,7 +217,7 @@ namespace MelvoRio
 
         private void btn_PLU_FontColor1_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_PLU_FontColor1.BackColor = colorDialog1.Color;
             lbl_Center.ForeColor = colorDialog1.Color;
             btn_PLU_FontColor1.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
@@ -225,7 +225,7 @@ namespace MelvoRio
 
         private void btn_PLU_BackColor1_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_PLU_BackColor1.BackColor = colorDialog1.Color;
             lbl_Center.BackColor = colorDialog1.Color;
             btn_PLU_BackColor1.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
@@ -238,7 +238,7 @@ namespace MelvoRio
 
         private void btn_PLU_FontColor2_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_PLU_FontColor2.BackColor = colorDialog1.Color;
             lbl_Bottom.ForeColor = colorDialog1.Color;
             btn_PLU_FontColor2.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
@@ -246,7 +246,7 @@ namespace MelvoRio
 
         private void btn_PLU_BackColor2_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             btn_PLU_BackColor2.BackColor = colorDialog1.Color;
             lbl_Bottom.BackColor = colorDialog1.Color;
             btn_PLU_BackColor2.Text = colorDialog1.Color.R.ToString() + ":" + colorDialog1.Color.G.ToString() + ":" + colorDialog1.Color.B.ToString() + ":" + colorDialog1.Color.A.ToString();
