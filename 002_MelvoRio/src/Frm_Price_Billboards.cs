@@ -39,6 +39,10 @@ namespace MelvoRio
         /// </summary>
         bool _Changed = true;
         /// <summary>
+        /// 
+        /// </summary>
+        bool _SaveFailed = false;
+        /// <summary>
         /// 文件路径
         /// </summary>
         private static string path = string.Empty;
@@ -1787,7 +1791,6 @@ namespace MelvoRio
                             saveAsToolStripMenuItem_Click(null, null);
                             break;
                         case 2:
-                            _Changed = false;
                             break;
                         case 3:
                             return;
@@ -1897,30 +1900,30 @@ namespace MelvoRio
                     switch (split[1])
                     {
                         case "template":
-                            NewTemplate(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                            NewTemplate(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
                             break;
                         case "picture":
                             // An empty field 8 loads a plain PictureBox. A filled field 8 loads a
                             // PictureBox1 that keeps the PLU number for the next save.
                             if (split[8] == "")
                             {
-                                NewPicture(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                                NewPicture(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
                             }
                             else
                             {
-                                NewPicture1(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                                NewPicture1(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
                             }
                             break;
                         case "video":
-                            NewVideo(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                            NewVideo(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
                             break;
                         case "label":
-                            NewLabel(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                            NewLabel(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
 
 
                             break;
                         case "variable":
-                            NewVariable(split[0], split[1], float.Parse(split[2]), float.Parse(split[3]), float.Parse(split[4]), float.Parse(split[5]), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
+                            NewVariable(split[0], split[1], float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture), float.Parse(split[4], CultureInfo.InvariantCulture), float.Parse(split[5], CultureInfo.InvariantCulture), split[6], split[7], split[8], split[9], split[10], split[11], split[12], split[13], split[14]);
                             break;
                     }
                     #endregion
@@ -2135,7 +2138,7 @@ namespace MelvoRio
             {
                 // With a known path the project is saved in place; otherwise Save As asks for one.
                 WriteFile(path);
-                if (System.Windows.Forms.MessageBox.Show(rm.GetString("Save") + " " + rm.GetString("Success") + "!",
+                if (!_SaveFailed && System.Windows.Forms.MessageBox.Show(rm.GetString("Save") + " " + rm.GetString("Success") + "!",
                     rm.GetString("title"),
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Asterisk,
@@ -2171,6 +2174,7 @@ namespace MelvoRio
                 path = saveFileDialog.FileName;
                 FileName = Path.GetFileName(saveFileDialog.FileName);
                 WriteFile(saveFileDialog.FileName);
+                if (!_SaveFailed)
                 MessageBox.Show(rm.GetString("Save") + " " + rm.GetString("Success") + "!",
                     rm.GetString("title"),
                         MessageBoxButtons.OK,
@@ -2546,6 +2550,7 @@ namespace MelvoRio
         /// <param name="path"></param>
         private void WriteFile(string path)
         {
+            _SaveFailed = false;
             try
             {
 
@@ -2562,9 +2567,6 @@ namespace MelvoRio
                     {
                         sb.Append(_text);
                         sb.Append("\r\n");
-                        // _Changed becomes false only when the existing file had at least one
-                        // line; a brand-new file leaves it true.
-                        _Changed = false;
                     }
                     //不要忘记关闭打开的文件
                     sr.Close();
@@ -2591,6 +2593,7 @@ namespace MelvoRio
                     s_w.Write(sb.ToString());
                     s_w.Close();
                     fs.Close();
+                    throw;
 
                 }
                 finally
@@ -2602,6 +2605,7 @@ namespace MelvoRio
             }
             catch (Exception ex)
             {
+                _SaveFailed = true;
                 if (scale == "J7")
                 {
                     using (StreamWriter sw = new StreamWriter(Config.DataBaseDirectory + "\\log.txt", true))
@@ -2841,8 +2845,9 @@ namespace MelvoRio
                             plu = null; plu = dt1.Rows[0]["product_num"].ToString();
                             product = null; product = dt1.Rows[0]["product_name"].ToString();
 
+                            img = null;
                             // DBNull.ToString() is empty, so the first test already skips a null
-                            // blob. When the row has no image, img keeps whatever it held before.
+                            // blob. When the row has no image, img stays null.
                             if (dt1.Rows[0]["images"].ToString() != "" && dt1.Rows[0]["images"] != DBNull.Value)
                             {
                                 img = null;
