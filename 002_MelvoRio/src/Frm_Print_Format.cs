@@ -260,7 +260,7 @@ namespace MelvoRio
 				}
 				else
 				{
-                    Frm_LabelDesignNew FLD = new Frm_LabelDesignNew(sender.ToString(), this.dgv.CurrentRow.Cells["print_format_num"].Value.ToString(), this.dgv.CurrentRow.Cells["print_format_name"].Value.ToString(), this.dgv.CurrentRow.Cells["file_name"].Value.ToString());
+                    Frm_LabelDesignNew FLD = new Frm_LabelDesignNew(sender.ToString(), Convert.ToString(this.dgv.CurrentRow.Cells["print_format_num"].Value), Convert.ToString(this.dgv.CurrentRow.Cells["print_format_name"].Value), Convert.ToString(this.dgv.CurrentRow.Cells["file_name"].Value));
 					// This name is what the lookup above uses to find an open designer.
 					FLD.Name = "frm_labelDesign";
                     FLD.StartPosition = FormStartPosition.CenterScreen;
@@ -340,6 +340,7 @@ namespace MelvoRio
 					}
 					sQLiteConnection.Close();
 					this.dgv.DataSource = null;
+					this.dgv.Rows.Clear();
 					// When nothing matches, the grid is left unbound instead of being bound to an
 					// empty table.
 					bool flag3 = this.dt.Rows.Count > 0;
@@ -369,6 +370,7 @@ namespace MelvoRio
 						}
 						sQLiteConnection2.Close();
 						this.dgv.DataSource = null;
+						this.dgv.Rows.Clear();
 						bool flag6 = this.dt.Rows.Count > 0;
 						if (flag6)
 						{
@@ -396,6 +398,7 @@ namespace MelvoRio
 							}
 							sQLiteConnection3.Close();
 							this.dgv.DataSource = null;
+							this.dgv.Rows.Clear();
 							bool flag9 = this.dt.Rows.Count > 0;
 							if (flag9)
 							{
@@ -584,6 +587,7 @@ namespace MelvoRio
 				bool flag3 = MessageBox.Show("数据一旦删除，将无法恢复，是否继续删除数据?", this.rm.GetString("title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes;
 				if (flag3)
 				{
+					this._RowsID.Clear();
 					for (int j = 0; j < this.dgv.Rows.Count; j++)
 					{
 						bool flag4 = (bool)this.dgv.Rows[j].Cells[0].EditedFormattedValue;
