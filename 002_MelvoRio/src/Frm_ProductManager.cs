@@ -640,6 +640,7 @@ namespace MelvoRio
                     cbb_Category.Visible = false;
                     cbb_model.Visible = false;
                     cbb_UnitPrice.Visible = false;
+                    btn_image.Visible = false;
                 }
             }
             catch
@@ -906,9 +907,9 @@ namespace MelvoRio
                     bool numExists = false;
                     for (int j = 0; j < dgv.Rows.Count; j++)
                     {
-                        // Every row's PLU cell must hold an integer. An empty or non-numeric cell
-                        // makes the parse throw, the empty catch swallows it, and no row is added.
-                        if (i == int.Parse(dgv.Rows[j].Cells[ModelProduct.Field_ProductNumber].Value.ToString()))
+                        // An empty or non-numeric PLU cell matches no number and is skipped.
+                        int existing;
+                        if (int.TryParse(Convert.ToString(dgv.Rows[j].Cells[ModelProduct.Field_ProductNumber].Value), out existing) && i == existing)
                         {
                             numExists = true;
                             break;
