@@ -742,9 +742,9 @@ namespace MelvoRio
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(rm.GetString("Error") + ex.Message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
