@@ -264,9 +264,12 @@ namespace MelvoRio
                             cmd.Parameters.Clear();
                             for (int j = 0; j < table.Rows[i].ItemArray.Length; j++)
                             {
-                                // Boolean text becomes 1/0 and double quotes are stripped before
-                                // the value is bound. Every value is bound as text.
-                                cmd.Parameters.AddWithValue("@p" + j, MySqlHelper.MyFilter(table.Rows[i].ItemArray[j].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0").Replace("\"", "")));
+                                // A field that is exactly boolean text becomes 1/0 and double quotes
+                                // are stripped before the value is bound. Every value is bound as text.
+                                string v = table.Rows[i].ItemArray[j].ToString().Replace("\"", "");
+                                if (v == "True" || v == "TRUE") v = "1";
+                                else if (v == "False" || v == "FALSE") v = "0";
+                                cmd.Parameters.AddWithValue("@p" + j, MySqlHelper.MyFilter(v));
                             }
                             cmd.ExecuteNonQuery();
                         }
