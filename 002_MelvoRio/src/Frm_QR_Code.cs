@@ -163,7 +163,11 @@ namespace MelvoRio
                     DialogResult Opt = MessageBox.Show(rm.GetString("Format Name") + " \" " + cbo_Name.Text + " \" " + rm.GetString("already exists!") + " " + rm.GetString("Is it replaced?"), rm.GetString("title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                     if (Opt == DialogResult.Yes)//替换
                     {
-                        shSql(" delete  from tab_replace where paraname=@paraname;", cbo_Name.Text);
+                        shSql(" delete  from tab_replace where parakey='QR' and paraname=@paraname;", cbo_Name.Text);
+                    }
+                    else
+                    {
+                        return;
                     }
 
                     shSql("insert into tab_replace (paraname, parakey, paravalue) values(@paraname,'QR',@paravalue)", cbo_Name.Text, tb_qrcodeContentnName);
@@ -270,7 +274,7 @@ namespace MelvoRio
         {
             // The earlier list is emptied before this window's name list replaces it, which
             // affects every holder of that earlier reference.
-            if (GlobalVars4.List5 != null)
+            if (GlobalVars4.List5 != null && !ReferenceEquals(GlobalVars4.List5, lstemp))
             {
                 GlobalVars4.List5.Clear();
             }
