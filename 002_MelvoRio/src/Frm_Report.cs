@@ -556,7 +556,7 @@ namespace MelvoRio
                 e.Graphics.DrawImage(bmTop, 0, 0, bmTop.Width, bmTop.Height);
 
                 Bitmap bmBottom = new Bitmap(pnl_Bottom.Width, pnl_Bottom.Height);
-                pnl_Bottom.DrawToBitmap(bmBottom, new Rectangle(0, pnl_Center.Height, bmBottom.Width, bmBottom.Height));
+                pnl_Bottom.DrawToBitmap(bmBottom, new Rectangle(0, 0, bmBottom.Width, bmBottom.Height));
                 e.Graphics.DrawImage(bmBottom, 0, pnl_Center.Height, bmBottom.Width, bmBottom.Height);
             }
             catch (Exception err)
