@@ -68,6 +68,8 @@ namespace MelvoRio
             }
         }
 
+        private bool saveAsDone;
+
         /// <summary>
         /// tabel picks the source table: "dgv" exports dt and "dgv1" exports dt1.
         /// </summary>
@@ -81,7 +83,11 @@ namespace MelvoRio
             mySavelog.CreatePrompt = true;
             mySavelog.Title = "Export CSV File";
             mySavelog.FileName = name;
-            mySavelog.ShowDialog();
+            saveAsDone = mySavelog.ShowDialog() == DialogResult.OK;
+            if (!saveAsDone)
+            {
+                return;
+            }
 
             // FileMode.Create truncates an existing file of that name.
             FileStream stream = new FileStream(mySavelog.FileName, FileMode.Create, FileAccess.Write);
@@ -312,8 +318,9 @@ namespace MelvoRio
         private void btn_Daily_Detail_Export_Click(object sender, EventArgs e)
         {
             SaveAs("dgv", "Daily Report");
-            // This message is shown once SaveAs has returned.
-            MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            // This message is shown once SaveAs has returned after a file was chosen.
+            if (saveAsDone)
+                MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         /********************MONTHLY*************************************/
@@ -459,7 +466,8 @@ namespace MelvoRio
             // The monthly export also passes "dgv", because GetMonthlyDetail stores its rows in
             // the same dt.
             SaveAs("dgv", "Monthly Report");
-            MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            if (saveAsDone)
+                MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
         }
     }
 }
