@@ -75,12 +75,12 @@ namespace MelvoRio
                         // ToTable makes a copy in sorted order, so the combo boxes show "All"
                         // first and not in the order of the SQL.
                         dt = dt.DefaultView.ToTable();
-                        // Both combo boxes are bound to the same table, so they share one
-                        // CurrencyManager and picking in one also moves the other.
+                        // The To box is bound to a copy of the table, so each box has its own
+                        // CurrencyManager and picking in one does not move the other.
                         cbo_Product_From.DataSource = dt;
                         cbo_Product_From.DisplayMember = "pro_name";
                         cbo_Product_From.ValueMember = "pro_num";
-                        cbo_Product_To.DataSource = dt;
+                        cbo_Product_To.DataSource = dt.Copy();
                         cbo_Product_To.DisplayMember = "pro_name";
                         cbo_Product_To.ValueMember = "pro_num";
 
@@ -121,7 +121,7 @@ namespace MelvoRio
                         cbo_Client_From.DataSource = dt;
                         cbo_Client_From.DisplayMember = "cmpy_name";
                         cbo_Client_From.ValueMember = "cmpy_num";
-                        cbo_Client_To.DataSource = dt;
+                        cbo_Client_To.DataSource = dt.Copy();
                         cbo_Client_To.DisplayMember = "cmpy_name";
                         cbo_Client_To.ValueMember = "cmpy_num";
                     }
@@ -162,7 +162,7 @@ namespace MelvoRio
                     cbo_IDGroups_From.DisplayMember = "idgroup_name";
                     cbo_IDGroups_From.ValueMember = "_id";
 
-                    cbo_IDGroups_To.DataSource = dt;
+                    cbo_IDGroups_To.DataSource = dt.Copy();
                     cbo_IDGroups_To.DisplayMember = "idgroup_name";
                     cbo_IDGroups_To.ValueMember = "_id";
 
@@ -201,7 +201,7 @@ namespace MelvoRio
                         cbo_Username_From.DataSource = dt;
                         cbo_Username_From.DisplayMember = "user_name";
                         cbo_Username_From.ValueMember = "user_code";
-                        cbo_Username_To.DataSource = dt;
+                        cbo_Username_To.DataSource = dt.Copy();
                         cbo_Username_To.DisplayMember = "user_name";
                         cbo_Username_To.ValueMember = "user_code";
                     }
@@ -628,7 +628,7 @@ namespace MelvoRio
                         cbo_Product_From.DataSource = dt;
                         cbo_Product_From.DisplayMember = "pro_name";
                         cbo_Product_From.ValueMember = "pro_num";
-                        cbo_Product_To.DataSource = dt;
+                        cbo_Product_To.DataSource = dt.Copy();
                         cbo_Product_To.DisplayMember = "pro_name";
                         cbo_Product_To.ValueMember = "pro_num";
 
