@@ -81,11 +81,11 @@ namespace MelvoRio
                 }
                 else
                 {
-                    // pro_name is compared as text, so the range is lexical. For From "B" and To
+                    // client is compared as text, so the range is lexical. For From "B" and To
                     // "D", "Banana" and "D" match, but "Dates" does not, because it sorts after
                     // "D".
                     dt = SelectRecords(cmd, "SELECT client AS Client, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs FROM  "
-                        + "  record " + " WHERE pro_name >= @From AND pro_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY pro_name;",
+                        + "  record " + " WHERE client >= @From AND client <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY client;",
                         From, To, BeginDate, EndDate);
                 }
 
@@ -368,9 +368,9 @@ namespace MelvoRio
                 }
                 else
                 {
-                    // The pro_name filter is lexical here too, the same as in the client queries.
+                    // The idgroup_name filter is lexical here too, the same as in the client queries.
                     dt = SelectRecords(cmd, "SELECT idgroup_name AS IDGroups, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs FROM  "
-                        + "  record " + " WHERE pro_name >= @From AND pro_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY pro_name;",
+                        + "  record " + " WHERE idgroup_name >= @From AND idgroup_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY idgroup_name;",
                         From, To, BeginDate, EndDate);
                 }
 
@@ -612,7 +612,10 @@ namespace MelvoRio
             o.CreatePrompt = true;
             o.Title = "Export CSV File";
             o.FileName = name;
-            o.ShowDialog();
+            if (o.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             // FileMode.Create overwrites an existing file of the same name.
             var fs = new FileStream(o.FileName, FileMode.Create, FileAccess.Write);
             // Encoding.Default is the system's ANSI code page, so non-ASCII names depend on the
