@@ -66,15 +66,15 @@ namespace MelvoRio
                         {
                             dt = _SQLiteHelper.Select("SELECT user_name AS Username, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs " +
                             " FROM record WHERE exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') " +
-                            "GROUP BY pro_name;");
+                            "GROUP BY user_name;");
                         }
                         else
                         {
                             dt = _SQLiteHelper.Select("SELECT user_name AS Username, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs " +
                             "FROM    record  " +
-                            "WHERE pro_name >= '" + SqlLiteral(From) + "'AND pro_name <= '" + SqlLiteral(To) + "' " +
+                            "WHERE user_name >= '" + SqlLiteral(From) + "'AND user_name <= '" + SqlLiteral(To) + "' " +
                             "AND exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') " +
-                            "GROUP BY pro_name;");
+                            "GROUP BY user_name;");
                         }
                         dbcon.Close();
                         if (dt.Rows.Count > 0)
@@ -132,11 +132,11 @@ namespace MelvoRio
                        
                         if (From == "All" || To == "All")
                         {
-                            dt1 = _SQLiteHelper.Select("select _ID,user_name AS Username,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net from record WHERE exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') order by pro_name;");
+                            dt1 = _SQLiteHelper.Select("select _ID,user_name AS Username,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net from record WHERE exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') order by user_name;");
                         }
                         else
                         {
-                            dt1 = _SQLiteHelper.Select("select _ID,user_name AS Username,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net FROM record  WHERE pro_name >= '" + SqlLiteral(From) + "'AND pro_name <= '" + SqlLiteral(To) + "' AND exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') order by pro_name;");
+                            dt1 = _SQLiteHelper.Select("select _ID,user_name AS Username,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net FROM record  WHERE user_name >= '" + SqlLiteral(From) + "'AND user_name <= '" + SqlLiteral(To) + "' AND exit_date >= datetime('" + SqlLiteral(BeginDate) + "') and exit_date <= datetime('" + SqlLiteral(EndDate) + "') order by user_name;");
                         }
                         dbcon.Close();
                         if (dt1.Rows.Count > 0)
@@ -185,7 +185,7 @@ namespace MelvoRio
                             cbo_Username_From.DataSource = dt;
                             cbo_Username_From.DisplayMember = "user_name";
                             cbo_Username_From.ValueMember = "user_code";
-                            cbo_Username_To.DataSource = dt;
+                            cbo_Username_To.DataSource = dt.Copy();
                             cbo_Username_To.DisplayMember = "user_name";
                             cbo_Username_To.ValueMember = "user_code";
                         }
