@@ -299,10 +299,10 @@ namespace MelvoRio
                     SQLiteHelper sql = new SQLiteHelper(cmd);
 
                     System.Data.DataTable dt = new System.Data.DataTable();
-                    // Entry_date is compared to datetime('yyyy-MM-dd'), the midnight timestamp of
-                    // that day. Only rows whose stored value equals that string are counted.
-                    dt = sql.Select("SELECT count(*) AS Total_items, sum(EXIT_WGT) AS Total_Weight FROM  record  WHERE Entry_date = datetime('"
-                                    + DateTime.Parse(Day).ToString("yyyy-MM-dd") + "');");
+                    // date(Entry_date) reduces the stored value to its day part, so any time of
+                    // day on the chosen date is counted.
+                    dt = sql.Select("SELECT count(*) AS Total_items, sum(EXIT_WGT) AS Total_Weight FROM  record  WHERE date(Entry_date) = '"
+                                    + DateTime.Parse(Day).ToString("yyyy-MM-dd") + "';");
                     conn.Close();
 
                     // count(*) with no GROUP BY always returns exactly one row, so the loop sets
@@ -479,7 +479,7 @@ namespace MelvoRio
                         panel_vehicle_1_plate_from.DisplayMember = "car_plate";
                         panel_vehicle_1_plate_from.ValueMember = "car_plate";
 
-                        panel_vehicle_1_plate_to.DataSource = dt;
+                        panel_vehicle_1_plate_to.DataSource = dt.Copy();
                         panel_vehicle_1_plate_to.DisplayMember = "car_plate";
                         panel_vehicle_1_plate_to.ValueMember = "car_plate";
                     }
@@ -729,7 +729,7 @@ namespace MelvoRio
 
                     }
 
-                    strSql += "  GROUP BY car_plate;";
+                    strSql += "  ORDER BY car_plate, exit_date;";
 
                     dt = sql.Select(strSql);
                     conn.Close();
