@@ -271,7 +271,7 @@ namespace MelvoRio {
                 
 
                 // The saved value is the comma-joined English keys from getFieldShow, so a row is
-                // pre-checked when its key appears in that text.
+                // pre-checked when its key is one of those keys.
                 string ss = Ini.ReadValue("OPTIONS", "AutoExportFieldShow");
 
                 for (int i = 0; i < Row.Count; i++)
@@ -280,7 +280,7 @@ namespace MelvoRio {
                     // English key is shown instead of a translation.
                     if (rm.GetString(Row[i].ToString()) == null)
                     {
-                        if (ss.Contains(Row[i].ToString()))
+                        if (ss.Split(',').Contains(Row[i].ToString()))
                         {
                             dt.Rows.Add(new object[] { true, i, Row[i].ToString()});
                         }
@@ -291,7 +291,7 @@ namespace MelvoRio {
                     }
                     else
                     {
-                        if (ss.Contains(Row[i].ToString()))
+                        if (ss.Split(',').Contains(Row[i].ToString()))
                         {
                             dt.Rows.Add(new object[] { true, i, rm.GetString(Row[i].ToString())});
                         }
