@@ -540,7 +540,7 @@ namespace MelvoRio
                                             {
                                                 TcpClient tc = new System.Net.Sockets.TcpClient(dgv.Rows[i].Cells["ipaddress"].Value.ToString(), 1000);
                                                 NetworkStream stream = tc.GetStream();
-                                                byte[] bytQuest = Encoding.Default.GetBytes("change: datetime:" + System.DateTime.Now.AddDays(0).ToString("yyyyMMddhhmmss") + "\r\n");
+                                                byte[] bytQuest = Encoding.Default.GetBytes("change: datetime:" + System.DateTime.Now.AddDays(0).ToString("yyyyMMddHHmmss") + "\r\n");
                                                 stream.Write(bytQuest, 0, bytQuest.Length);
                                                 stream.Close();
                                                 tc.Close();
@@ -805,7 +805,7 @@ namespace MelvoRio
                                                 dt.TableName = tn[j];
                                             }
                                         }
-                                        if (dt.Rows.Count < 1) break;
+                                        if (dt.Rows.Count < 1) continue;
                                         sc1.Post(ProgressBar, "-1,50," + tn[j] + ",1/1");
 
                                         //操作対象のデータベースで削除、挿入を行う
@@ -1298,7 +1298,6 @@ namespace MelvoRio
                                                     if (run)
                                                     {
                                                         sqlite.Select("delete from " + tn[h] + "; --\n");
-                                                        run = false;
                                                     }
                                                     string strsql = "";
                                                     for (int j = 0; j < dt.Rows.Count; j++)
@@ -1323,9 +1322,11 @@ namespace MelvoRio
                                                             }
                                                             else
                                                             {
-                                                                string strSign = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
-                                                                //先把所有分隔符都替换成. 点  然后把当前区域的分隔符最终替换成. 点
-                                                                strsql += dt.Rows[j].ItemArray[mm].ToString().Replace(",", ".").Replace(strSign, ".").Replace("'", "''");
+                                                                object v = dt.Rows[j].ItemArray[mm];
+                                                                if (v is decimal || v is double || v is float)
+                                                                    strsql += Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+                                                                else
+                                                                    strsql += v.ToString().Replace("'", "''");
                                                             }
 
                                                             if (mm < dt.Rows[j].ItemArray.Length - 1)
@@ -1344,6 +1345,7 @@ namespace MelvoRio
                                     }
                                     //接続が成功すれば成功メッセージをメッセージ変数に追加する
 
+                                    run = false;
                                     if (i + 1 >= rows.Count)
                                     {
                                         sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
@@ -1611,7 +1613,13 @@ namespace MelvoRio
                                                         }
                                                         else
                                                         {
-                                                            strsql += dt.Rows[ii].ItemArray[mm].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0").Replace(",", ".").Replace("'", "''");
+                                                            object v = dt.Rows[ii].ItemArray[mm];
+                                                            if (v is bool)
+                                                                strsql += (bool)v ? "1" : "0";
+                                                            else if (v is decimal || v is double || v is float)
+                                                                strsql += Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+                                                            else
+                                                                strsql += v.ToString().Replace("'", "''");
                                                         }
 
                                                         if (mm < dt.Rows[ii].ItemArray.Length - 1)
@@ -1896,7 +1904,13 @@ namespace MelvoRio
                                                     }
                                                     else
                                                     {
-                                                        strsql += dt.Rows[j].ItemArray[mm].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0").Replace(",", ".").Replace("'", "''");
+                                                        object v = dt.Rows[j].ItemArray[mm];
+                                                        if (v is bool)
+                                                            strsql += (bool)v ? "1" : "0";
+                                                        else if (v is decimal || v is double || v is float)
+                                                            strsql += Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+                                                        else
+                                                            strsql += v.ToString().Replace("'", "''");
                                                     }
 
                                                     if (mm < dt.Rows[j].ItemArray.Length - 1)
@@ -2088,7 +2102,7 @@ namespace MelvoRio
                                                                 fs.Write(recv_bytes, 0, ix);
                                                                 fs.Flush();
                                                                 fileSize = fileSize + ix;
-                                                                break;
+                                                                if (fileSize >= sfileSize || ix <= 0) break;
                                                             }
                                                             sc1.Post(ProgressBar, "-1," + fileSize.ToString() + "," + strImg.ToString() + ",1/1");
                                                         }
