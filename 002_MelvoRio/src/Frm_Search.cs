@@ -330,7 +330,8 @@ namespace MelvoRio
             // start with '#'. If nothing matches, the selection is left unchanged.
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                if (dgv.Rows[i].Cells[1].Value.ToString().Substring(0, 1).Equals((sender as Label).Text, StringComparison.CurrentCultureIgnoreCase))
+                String name = Convert.ToString(dgv.Rows[i].Cells[1].Value);
+                if (name != "" && name.Substring(0, 1).Equals((sender as Label).Text, StringComparison.CurrentCultureIgnoreCase))
                 {
                     // The old selection is cleared first so that only the matched row is
                     // highlighted after the scroll.
