@@ -60,12 +60,13 @@ namespace MelvoRio
                     lbl_FileName.Visible = true;
                     lbl_Status.Visible = true;
                     lbl_Status.Text = rm.GetString("Send")+"...";
+                    path = txt_file.Text;
                     // Only "P Series", "L Series" and "J7" open a selection form; any other value
                     // opens none.
                     if (scale == "P Series")
                     {
-                        // The package handed on is path, which only the file dialog sets; txt_file
-                        // text just gates this branch.
+                        // The package handed on is path, which is taken from the txt_file text
+                        // above, whether typed or set by the file dialog.
                         Frm_Scale_Select frm_Scale_Select = new Frm_Scale_Select("", "", "", path, "NULL");
                         frm_Scale_Select.Name = "frm_Scale_Select";
                         // Show is modeless and returns at once, so the status line below is set
