@@ -84,18 +84,24 @@ namespace MelvoRio
 
             // Read returns 0 only when the client closes its side. Each read, up to 1024 bytes, is
             // handled as one message, whatever the client's own message boundaries.
-            while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
+            try
             {
-                string receivedData = Encoding.ASCII.GetString(buffer, 0, bytesRead);
-                AddLog("接收到客户端数据: " + receivedData);
-                ShowReceivedData(receivedData);
+                while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    string receivedData = Encoding.ASCII.GetString(buffer, 0, bytesRead);
+                    AddLog("接收到客户端数据: " + receivedData);
+                    ShowReceivedData(receivedData);
 
-                string responseData = "服务器已收到消息";
-                byte[] responseBytes = Encoding.ASCII.GetBytes(responseData);
-                stream.Write(responseBytes, 0, responseBytes.Length);
-                AddLog("已向客户端发送响应: " + responseData);
+                    string responseData = "服务器已收到消息";
+                    byte[] responseBytes = Encoding.ASCII.GetBytes(responseData);
+                    stream.Write(responseBytes, 0, responseBytes.Length);
+                    AddLog("已向客户端发送响应: " + responseData);
 
-                buffer = new byte[1024];
+                    buffer = new byte[1024];
+                }
+            }
+            catch (System.IO.IOException)
+            {
             }
 
             client.Close();
