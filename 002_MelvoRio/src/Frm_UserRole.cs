@@ -285,15 +285,14 @@ namespace MelvoRio
                         }
                     }
 
-                    // With nothing ticked, no statement runs, so the role's stored rows stay as
-                    // they were.
-                    if (sqlstr != "")
+                    // The delete always runs, so with nothing ticked the role's stored rows are
+                    // cleared.
                     {
                         // The delete has to come before the inserts in the same batch. That way
                         // this role's rows for this scale type are replaced, and the new inserts
                         // are not wiped out.
                         sqlstr = "delete from users_role where roleid='" + sROLE + "' and roletype='" + scale + "';" + sqlstr;
-                        if (TSQLite.ExeSql(sqlstr) > 0)
+                        if (TSQLite.ExeSql(sqlstr) >= 0)
                         {
                             System.Windows.Forms.MessageBox.Show("Save Success");
                         }
