@@ -337,7 +337,7 @@ namespace MelvoRio.IP20.Data
             DataTable dtTable = TMySQLite.getTable("select 1 from sqlite_master where type='table' and name='" + SqlText(sTableName) + "'");
             if (dtTable.Rows.Count == 0)
             {
-                string sSql = "ALTER  TABLE " + SqlName(sTableName) + "(C00  TEXT,C01  TEXT,C02  TEXT,C03  TEXT,C04  TEXT,C05  TEXT,C06  TEXT,C07  TEXT,C08  TEXT,C09  TEXT,C10  TEXT,";
+                string sSql = "CREATE TABLE " + SqlName(sTableName) + "(C00  TEXT,C01  TEXT,C02  TEXT,C03  TEXT,C04  TEXT,C05  TEXT,C06  TEXT,C07  TEXT,C08  TEXT,C09  TEXT,C10  TEXT,";
                 sSql += "C11  TEXT,C12  TEXT,C13  TEXT,C14  TEXT,C15  TEXT,C16  TEXT,C17  TEXT,C18  TEXT,C19  TEXT,C20  TEXT,";
                 sSql += "C21  TEXT,C22  TEXT,C23  TEXT,C24  TEXT,C25  TEXT,C26  TEXT,C27  TEXT,C28  TEXT,C29  TEXT,C30  TEXT,";
                 sSql += "C31  TEXT,C32  TEXT,C33  TEXT,C34  TEXT,C35  TEXT,C36  TEXT,C37  TEXT,C38  TEXT,C39  TEXT,C40  TEXT)";
