@@ -151,14 +151,14 @@ namespace MelvoRio.IP20
                             //发送proend
                             buffer.Clear();
                             // The closing frame carries two zero bytes, and the reply to it
-                            // decides the final result.
+                            // must also succeed for the final result.
                             buffer.WriteBuffer(commandPrefixFB);
                             buffer.WriteBuffer(new byte[2]);
                             buffer.WriteBuffer(commandSuffixFooter);
                             stream.Write(buffer.Buffer, 0, buffer.DataCount);
                             //禀告条码秤完毕
                             Thread.Sleep(200);
-                            bResult = ScaleResponse(stream, "0");
+                            bResult = ScaleResponse(stream, "0") && bResult;
                         }
                     }
                 }
@@ -616,19 +616,17 @@ namespace MelvoRio.IP20
                                 rmLen = totalLen - srcStartIndex;
                                 if (rmLen < onePackLen)
                                 {
-                                    bufferDest2.WriteBuffer(BitConverter.GetBytes(short.Parse(bufferSrc2.DataCount.ToString())));
+                                    bufferDest2.WriteBuffer(BitConverter.GetBytes(short.Parse(rmLen.ToString())));
                                     bufferDest2.WriteBuffer(bufferSrc2.Buffer, srcStartIndex, rmLen);
                                     srcStartIndex += rmLen;
                                 }
                                 else
                                 {
-                                    bufferDest2.WriteBuffer(BitConverter.GetBytes(short.Parse(bufferSrc2.DataCount.ToString())));
+                                    bufferDest2.WriteBuffer(BitConverter.GetBytes(short.Parse(onePackLen.ToString())));
                                     bufferDest2.WriteBuffer(bufferSrc2.Buffer, srcStartIndex, onePackLen);
                                     srcStartIndex += onePackLen;
                                 }
                                 bufferDest2.WriteBuffer(new byte[] { 0xff, 0xee });
-
-                                bufferSrc2.Clear();
 
                                 stream.Write(bufferDest2.Buffer, 0, bufferDest2.DataCount);
                                 bResult = ScaleResponse(stream, "0");
@@ -638,6 +636,12 @@ namespace MelvoRio.IP20
                                     break;
                                 }
 
+                            }
+                            bufferSrc2.Clear();
+
+                            if (!bResult)
+                            {
+                                break;
                             }
                         }
 
