@@ -41,12 +41,14 @@ namespace MelvoRio.IP20
 
                     DynamicBufferManager mb = new DynamicBufferManager(512);
                     int Index = 0;
+                    bool allRowsStored = true;
                     while (Index < _DataTable.Rows.Count)
                     {
-                        // Stopping the thread breaks out of the loop, but the footer is still sent
-                        // and its reply becomes the result.
+                        // Stopping the thread breaks out of the loop; the footer is still sent,
+                        // but the upload is reported as failed.
                         if (_ThreadRunState == false)
                         {
+                            allRowsStored = false;
                             break;
                         }
 
@@ -126,14 +128,14 @@ namespace MelvoRio.IP20
                         newModelProductsPro.ProductionDaysCnt = _DataTable.Rows[Index][ModelProducts.C_ProductionDays._name].ToString();
                         newModelProductsPro.PriceUnit = _DataTable.Rows[Index][ModelProducts.C_PriceUnit._name].ToString();
                         string sPcs = _DataTable.Rows[Index][ModelProducts.C_Pcs._name].ToString();
-                        // An empty piece count is sent as "0".
-                        if (sPcs == "")
-                            sPcs = "0";
+                        // An empty piece count is sent as "1" for piece products and "0" otherwise.
                         if (newModelProductsPro.PLUType == ToolProduct.C_String_Pcs._name)
                         {
                             if (sPcs == "")
                                 sPcs = "1";
                         }
+                        if (sPcs == "")
+                            sPcs = "0";
                         newModelProductsPro.Pcs = sPcs;
                         newModelProductsPro.PrintFormat = _DataTable.Rows[Index][ModelProducts.C_PrintFormat._name].ToString();
                         newModelProductsPro.PrintFormat2 = _DataTable.Rows[Index][ModelProducts.C_PrintFormat2._name].ToString();
@@ -204,12 +206,16 @@ namespace MelvoRio.IP20
                             if (buffer[4] == commandResponse[4])
                                 result = true;
                             else
+                            {
                                 result = false;
+                                allRowsStored = false;
+                            }
                         }
                         else
                         {
                             this.sc1.Post(this.ProgressGrid, textFail + ",1");
                             result = false;
+                            allRowsStored = false;
                             break;
                         }
                         Index++;
@@ -219,9 +225,9 @@ namespace MelvoRio.IP20
                     // data.
                     ClearStream(stream);
                     ScaleFooter(stream);
-                    // result is replaced by the footer reply. A per-row status failure before this
-                    // point does not decide the return value.
-                    result = ScaleResponse(stream, "0");
+                    // result comes from the footer reply, and is false if any row failed or the
+                    // upload was stopped early.
+                    result = ScaleResponse(stream, "0") && allRowsStored;
                 }
             }
 
