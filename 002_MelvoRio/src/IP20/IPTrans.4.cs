@@ -331,6 +331,7 @@ namespace MelvoRio.IP20
                         }
                         if (success)
                         {
+                            bool rowFailed = false;
                             for (int i = 0; i < td.Rows.Count; i++)
                             {
                                 String json = "";
@@ -366,26 +367,30 @@ namespace MelvoRio.IP20
                                     if (scaleResult[4] == commandResponse[4])
                                         success = true;
                                     else
+                                    {
                                         success = false;
+                                        rowFailed = true;
+                                    }
                                 }
                                 else
                                 {
                                     sc1.Post(ProgressGrid, textFail + ",1");
                                     success = false;
+                                    rowFailed = true;
                                     break;
                                 }
                             }
                             // The FB closing frame is sent even when the loop stopped early. Its
-                            // reply then overwrites success, so a failure on an earlier row is not
-                            // carried into the final result.
+                            // reply is combined with the row results, so a failure on an earlier
+                            // row is carried into the final result.
                             dbm.Clear();
                             dbm.WriteBuffer(commandPrefixFB);//FB
                             dbm.WriteBuffer(new byte[] { 0x00, 0x00 });
                             dbm.WriteBuffer(commandSuffixFooter);
                             networkStream.Write(dbm.Buffer, 0, dbm.DataCount);
                             System.Threading.Thread.Sleep(200);
-                            // ScaleResponse with "0" alone decides the outcome that gets reported.
-                            success = ScaleResponse(networkStream, "0");
+                            // ScaleResponse with "0" and the row results decide the outcome that gets reported.
+                            success = ScaleResponse(networkStream, "0") && !rowFailed;
                         }
                     }
                 }
