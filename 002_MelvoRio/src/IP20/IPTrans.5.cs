@@ -378,6 +378,7 @@ namespace MelvoRio.IP20
             }
             catch (Exception e)
             {
+                flag = false;
                 LogHelper.WriteInfo("ads....." + e.Message);
             }
             finally
@@ -573,6 +574,7 @@ namespace MelvoRio.IP20
             }
             catch (Exception e)
             {
+                flag = false;
                 LogHelper.WriteInfo("ads....." + e.Message);
             }
             finally
@@ -639,6 +641,8 @@ namespace MelvoRio.IP20
                             status = ResponseLanStatus(receivedBufferStatuss);
                             if (status)
                             {
+                                if (fs != null)
+                                    fs.Close();
                                 fs = new FileStream(pathList[i], FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                                 StreamReader file = new StreamReader(fs, Encoding.UTF8);
 
@@ -743,12 +747,19 @@ namespace MelvoRio.IP20
             }
             catch (Exception e)
             {
+                status = false;
                 LogHelper.WriteInfo("LanUpdate..fail.." + e.Message);
             }
             finally
             {
-                // The result is posted here, so even an exception, which is only logged, still
-                // leaves the screen showing success or failure according to the last status.
+                if (fs != null)
+                    fs.Close();
+                if (ns != null)
+                    ns.Close();
+                if (TcpClient1 != null)
+                    TcpClient1.Close();
+                // The result is posted here, so even after an exception, which sets status to
+                // false, the screen shows success or failure according to the last status.
                 if (status)
                     sc1.Post(ProgressGrid, textSuccess + ",1");
                 else sc1.Post(ProgressGrid, textFail + ",1");
