@@ -167,14 +167,16 @@ namespace MelvoRio.IP20 {
                                     sc1.Post(ProgressGrid, tt + "%,1");
 
                                     // A malformed reply frame stops the loop at once. A
-                                    // well-formed reply with a different status only sets blRet,
-                                    // so the loop continues and the status of the last row sent
-                                    // decides whether the closing frame is sent.
+                                    // well-formed reply with a different status clears blRet and
+                                    // also stops the loop, so the closing frame is sent only when
+                                    // every row was accepted.
                                     if (bytes1[0] == commandPrefix[0] && bytes1[1] == commandPrefix[1] && bytes1[5] == commandSuffix[0] && bytes1[6] == commandSuffix[1]) {
                                         if (bytes1[4] == commandResponse[4])
                                             blRet = true;
-                                        else
+                                        else {
                                             blRet = false;
+                                            break;
+                                        }
                                     } else {
                                         sc1.Post(ProgressGrid, textFail + ",1");
                                         blRet = false;
@@ -593,8 +595,8 @@ namespace MelvoRio.IP20 {
                 }
 
             } catch (Exception ex) {
-                // Errors are only logged here. blRet keeps its last value, so a failure after an
-                // accepted chunk can still be reported as success.
+                // Errors are logged here and the upload counts as failed.
+                blRet = false;
                 LogHelper.WriteInfo("Print_Format....." + ex.Message);
             } finally {
                 if (stream != null) stream.Close();
@@ -611,6 +613,7 @@ namespace MelvoRio.IP20 {
         /// </summary>
         private void SendPrintFormat() {
             TcpClient client = null;
+            bool blAll = true;
             NetworkStream stream = null;
             bool blRet = false;
             try {
@@ -727,10 +730,11 @@ namespace MelvoRio.IP20 {
                                 int tIndex = buf.DataCount;
                                 int LenMax = 1400;
 
-                                // tIndex is not reset between passes, so a second pass only runs
-                                // the while loop when data is still left to send.
+                                // tIndex is not reset between passes; a refused chunk is added back
+                                // to it, so a second pass resends from that chunk.
                                 for (int su = 0; su < 2; su++) {
                                     while (tIndex > 0) {
+                                        int tPrev = tIndex;
                                         MelvoRio.Industry.IndusCommon.DynamicBufferManager buftmp = new MelvoRio.Industry.IndusCommon.DynamicBufferManager(2048);
                                         buftmp.Clear();
                                         if (tIndex > LenMax) {
@@ -748,6 +752,7 @@ namespace MelvoRio.IP20 {
                                         stream.Write(buftmp.Buffer, 0, buftmp.DataCount);
                                         blRet = ScaleResponse(stream, "0");
                                         if (!blRet) {
+                                            tIndex = tPrev;
                                             break;
                                         }
                                     }
@@ -778,6 +783,7 @@ namespace MelvoRio.IP20 {
                                 }
                                 ClearStream(stream);
                             }
+                            if (!blRet) blAll = false;
                             // The 2 s pause after each label, even a failed one, separates labels;
                             // the next label begins with a new header.
                             Thread.Sleep(2000);
@@ -790,14 +796,14 @@ namespace MelvoRio.IP20 {
                 }
 
             } catch (Exception ex) {
+                blRet = false;
                 LogHelper.WriteInfo("Print_Format....." + ex.Message);
             } finally {
                 if (stream != null) stream.Close();
                 if (client != null) client.Close();
             }
-            // blRet reflects only the last label processed, so an earlier failed label does not
-            // prevent a final success message.
-            if (blRet)
+            // Success is shown only when every label processed was accepted.
+            if (blRet && blAll)
                 sc1.Post(ProgressGrid, textSuccess + ",1");
             else
                 sc1.Post(ProgressGrid, textFail + ",1");
