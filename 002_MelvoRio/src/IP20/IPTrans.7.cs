@@ -175,7 +175,8 @@ namespace MelvoRio.IP20
                             {
                                 //send 1 -last packet
                                 ScaleFooter(stmEcho);
-                                if (ScaleResponse(stmEcho, "0"))
+                                resp = ScaleResponse(stmEcho, "0");
+                                if (resp)
                                 {
                                     break;
                                 }
@@ -357,6 +358,8 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     int n = stmEcho.Read(ack, c, 1);
+                                    if (n == 0)
+                                        throw new IOException("connection closed");
                                     if (n == 1)
                                         c++;
                                     if (c == 7)
