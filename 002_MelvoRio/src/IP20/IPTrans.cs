@@ -86,7 +86,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             dateHead0 = dateHead1;
                             dateHead1 = headtemp[0];
                             if (dateHead0 == commandPrefix[0] && dateHead1 == commandPrefix[1])
@@ -131,7 +134,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             infoHead0 = infoHead1;
                             infoHead1 = headtemp[0];
                             if (infoHead0 == commandPrefix[0] && infoHead1 == commandPrefix[1])
@@ -185,7 +191,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -317,7 +326,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -388,7 +396,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             dateHead0 = dateHead1;
                             dateHead1 = headtemp[0];
                             if (dateHead0 == commandPrefix[0] && dateHead1 == commandPrefix[1])
@@ -433,7 +444,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             infoHead0 = infoHead1;
                             infoHead1 = headtemp[0];
                             if (infoHead0 == commandPrefix[0] && infoHead1 == commandPrefix[1])
@@ -488,7 +502,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -573,7 +590,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -638,7 +654,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -758,7 +777,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -825,7 +847,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -903,7 +924,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -971,7 +995,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -1049,7 +1072,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1142,7 +1168,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -1220,7 +1245,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1288,7 +1316,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
@@ -1359,7 +1386,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1419,7 +1449,10 @@ namespace MelvoRio.IP20
                                         ilong = 0;
                                         PacketProcessLen_send++;
                                         byte[] headtemp = new byte[1];
-                                        ns.Read(headtemp, 0, headtemp.Length);
+                                        if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                        {
+                                            throw new IOException("connection closed");
+                                        }
                                         header0 = header01;
                                         header01 = headtemp[0];
                                         if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1615,7 +1648,10 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            ns.Read(headtemp, 0, headtemp.Length);
+                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                            {
+                                throw new IOException("connection closed");
+                            }
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1675,7 +1711,10 @@ namespace MelvoRio.IP20
                                         ilong = 0;
                                         PacketProcessLen_send++;
                                         byte[] headtemp = new byte[1];
-                                        ns.Read(headtemp, 0, headtemp.Length);
+                                        if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                        {
+                                            throw new IOException("connection closed");
+                                        }
                                         header0 = header01;
                                         header01 = headtemp[0];
                                         if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1889,7 +1928,10 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    ns.Read(headtemp, 0, headtemp.Length);
+                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
+                                    {
+                                        throw new IOException("connection closed");
+                                    }
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1956,7 +1998,6 @@ namespace MelvoRio.IP20
                             returnOk = TMySQLite.FillDataTable_Settings(tabtemp);
                             float bfb1 = 100;
                             sc1.Post(ProgressGrid, bfb1 + "%,1");
-                            returnOk = true;
                         }
                     }
                     else
