@@ -96,11 +96,11 @@ namespace MelvoRio.IP20
 							string sql = "";
 							string head = "";
 							foreach (KeyValuePair<string, string> kpv in dicField) {
-								sql += kpv.Key + split;
+								sql += kpv.Key + ",";
 								head += kpv.Value + split;
 							}
 
-							sql = sql.TrimEnd((split).ToCharArray());
+							sql = sql.TrimEnd(',');
 							DataTable dt = sh.Select("select " + sql + " from " + TableName);
 							connection.Close();
 
@@ -195,10 +195,10 @@ namespace MelvoRio.IP20
 
 				foreach (KeyValuePair<string, string> kpv in dicField) {
 					sql1 += kpv.Key;
-					sql1 += split;
+					sql1 += ',';
 				}
 
-				sql1 = sql1.TrimEnd(new char[] { split });
+				sql1 = sql1.TrimEnd(new char[] { ',' });
 				sql1 += ")  values(";
 				// Skips the header line.
 				sr.ReadLine();
