@@ -294,13 +294,12 @@ DataGridViewCellEventArgs e)
                     dt.TableName = "";
 
                     MelvoRio.IP20.Model.Product_Mapping_Ixnenor productMapping = new MelvoRio.IP20.Model.Product_Mapping_Ixnenor();
-                    // Encoding, path, type and the header flag are copied only when a
-                    // configuration was loaded. Otherwise they keep the model's defaults and the
-                    // Header checkbox is ignored.
+                    // Encoding, path and type are copied only when a configuration was loaded.
+                    // Otherwise they keep the model's defaults.
+                    if (cb_header.Checked) productMapping.import_file_header = true; else productMapping.import_file_header = false;
                     if (pm != null)
                     {
                         productMapping.import_file_encoding = pm.import_file_encoding;
-                        if (cb_header.Checked) productMapping.import_file_header = true; else productMapping.import_file_header = false;
                         productMapping.import_file_path = pm.import_file_path;
                         productMapping.import_file_type= pm.import_file_type;
                     }
@@ -494,6 +493,7 @@ DataGridViewCellEventArgs e)
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
