@@ -39,6 +39,7 @@ namespace MelvoRio.IP20
                     // The surface's root component is the Form whose size and child controls
                     // describe the layout.
                     Form form = designSurface.GetIDesignerHost().RootComponent as Form;
+                    list.Clear();
                     // The page header is "P,width,height" in the form's pixel size.
                     sb.Append("P");
                     sb.Append(",");
@@ -347,14 +348,15 @@ namespace MelvoRio.IP20
                                 }
                                 else
                                 {
-                                    // Without a lookup format the QR type is followed by each Code
-                                    // part, each ending with a comma.
+                                    // Without a lookup format the QR type is followed by the Code
+                                    // parts, separated by commas.
                                     sb.Append(((QRCode)control2).QRType + ",");
                                     for (int j = 0; j < array2.Length; j++)
                                     {
                                         sb.Append(array2[j]);
                                         sb.Append(",");
                                     }
+                                    sb.Remove(sb.ToString().LastIndexOf(','), 1);
                                 }
                                 sb.Append(",");
                                 sb.Append(control2.TabIndex.ToString());
@@ -381,11 +383,11 @@ namespace MelvoRio.IP20
                     }
                     else if (list.Count == 1)
                     {
-                        // With one divider the builder is emptied first. This drops the "P" header
-                        // written above and anything already in sb, and the output restarts with a
+                        // With one divider the "P" header written above for this surface is removed
+                        // first, and the output restarts with a
                         // header whose height is the divider's Y. For example, a divider at Y 250
                         // gives "P,<width>,250".
-                        sb.Length = 0;
+                        sb.Length -= ("P," + form.Width + "," + form.Height + "\r\n").Length;
                         sb.Append("P");
                         sb.Append(",");
                         sb.Append(form.Width);
@@ -439,6 +441,8 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     string text3 = Common.FormatTo.PrintSpecialFileTo(control3.Text);
                                     sb.Append(text3.Replace(Environment.NewLine, "\\n"));
+                                    sb.Append(",");
+                                    sb.Append(control3.TabIndex.ToString());
                                     sb.Append("\r\n");
                                 }
                                 // Data fields in the top section use the same layout as the
@@ -498,6 +502,8 @@ namespace MelvoRio.IP20
                                     }
                                     sb.Append(",");
                                     sb.Append(((TextBox)control3).MaxLength);
+                                    sb.Append(",");
+                                    sb.Append(control3.TabIndex.ToString());
                                     sb.Append("\r\n");
                                 }
                                 // Barcode records in the top section use the same layout as the
@@ -631,6 +637,7 @@ namespace MelvoRio.IP20
                                             sb.Append(array4[l]);
                                             sb.Append(",");
                                         }
+                                        sb.Remove(sb.ToString().LastIndexOf(','), 1);
                                     }
                                     sb.Append(",");
                                     sb.Append(control3.TabIndex.ToString());
@@ -786,7 +793,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append((control4.Left < 0) ? 0 : control4.Left);
                                     sb.Append(",");
-                                    sb.Append((control4.Top < 0) ? 0 : control4.Top);
+                                    sb.Append(control4.Top - list[0]);
                                     sb.Append(",");
                                     switch (((BarCode)control4).rotate)
                                     {
@@ -869,7 +876,7 @@ namespace MelvoRio.IP20
                                     sb.Append(",");
                                     sb.Append((control4.Left < 0) ? 0 : control4.Left);
                                     sb.Append(",");
-                                    sb.Append((control4.Top < 0) ? 0 : control4.Top);
+                                    sb.Append(control4.Top - list[0]);
                                     sb.Append(",");
                                     sb.Append(((QRCode)control4).Version);
                                     sb.Append(",");
@@ -903,6 +910,7 @@ namespace MelvoRio.IP20
                                             sb.Append(array6[n]);
                                             sb.Append(",");
                                         }
+                                        sb.Remove(sb.ToString().LastIndexOf(','), 1);
                                     }
                                     sb.Append(",");
                                     sb.Append(control4.TabIndex.ToString());
@@ -930,10 +938,11 @@ namespace MelvoRio.IP20
                     }
                     else if (list.Count == 2)
                     {
-                        // With two dividers the builder is also emptied before the first header.
+                        // With two dividers this surface's "P" header is also removed before the
+                        // first section header.
                         // The dividers may appear in either order in Controls, so Min and Max pick
                         // the upper and lower cut.
-                        sb.Length = 0;
+                        sb.Length -= ("P," + form.Width + "," + form.Height + "\r\n").Length;
                         sb.Append("P");
                         sb.Append(",");
                         sb.Append(form.Width);
@@ -1201,6 +1210,7 @@ namespace MelvoRio.IP20
                                             sb.Append(array8[num2]);
                                             sb.Append(",");
                                         }
+                                        sb.Remove(sb.ToString().LastIndexOf(','), 1);
                                     }
                                     sb.Append(",");
                                     sb.Append(control5.TabIndex.ToString());
@@ -1716,6 +1726,7 @@ namespace MelvoRio.IP20
                                             sb.Append(array12[num6]);
                                             sb.Append(",");
                                         }
+                                        sb.Remove(sb.ToString().LastIndexOf(','), 1);
                                     }
                                     sb.Append(",");
                                     sb.Append(control7.TabIndex.ToString());
