@@ -325,13 +325,13 @@ namespace MelvoRio.IP20 {
                             NewTextBox( ModelLabelData.Tare, rmGetString( "Tare" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
                             break;
                         case "User":
-                            NewTextBox( ModelLabelData.Tare, rmGetString( "User" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
+                            NewTextBox( ModelLabelData.User, rmGetString( "User" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
                             break;
                         case "Price":
-                            NewTextBox( ModelLabelData.Tare, rmGetString( "Price" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
+                            NewTextBox( ModelLabelData.Price, rmGetString( "Price" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
                             break;
                         case "TotalPrice":
-                            NewTextBox( ModelLabelData.Tare, rmGetString( "TotalPrice" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
+                            NewTextBox( "TotalPrice", rmGetString( "TotalPrice" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
                             break;
                         case "UnitWeight":
                             NewTextBox( ModelLabelData.UnitWeight, rmGetString( "UnitWeight" ), 0, 0, 5, 1, 1, 0, 0, "1", 10 );
