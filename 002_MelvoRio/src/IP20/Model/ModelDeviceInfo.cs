@@ -67,7 +67,7 @@ namespace MelvoRio.IP20.Model
         /// The field name string is used as it stands when building queries, so it must match the
         /// table column exactly.
         /// </summary>
-        public static string Field_Op8 = "Op18";
+        public static string Field_Op8 = "Op8";
         public static string Field_Op8Acc = "Op8Acc";
         public static string Field_Op8Pass = "Op8Pass";
         public static string Field_Op9 = "Op9";
