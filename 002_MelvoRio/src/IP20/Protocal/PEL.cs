@@ -18,15 +18,15 @@ namespace MelvoRio.IP20.Protocal
 
         /// <summary>
         /// Builds a PluData from a product record and returns its bytes. Any parse failure is
-        /// swallowed, and the bytes are built from whatever fields were set up to that point.
+        /// passed on to the caller, and no bytes are returned.
         /// </summary>
         public byte[] BytesConvert(IP20.Model.IP20_Product data)
         {
             PluData pluData = new PluData();
             try
 			{
-                // Int16.Parse throws on an empty or non-numeric number, so nothing gets filled in
-                // and the record keeps PluData's defaults.
+                // Int16.Parse throws on an empty or non-numeric number, so the conversion fails
+                // and no record is returned.
                 pluData.PluNumber = Int16.Parse(data.ProductNumber);
                 pluData.PluSize = 100;
                 // Only "0" maps to status 0. Any other type, including null, gives 1.
@@ -109,6 +109,7 @@ namespace MelvoRio.IP20.Protocal
             }
             catch (Exception)
             {
+                throw;
             }
             return pluData.toBytes();
         }
