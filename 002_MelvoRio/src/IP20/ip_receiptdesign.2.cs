@@ -35,8 +35,9 @@ namespace MelvoRio.IP20
                 int j = 0;
                 // FileShare.ReadWrite lets the file be opened while another process still holds it
                 // open for writing.
-                FileStream fs = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
-                StreamReader sr = new StreamReader(fs, Encoding.Default);
+                using (FileStream fs = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+                {
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
@@ -182,6 +183,7 @@ namespace MelvoRio.IP20
                             break;
 
                     }
+                }
                 }
                 // After loading, divider lines are brought in front of the controls created later
                 // so they are not hidden. Re-assigning Width is intended to make the control
