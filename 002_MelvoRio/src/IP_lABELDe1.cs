@@ -386,7 +386,8 @@ namespace MelvoRio
                         }
                         else if (ss2[10] == "TEXT")
                         {
-                            NewRichTextBox(ss2[11], ss2[11], int.Parse(ss2[1]), int.Parse(ss2[2]), 0, 1, 1, 0, 0, "1", 16, -1, E_CType.Text);
+                            string sText = string.Join(",", ss2, 11, ss2.Length - 12);
+                            NewRichTextBox(sText, sText, int.Parse(ss2[1]), int.Parse(ss2[2]), 0, 1, 1, 0, 0, "1", 16, -1, E_CType.Text);
                         }
                     }
                 }
