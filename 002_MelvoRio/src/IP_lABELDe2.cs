@@ -135,6 +135,7 @@ namespace MelvoRio
         private void InitB()
         {
             List<string> templist_B = new List<string>();
+            list.Clear();
             using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))
             {
                 using (SQLiteCommand comm = new SQLiteCommand())
@@ -524,7 +525,7 @@ namespace MelvoRio
                 startPoint.X = 0;
                 // Records the row the field started in. MouseMove uses it as the target when
                 // another field is swapped out.
-                startPoint.Y = ((LabelText)sender).Top;
+                startPoint.Y = ((Control)sender).Top;
             }
             if (e.Button == MouseButtons.Right)
             {
@@ -544,7 +545,7 @@ namespace MelvoRio
 
             if (isMouseDown)
             {
-                LabelText l = (LabelText)sender;
+                Control l = (Control)sender;
                 // This is the top the field would have if it followed the pointer. mouseOffset.Y
                 // is where inside the field the button went down.
                 int temp = l.Top + e.Y - mouseOffset.Y;
@@ -591,7 +592,7 @@ namespace MelvoRio
         private void MouseUp(object sender, MouseEventArgs e)
         {
             isMouseDown = false;
-            LabelText l = (LabelText)sender;
+            Control l = (Control)sender;
             // Snap to the first grid line within half a row. alPoint is only filled while the
             // panel paints, so snapping uses the grid from the last paint. A top of 57 snaps to
             // 40, and a top of 61 snaps to 80.
@@ -612,12 +613,12 @@ namespace MelvoRio
                     break;
                 }
             }
-            selectLabel = l;
+            selectLabel = l as LabelText;
             // The format picker is shown only for barcode fields, and only after a mouse-up has
             // set selectLabel. The handler at the bottom of the file relies on that.
-            if (l.CType == E_CType.BarCode)
+            if (selectLabel != null && selectLabel.CType == E_CType.BarCode)
             {
-                cbb_barcodeformat.Text = l.barCodeName;
+                cbb_barcodeformat.Text = selectLabel.barCodeName;
                 panel5.Visible = true;
             }
             else
@@ -986,7 +987,8 @@ namespace MelvoRio
             //1.对于控件按高度排序成listLabelText
             for (int i = 0; i < panel1.Controls.Count; i++)
             {
-                LabelText item = (LabelText)panel1.Controls[i];
+                LabelText item = panel1.Controls[i] as LabelText;
+                if (item == null) continue;
                 if (i == 0)
                     listLabelText.Add(item);
                 else
@@ -1027,13 +1029,18 @@ namespace MelvoRio
                 {
                     //B,205,40,164,34,2,E30,0 条码
                     string s = "";
-                    // A field with no format chosen looks up an empty name. Single quotes are
-                    // doubled because the name is placed inside a quoted SQL literal.
-                    string barCodeName = (item.barCodeName ?? "").Replace("'", "''");
-                    // The barcode spec is looked up by the display name the user picked. If no
+                    // The barcode spec is looked up by the name the field holds (empty if none was
+                    // chosen): the paraname a reload gives it or the remark the picker lists. If no
                     // tab_replace row has that name, the field writes no line at all, and it is
                     // gone after the next reload.
-                    DataTable dt111 = TMySQLite.getTable("select paranum,paraname,parakey,paravalue,remark from tab_replace where parakey='B' AND paraname='" + barCodeName + "'");
+                    DataTable dt111 = new DataTable();
+                    using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))
+                    using (SQLiteCommand comm = new SQLiteCommand("select paranum,paraname,parakey,paravalue,remark from tab_replace where parakey='B' AND (paraname=@name OR remark=@name)", conn))
+                    using (SQLiteDataAdapter da = new SQLiteDataAdapter(comm))
+                    {
+                        comm.Parameters.AddWithValue("@name", item.barCodeName ?? "");
+                        da.Fill(dt111);
+                    }
                     if (dt111 != null && dt111.Rows.Count > 0)
                     {
                         s = dt111.Rows[0]["paravalue"].ToString();
