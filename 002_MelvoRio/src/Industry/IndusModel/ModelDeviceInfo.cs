@@ -41,7 +41,7 @@ namespace MelvoRio.Industry.IndusModel
         /// <summary>
         /// The column name is used exactly as it stands, so it must match the table.
         /// </summary>
-        public static string Field_Op8 = "Op18";
+        public static string Field_Op8 = "Op8";
         public static string Field_Op8Acc = "Op8Acc";
         public static string Field_Op8Pass = "Op8Pass";
         public static string Field_Op9 = "Op9";
