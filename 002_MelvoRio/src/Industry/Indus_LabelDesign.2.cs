@@ -96,11 +96,11 @@ namespace MelvoRio.Industry
                     }
                     foreach (KeyValuePair<string, string> pair in sss)
                     {
-                        // Drops the last three characters before matching against the known
-                        // formats: "TEXT,AB,3," becomes "TEXT,AB", so a one-character final field
-                        // such as a one-digit order goes with its commas. An empty content list
-                        // makes Length - 3 negative, and Substring then throws, shown as Err21.
-                        if ("," + pair.Value == formatStr.Substring(0, formatStr.Length - 3))
+                        // Drops the final field and its commas before matching against the known
+                        // formats: "TEXT,AB,3," and "TEXT,AB,10," both become "TEXT,AB", so the
+                        // trailing order goes whatever its length. An empty content list makes
+                        // the start index negative, and LastIndexOf then throws, shown as Err21.
+                        if ("," + pair.Value == formatStr.Substring(0, formatStr.LastIndexOf(',', formatStr.Length - 2)))
                         {
                             qrcode.QRFormat = pair.Key;
                         }
