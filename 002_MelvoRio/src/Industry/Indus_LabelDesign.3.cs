@@ -177,7 +177,7 @@ namespace MelvoRio.Industry
                         sb.Append(",");
                         sb.Append("TEXT");
                         sb.Append(",");
-                        sb.Append(ctrl.Text);
+                        sb.Append(ctrl.Text.Replace(System.Environment.NewLine, "\\n").Replace(",", "，"));
                         sb.Append(",");
                         sb.Append(ctrl.TabIndex.ToString());
                         sb.Append("\r\n");
@@ -471,8 +471,8 @@ namespace MelvoRio.Industry
                         }
                         else
                         {
-                            // Starts at index 1, so the first comma-separated piece of Code is
-                            // never written. With Code "A,B,C" the record gets ",,B,C" after
+                            // Starts at index 1: the first piece of Code is the "QR" marker that
+                            // NewQRCode puts there. With Code "QR,B,C" the record gets ",B,C" after
                             // FaultTolerant.
                             for (int i = 1; i < cc.Length; i++)
                             {
