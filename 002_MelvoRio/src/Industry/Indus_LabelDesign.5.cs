@@ -64,7 +64,6 @@ namespace MelvoRio.Industry
                 FilterredPropertyNames.Add("ContextMenuStrip", null);
                 FilterredPropertyNames.Add("Enabled", null);
                 FilterredPropertyNames.Add("ImeMode", null);
-                FilterredPropertyNames.Add("TabIndex", null);
                 FilterredPropertyNames.Add("TabStop", null);
                 FilterredPropertyNames.Add("Visible", null);
                 // BorderStyle and BorderWidth are hidden above but stay reachable through
