@@ -696,7 +696,7 @@ namespace MelvoRio.Industry
                     // followed by four slots, of which the fourth is rewritten. The loop does not
                     // skip the values it has consumed, so a value that is exactly "TEXT" or "DATA"
                     // is read as a token too. A token at the end with too few followers throws and
-                    // ends up in the empty catch.
+                    // ends up in the catch, which reports it.
                     for (var z = 0; z < content.Count; z++)
                     {
                         if (content[z].ToString() == "TEXT")
@@ -782,8 +782,8 @@ namespace MelvoRio.Industry
                     // The image is written from the TEXT and DATA values padded on the left with
                     // zeros to at least 12 characters, so "123" is drawn as "000000000123" and
                     // longer values are left as they are. If content holds no TEXT or DATA entry,
-                    // text is still null here and the call throws. The empty catch at the end then
-                    // drops the rest of this element's setup without any message.
+                    // text is still null here and the call throws. The catch at the end then
+                    // drops the rest of this element's setup and shows the error message.
                     var result = writer.Write(text.PadLeft(12, '0'));
                     bar.Image = result;
                     if (order != -1) bar.TabIndex = order;
@@ -799,7 +799,7 @@ namespace MelvoRio.Industry
                     bar.BringToFront();
                 }
             }
-            catch (Exception) { }
+            catch (Exception err) { MessageBox.Show("Frm_LabelDesign Err20 " + err.Message); }
         }
     }
 }
