@@ -207,8 +207,8 @@ namespace MelvoRio.Industry
                         SQLiteHelper sh = new SQLiteHelper(cmd2);
                         // Any earlier row under this name is removed before the insert, so saving
                         // an existing name replaces it instead of adding a second row. This delete
-                        // is not limited to parakey QR.
-                        cmd2.CommandText = " delete  from tab_replace where paraname=@paraname;";
+                        // is limited to parakey QR.
+                        cmd2.CommandText = " delete  from tab_replace where parakey='QR' and paraname=@paraname;";
                         cmd2.Parameters.AddWithValue("@paraname", this.cbo_Name.Text);
                         cmd2.ExecuteNonQuery();
                         cmd2.Parameters.Clear();
@@ -552,14 +552,19 @@ namespace MelvoRio.Industry
                         // The Data cell previews the field with the first N digits of a fixed
                         // sample, so a length of 5 gives 12345. Only lengths from 0 to 29 fit the
                         // sample.
-                        this.dgv.Rows[e.RowIndex].Cells["Data"].Value = "12345678901234567890123456789".Substring(0, int.Parse(this.cellAfterValue));
+                        int newLen;
+                        if (int.TryParse(this.cellAfterValue, out newLen) && newLen >= 0 && newLen <= 29)
+                        {
+                            this.dgv.Rows[e.RowIndex].Cells["Data"].Value = "12345678901234567890123456789".Substring(0, newLen);
+                        }
 
                         int lengthSum = 0;
                         for (int i = 0; i < this.dgv.Rows.Count; i++)
                         {
                             object len = this.dgv.Rows[i].Cells["Length"].Value;
-                            if ((len != null) && (len.ToString().Length > 0))
-                                lengthSum += int.Parse(len.ToString());
+                            int rowLen;
+                            if ((len != null) && int.TryParse(len.ToString(), out rowLen))
+                                lengthSum += rowLen;
                         }
                     }
                 }
@@ -645,12 +650,11 @@ namespace MelvoRio.Industry
         {
             DataTable dt = null;
             dt = TSQLite.getTable("select paraname,paravalue from tab_replace where parakey='QR'");
+            // The items and lstemp are always cleared, then refilled from any QR rows that exist.
+            this.cbo_Name.Items.Clear();
+            this.lstemp.Clear();
             if ((dt != null) && (dt.Rows.Count > 0))
             {
-                // The items and lstemp are rebuilt only when at least one QR row exists; otherwise
-                // they keep their earlier contents.
-                this.cbo_Name.Items.Clear();
-                this.lstemp.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     // Each item takes paravalue, the serialized format, as its key and paraname as
@@ -704,7 +708,7 @@ namespace MelvoRio.Industry
 
         private void Indus_QRCode_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (GlobalVars4.List5 != null)
+            if (GlobalVars4.List5 != null && !object.ReferenceEquals(GlobalVars4.List5, this.lstemp))
             {
                 GlobalVars4.List5.Clear();
             }
