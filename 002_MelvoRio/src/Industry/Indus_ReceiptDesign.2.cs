@@ -304,7 +304,7 @@ namespace MelvoRio.Industry
                                 {
                                     // A TEXT group is a marker followed by one value; reading i +
                                     // 1 assumes the marker is never the last item, otherwise the
-                                    // index throws and the outer catch hides it.
+                                    // index throws and the outer catch reports it.
                                     codedata += content[i + 1];
                                     BarCodeData.Add("TEXT");
                                     BarCodeData.Add(content[i + 1]);
@@ -391,8 +391,8 @@ namespace MelvoRio.Industry
 
                             // Encoded data is left-padded with zeros to at least 12 characters, so
                             // "123" is written as "000000000123". If content held no TEXT or DATA
-                            // group, codedata is still null and this line throws; the empty catch
-                            // then drops the barcode without notice.
+                            // group, codedata is still null and this line throws; the catch
+                            // then reports the error and the barcode is not added.
                             System.Drawing.Bitmap bmp = barcodeWriter.Write(codedata.PadLeft(12, '0'));
 
                             bc.Image = bmp;
@@ -427,9 +427,9 @@ namespace MelvoRio.Industry
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void NewQRCode(int x, int y, int h, int nb, int wb, List<string> content, int order = -1)
