@@ -249,7 +249,7 @@ namespace MelvoRio.Industry
 
                             }
                             // Drops the trailing comma left by the loop above.
-                            this.Code = CodeStr.Remove(CodeStr.ToString().LastIndexOf(','), 1);
+                            this.Code = CodeStr.Length > 0 ? CodeStr.Remove(CodeStr.ToString().LastIndexOf(','), 1) : CodeStr;
                             this.Text = Text_;
                         }
                     }
@@ -431,7 +431,8 @@ namespace MelvoRio.Industry
                     // Every placeholder from remark1 to remark8 in Code is replaced by the new
                     // content. Once replaced, a placeholder is gone, so a later change of Content
                     // does not alter Code again.
-                    this.Code = this.Code.Replace("remark1", value).Replace("remark2", value).Replace("remark3", value).Replace("remark4", value).Replace("remark5", value).Replace("remark6", value).Replace("remark7", value).Replace("remark8", value);
+                    if (this.Code != null)
+                        this.Code = this.Code.Replace("remark1", value).Replace("remark2", value).Replace("remark3", value).Replace("remark4", value).Replace("remark5", value).Replace("remark6", value).Replace("remark7", value).Replace("remark8", value);
                 }
             }
 
