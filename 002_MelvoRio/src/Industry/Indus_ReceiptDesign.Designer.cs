@@ -524,6 +524,7 @@ namespace MelvoRio.Industry
                 this.Width = 120;
                 this.Height = 27;
                 this.FontSize = 10;
+                this.style = _style;
             }
 
             public enum Style { Regular, Bold, Color }
