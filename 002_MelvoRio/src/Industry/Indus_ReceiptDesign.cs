@@ -318,9 +318,9 @@ namespace MelvoRio.Industry
                         for (int i = 0; i < dt1.Rows.Count; i++)
                         {
                             List5.Add(dt1.Rows[i][0].ToString());
-                            // Dictionary.Add throws when two QR rows share the same paraname. The
-                            // same happens if this load runs again, because sss is never cleared.
-                            sss.Add(dt1.Rows[i][0].ToString(), dt1.Rows[i][1].ToString());
+                            // When two QR rows share the same paraname, the later row's value is
+                            // kept. Running this load again overwrites entries, as sss is never cleared.
+                            sss[dt1.Rows[i][0].ToString()] = dt1.Rows[i][1].ToString();
                         }
                         //加一行处理，防止已设置的全部被显示
                         List5.Add("    ");
