@@ -391,7 +391,7 @@ namespace MelvoRio.Industry
                     {
                         split = ";";
                     }
-                    string split_1 = split;
+                    string split_1 = split == "," ? "." : "";
                     FileStream fs = null;
                     StreamWriter sw = null;
                     try
@@ -419,10 +419,10 @@ namespace MelvoRio.Industry
                             headerRow = "";
                             for (int i = 0; i < dt.Columns.Count; i++)
                             {
-                                // Every value is quoted, and separator characters inside it are
-                                // removed. For example, with "," the value "1,5" is written as
-                                // "15".
-                                headerRow += "\"" + dt.Rows[j][i].ToString().Replace(split, "").Replace(split_1, ".") + "\"";
+                                // Every value is quoted. A comma separator inside a value becomes a
+                                // point, so the decimal-comma value "1,5" is written as "1.5"; a
+                                // semicolon separator is removed and commas are kept.
+                                headerRow += "\"" + dt.Rows[j][i].ToString().Replace(split, split_1) + "\"";
                                 if (i < dt.Columns.Count - 1)
                                 {
                                     headerRow += split;
