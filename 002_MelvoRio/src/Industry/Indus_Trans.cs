@@ -810,6 +810,8 @@ namespace MelvoRio.Industry
                     }
                     dgv.Rows.Add(newRow);
                     dgv_Bottom.Rows.RemoveAt(count - 1);
+                    if (_CommunitactionType == TDataCommon.Transfer_Type_Receive)
+                        break;
                 }
 
                 count--;
@@ -951,13 +953,13 @@ namespace MelvoRio.Industry
                     string strStatus = dgv.Rows[i].Cells["Result"].Value.ToString();
                     if (strStatus.Contains("Succ") || strStatus.Contains("Fail"))
                     {
-                        num = i + 1;
+                        num++;
                     }
                 }
             }
 
-            // num ends as one more than the index of the last row whose Result holds "Succ" or
-            // "Fail". With no rows, num and the count are both 0, so the first tick stops the
+            // num counts the rows whose Result holds "Succ" or "Fail". With no rows, num and the
+            // count are both 0, so the first tick stops the
             // timer and re-enables Start.
             if (num == dgv.Rows.Count)
             {
