@@ -267,7 +267,7 @@ namespace MelvoRio.Industry.Protocal
                     {
                         if (Common.ValidateData.IsValidDecimal(dr["ip_High"].ToString()))
                         {
-                            _Pcs_hi = short.Parse(dr["ip_High"].ToString());
+                            _Pcs_hi = Convert.ToInt32(decimal.Parse(dr["ip_High"].ToString()));
                         }
                         else
                         {
@@ -279,7 +279,7 @@ namespace MelvoRio.Industry.Protocal
                     {
                         if (Common.ValidateData.IsValidDecimal(dr["ip_Low"].ToString()))
                         {
-                            _Pcs_lo = short.Parse(dr["ip_Low"].ToString());
+                            _Pcs_lo = Convert.ToInt32(decimal.Parse(dr["ip_Low"].ToString()));
                         }
                         else
                         {
