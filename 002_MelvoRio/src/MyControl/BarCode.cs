@@ -42,7 +42,9 @@ namespace MelvoRio.MyControl
         public static Image RotateImg(Image img, float angle)
         {
             // Returns a new bitmap sized to the bounding box of the rotated image and leaves the
-            // input alone. Turning 150x50 by 90 degrees gives a 50x150 bitmap.
+            // input alone. Turning 150x50 by 90 degrees gives a 50x150 bitmap. A null input
+            // returns null.
+            if (img == null) return null;
             int width = img.Width;
             int height = img.Height;
 
@@ -146,14 +148,13 @@ namespace MelvoRio.MyControl
         public Rotate rotate
         {
             get { return _Rotate; }
-            // The turn angle is the target's base angle minus the number in the current _Rotate
-            // name. For example, _0 to _270 turns 90 degrees. Image must not be null, because
-            // RotateImg reads its size.
+            // The turn angle is the target's base angle minus the base angle of the current
+            // _Rotate. For example, _0 to _270 turns 90 degrees. A null Image stays null.
             set
             {
                 if (value == Rotate._0)
                 {
-                    this.Image = RotateImg(this.Image, 0 - int.Parse(_Rotate.ToString().Replace("_", "")));
+                    this.Image = RotateImg(this.Image, 0 - AppliedAngle());
                     // The target fixes the shape: _0 and _180 keep the control wider than tall,
                     // and _90 and _270 keep it taller than wide.
                     if (this.Width < this.Height)
@@ -165,7 +166,7 @@ namespace MelvoRio.MyControl
                 }
                 else if (value == Rotate._270)
                 {
-                    this.Image = RotateImg(this.Image, 90 - int.Parse(_Rotate.ToString().Replace("_", "")));
+                    this.Image = RotateImg(this.Image, 90 - AppliedAngle());
                     if (this.Width > this.Height)
                     {
                         temp = this.Width;
@@ -175,7 +176,7 @@ namespace MelvoRio.MyControl
                 }
                 else if (value == Rotate._180)
                 {
-                    this.Image = RotateImg(this.Image, 180 - int.Parse(_Rotate.ToString().Replace("_", "")));
+                    this.Image = RotateImg(this.Image, 180 - AppliedAngle());
                     if (this.Width < this.Height)
                     {
                         temp = this.Width;
@@ -185,7 +186,7 @@ namespace MelvoRio.MyControl
                 }
                 else if (value == Rotate._90)
                 {
-                    this.Image = RotateImg(this.Image, 270 - int.Parse(_Rotate.ToString().Replace("_", "")));
+                    this.Image = RotateImg(this.Image, 270 - AppliedAngle());
                     if (this.Width > this.Height)
                     {
                         temp = this.Width;
@@ -196,6 +197,12 @@ namespace MelvoRio.MyControl
                 // Assigned last, because the angle calculations above read the previous value.
                 _Rotate = value;
             }
+        }
+
+        // Base angle already applied for _Rotate: _90 was turned 270 and _270 was turned 90.
+        private int AppliedAngle()
+        {
+            return (360 - int.Parse(_Rotate.ToString().Replace("_", ""))) % 360;
         }
 
         [Browsable(false)]
@@ -425,9 +432,9 @@ namespace MelvoRio.MyControl
                                      new Rectangle(0, bitmap.Height - 16 > 0 ? bitmap.Height - 16 : 0, bitmap.Width, 16),
                                      System.Drawing.GraphicsUnit.Pixel);
 
-                                // The Image gets its own bitmap built from a GDI handle, so
+                                // The Image gets its own copy of the bitmap, so
                                 // moveBmp can be disposed afterwards.
-                                Image bgTop = System.Drawing.Image.FromHbitmap(moveBmp.GetHbitmap());
+                                Image bgTop = new Bitmap(moveBmp);
 
                                 this.Image = bgTop;
                           
