@@ -17,8 +17,8 @@ namespace MelvoRio.MyControl
 
         public string getDate()
         {
-            // "hh" is 12-hour with no AM/PM marker, so 1 AM and 1 PM both read "01:00".
-            return dateTimePicker1.Value.ToString("yyyy-MM-dd hh:mm");
+            // "HH" is 24-hour, so 1 AM reads "01:00" and 1 PM reads "13:00".
+            return dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm");
         }
 
         public delegate void BtnClickHandle(object sender, EventArgs e);
