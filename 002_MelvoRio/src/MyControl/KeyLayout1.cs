@@ -372,10 +372,17 @@ namespace MelvoRio.MyControl
         {
             base.OnPaint(e);
 
-            // Round ignores its argument and builds the region only on the first paint, so later
-            // changes to size or _Radius leave the outline as it was.
+            // Round ignores its argument and builds the region on the first paint after it was
+            // reset by a resize or by the radius property.
             Round(this.Region);
 
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            count = 0;
+            this.Invalidate();
         }
 
         /// <summary>
@@ -456,8 +463,8 @@ namespace MelvoRio.MyControl
                 {
                     this._Radius = value;
                 }
-                // Refresh repaints the tile, but Round has already built the region and will not
-                // rebuild it.
+                // Resetting count lets Round rebuild the region when Refresh repaints the tile.
+                count = 0;
                 this.Refresh();//自訂控件一定要有這行代碼，不然修改了屬性之後不能即時看到圖形發生變化  
             }
 
@@ -472,7 +479,7 @@ namespace MelvoRio.MyControl
         //獲取round region
         public void Round(Region region)
         {
-            // Runs once per control because of the count guard. Each arc box is _Radius wide, so
+            // Runs only while count is 0; resizing and the radius setter reset it. Each arc box is _Radius wide, so
             // the corner radius is half of it: the default 10 gives 5-pixel corners on the 86×86
             // tile.
             GraphicsPath oPath = new GraphicsPath();
