@@ -49,7 +49,7 @@ namespace MelvoRio.MyControl
         {
             base.OnPaint(e);
 
-            Rectangle clipRectangle = e.ClipRectangle;
+            Rectangle clipRectangle = this.ClientRectangle;
 
             Bitmap bufferBmp = null;
 
@@ -58,7 +58,10 @@ namespace MelvoRio.MyControl
             Graphics g = Graphics.FromImage(bufferBmp);
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            g.FillRectangle(new SolidBrush(background), clipRectangle);
+            using (SolidBrush brush = new SolidBrush(background))
+            {
+                g.FillRectangle(brush, clipRectangle);
+            }
 
             int x = 0;
             int y = 0;
@@ -105,12 +108,17 @@ namespace MelvoRio.MyControl
                 for (int r = 1; r < row; r++)
                 {
                     y = key_height * r;
-                    g.DrawLine(new Pen(gridColor), x, y, key_width * column, y);
+                    using (Pen pen = new Pen(gridColor))
+                    {
+                        g.DrawLine(pen, x, y, key_width * column, y);
+                    }
                 }
                 x = 0;
                 y = 0;
             }
             e.Graphics.DrawImage(bufferBmp, 0, 0);
+            g.Dispose();
+            bufferBmp.Dispose();
         }
 
         protected override void OnResize(EventArgs e)
