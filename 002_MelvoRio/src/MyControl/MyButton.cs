@@ -100,8 +100,9 @@ namespace MelvoRio.MyControl
             }
             using (SolidBrush sb = new SolidBrush(ForeColor))
             {
-                // The enum is drawn as its integer code, e.g. a key whose value is 5 shows "5".
-                e.Graphics.DrawString(((int)_vnckey)+"", this.Font, sb, 0, 0);
+                // The display text is drawn when set; otherwise the enum is drawn as its integer
+                // code, e.g. a key whose value is 5 shows "5".
+                e.Graphics.DrawString(string.IsNullOrEmpty(displayText) ? ((int)_vnckey)+"" : displayText, this.Font, sb, 0, 0);
             }
             // Drawn after the text and stretched over the whole control, so the image is painted
             // on top of the code.
