@@ -142,7 +142,8 @@ namespace MelvoRio.StyleForm
 
         private void btn_back_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
             // The index comes from the Tag of the last Print button clicked.
             if (print_selectindex == 1)
             {
@@ -179,6 +180,12 @@ namespace MelvoRio.StyleForm
                 // stays 2, so the button still shows as selected.
                 Print1.FlatAppearance.BorderColor = SystemColors.ControlText;
                 style_print1.foreColor = HexConverter(colorDialog1.Color);
+            }
+            else if (print_selectindex == 2)
+            {
+                Print2.ForeColor = colorDialog1.Color;
+                Print2.FlatAppearance.BorderColor = SystemColors.ControlText;
+                style_print2.foreColor = HexConverter(colorDialog1.Color);
             }
             else if (print_selectindex == 3)
             {
