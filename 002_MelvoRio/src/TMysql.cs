@@ -19,8 +19,8 @@ namespace MelvoRio
         /// </summary>
         public static DataTable getTable(string sb)
         {
-            // Stays null if connecting fails before the table is created. A Fill that fails
-            // afterward returns the empty or partly filled table instead.
+            // Stays null if the query fails at any point, including a Fill that fails partway,
+            // so a partly filled table is never returned.
             DataTable result_dbdt = null;
 
 
@@ -42,6 +42,7 @@ namespace MelvoRio
             }
             catch (Exception)
             {
+                result_dbdt = null;
             }
             finally
             {
@@ -73,8 +74,8 @@ namespace MelvoRio
                     if (result_dbdt != null && result_dbdt.Rows.Count > 0)
                     {
                         // Only the first column of the first row is read, so the query must put
-                        // the number there, e.g. "select count(*) from t". No rows, or any caught
-                        // failure, gives 0.
+                        // the number there, e.g. "select count(*) from t". No rows gives 0; a
+                        // failure is passed on to the caller.
                         count = int.Parse(result_dbdt.Rows[0][0].ToString());
                     }
 
@@ -83,6 +84,7 @@ namespace MelvoRio
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -251,6 +253,7 @@ namespace MelvoRio
                     // Rolling back also undoes the delete, so matching server rows are not left
                     // removed without their replacements.
                     tran.Rollback();
+                    throw;
                 }
             }
 
