@@ -16,13 +16,14 @@ namespace MelvoRio
         /// <returns></returns>
         public static bool UpdateMainMenu(DataTable dt)
         {
+            SQLiteConnection myConn = null;
+            SQLiteCommand myCmd = null;
             try
             {
                 StringBuilder sb = new StringBuilder();
-                SQLiteConnection myConn = null;
                 myConn = new SQLiteConnection(Config.DataSourceRoot);
                 myConn.Open();
-                SQLiteCommand myCmd = new SQLiteCommand(myConn);
+                myCmd = new SQLiteCommand(myConn);
                 // Each row runs without a transaction, so a failure partway leaves the earlier
                 // rows updated while the method returns false.
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -43,6 +44,13 @@ namespace MelvoRio
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (myCmd != null)
+                    myCmd.Dispose();
+                if (myConn != null)
+                    myConn.Dispose();
             }
             return true;
         }
