@@ -224,6 +224,8 @@ namespace MelvoRio
         public static DataTable getTable_AutoData()
         {
             DataTable pDataTable = getTable("select * from t_AutoSetting ");
+            if (pDataTable == null)
+                return null;
 
             string[] sArrByTem = pDataTable.Rows[0][3].ToString().Split(',');
             string sField = "";
