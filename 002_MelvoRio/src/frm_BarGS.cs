@@ -259,6 +259,7 @@ namespace MelvoRio
         private void cbb_model_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox cmBox = sender as ComboBox;
+            if (cmBox.SelectedIndex < 0) return;
 
             // Assumes a current cell exists; with none, this throws.
             if (dgv.CurrentCell.Value != null)
@@ -324,6 +325,7 @@ namespace MelvoRio
                 
             }
             // Hiding the combo and moving focus away ends the overlay edit.
+            cmBox.SelectedIndex = -1;
             cmBox.Visible = false;
             btn_AddRow.Focus();
         }
@@ -379,6 +381,8 @@ namespace MelvoRio
                 {
                     if (cellAfterValue != null && cellAfterValue.Length>0)
                     {
+                        try
+                        {
                         if (dgv.Rows[e.RowIndex].Cells["IdentifierKey"].Value != null)
                         {
                             string t = dgv.Rows[e.RowIndex].Cells["IdentifierKey"].Value.ToString();
@@ -409,6 +413,10 @@ namespace MelvoRio
                             {
                                 dgv.Rows[e.RowIndex].Cells["Data"].Value = "(8200)" + "http://example.commmmmmmmmmm".Substring(0, int.Parse(cellAfterValue));
                             }
+                        }
+                        }
+                        catch (Exception)
+                        {
                         }
                     }
 
