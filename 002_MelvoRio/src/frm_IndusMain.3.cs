@@ -323,6 +323,8 @@ namespace MelvoRio
                         String Sql = "select " + exportField + "  from tab_bar_report where add_time>='" + date + "'";
                         StringBuilder sb = new StringBuilder();
                         sb.Append(Sql + " --\n");
+                        dtRPT.Clear();
+                        bool fetched = false;
                         using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(MySqlHelper.ConnectionStringManager))
                         {
                              try
@@ -334,7 +336,7 @@ namespace MelvoRio
                                   DataRow dr = error.NewRow();
                                   dr[0] = dtIP.Rows[i]["ipaddress"].ToString();
                                   error.Rows.Add(dr);
-                                  break;
+                                  continue;
                              }
                              using (MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand())
                              {
@@ -344,6 +346,7 @@ namespace MelvoRio
                                        myCommand.CommandText = sb.ToString();
                                        MySql.Data.MySqlClient.MySqlDataAdapter mda = new MySql.Data.MySqlClient.MySqlDataAdapter(myCommand);
                                        mda.Fill(dtRPT);
+                                       fetched = true;
                                   }
                                   catch (Exception)
                                   {
@@ -364,7 +367,7 @@ namespace MelvoRio
                         {
                              NPOIExcelHelper.TableToExcelForXLSX(error, filename + "_Error.xlsx", 1);
                         }
-                        if (Ini.ReadValue("OPTIONS", "IsDelete") == "TRUE")
+                        if (fetched && Ini.ReadValue("OPTIONS", "IsDelete") == "TRUE")
                         {
                              StringBuilder sb1 = new StringBuilder();
                              sb1.Append("delete from tab_bar_report;--\n");
@@ -504,6 +507,8 @@ namespace MelvoRio
 
                         StringBuilder sb = new StringBuilder();
                         sb.Append(Sql + " from tab_bar_report;--\n");
+                        dtRPT.Clear();
+                        bool fetched = false;
                         using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(MySqlHelper.ConnectionStringManager))
                         {
                              myConnection.Open();
@@ -518,6 +523,7 @@ namespace MelvoRio
                                        MySql.Data.MySqlClient.MySqlDataAdapter mda = new MySql.Data.MySqlClient.MySqlDataAdapter(myCommand);
                                        mda.Fill(dtRPT);
                                        myTrans.Commit();
+                                       fetched = true;
                                   }
                                   catch (Exception e)
                                   {
@@ -541,7 +547,7 @@ namespace MelvoRio
                              }
                         }
 
-                        if (Ini.ReadValue("OPTIONS", "IsDelete") == "TRUE")
+                        if (fetched && Ini.ReadValue("OPTIONS", "IsDelete") == "TRUE")
                         {
                              StringBuilder sb1 = new StringBuilder();
                              sb1.Append("delete from tab_bar_report;--\n");
