@@ -63,6 +63,7 @@ namespace MelvoRio
                         if (C.Name.Contains("Home_Panel"))//页面标准的输出内容
                         {
 
+                            HorizontalLineLocalY.Clear();
                             #region ==扫描检测线的Y坐标==
                             // Only direct children of the panel are scanned. A control is treated
                             // as a divider purely because its type name contains "Line", and only
@@ -1870,10 +1871,8 @@ namespace MelvoRio
                         #region ==未成层的内容输出(顶层未被容器包裹的控件)==
                         else//剩余容器的载体
                         {
-                            // Clears sb before writing this control. Only the commands of the most
-                            // recent such top-level control survive, and it replaces anything
-                            // written earlier, including earlier sections.
-                            sb.Length = 0;
+                            // Appends this control's commands after whatever has been written so
+                            // far, including earlier sections.
                             // A top-level control outside the panel is written with its form
                             // coordinates. The command formats are the same as inside the panel.
                             if (C.GetType().ToString().Contains("Label"))
