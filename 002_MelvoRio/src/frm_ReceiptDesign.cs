@@ -436,11 +436,11 @@ namespace MelvoRio
         }
 
         /// <summary>
-        /// Adds every designer item to the selection; items already selected are added again, as no
-        /// check is made.
+        /// Replaces the selection with every designer item, so no item is selected twice.
         /// </summary>
         private void selectAllSToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            IDesignerCore.SelectedViewItems.Clear();
             foreach (IVisualItem item in this.off_Items)
             {
                 IDesignerCore.SelectedViewItems.Add(item);
