@@ -712,6 +712,7 @@ namespace TorraVex
             catch (Exception ex)
             {
                 CommonHelper.AppLogger.Error("MergeData:" + ex.Message);
+                throw;
             }
             finally
             {
