@@ -74,8 +74,8 @@ namespace MelvoRio
                     if (result_dbdt != null && result_dbdt.Rows.Count > 0)
                     {
                         // Only the first column of the first row is read, so the query must put
-                        // the number there, e.g. "select count(*) from t". No rows, or any caught
-                        // failure, gives 0.
+                        // the number there, e.g. "select count(*) from t". No rows gives 0; a
+                        // failure is passed on to the caller.
                         count = int.Parse(result_dbdt.Rows[0][0].ToString());
                     }
 
@@ -84,6 +84,7 @@ namespace MelvoRio
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
