@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace MelvoRio
@@ -131,9 +132,12 @@ namespace MelvoRio
                     // column 1 is @p11_1.
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    // Every value is sent as text with each comma turned into a dot, e.g. "3,5"
-                    // goes out as "3.5". Commas inside text values change the same way.
-                    parameters.Add(new MySqlParameter(paramName, dataTable.Rows[i][x].ToString().Replace(",", ".")));
+                    // A number has its decimal comma turned into a dot, e.g. "3,5" goes out as
+                    // "3.5". Other text and nulls are sent as they are.
+                    object cell = dataTable.Rows[i][x];
+                    string point = cell.ToString().Replace(",", ".");
+                    decimal number;
+                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");
@@ -206,7 +210,10 @@ namespace MelvoRio
                 {
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    parameters.Add(new MySqlParameter(paramName, dataTable.Rows[i][x].ToString().Replace(",", ".")));
+                    object cell = dataTable.Rows[i][x];
+                    string point = cell.ToString().Replace(",", ".");
+                    decimal number;
+                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");
