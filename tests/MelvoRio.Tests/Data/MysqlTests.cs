@@ -62,7 +62,7 @@ namespace MelvoRio.Tests.Data
             TMysql.FillDataTable_ReplaceAndInsert(bad, "product_num", "product_num");
             Assert.Equal("Apple", TMysql.getTable("select product_name from tab_product").Rows[0][0]);
             Assert.False(TMysql.ExecSql("delete from no_such_table"));
-            Assert.Equal(0, TMysql.getCount("select count(*) from no_such_table"));
+            Assert.ThrowsAny<MySql.Data.MySqlClient.MySqlException>(() => TMysql.getCount("select count(*) from no_such_table"));
             Assert.True(TMysql.FillDataTable(new DataTable("tab_product")));
         }
     }
