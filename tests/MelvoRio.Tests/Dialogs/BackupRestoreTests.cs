@@ -65,6 +65,11 @@ namespace MelvoRio.Tests.Dialogs
                         Assert.Contains(zip.Entries, e => e.FileName.EndsWith("media/ad.txt"));
                         Assert.Contains("1,2,3,7,Ann,,1,,", operators.ReadToEnd());
                     }
+
+                    // A second export leaves the first archive out.
+                    p.Run(() => ((Button)Ui.Find(backup, "btn_Export")).PerformClick());
+                    using (ZipFile zip = ZipFile.Read(Directory.GetFiles(folder, "data-*.zip").Single(f => f != zipFile)))
+                        Assert.DoesNotContain(zip.Entries, e => e.FileName.Contains("data-"));
                 }
             }
         }

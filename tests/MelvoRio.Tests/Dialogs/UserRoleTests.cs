@@ -27,6 +27,11 @@ namespace MelvoRio.Tests.Dialogs
                 Assert.Equal("1", Ui.Sql("select count(*) from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
                 Assert.Equal(menu, Ui.Sql("select ROLEMENU_NAME from USERS_ROLE where ROLEID='2' and ROLETYPE='Industnal'"));
                 Assert.True(TSQLite.getAuthorityExist("2", menu));
+
+                // With nothing ticked the save takes the rights away.
+                p.Run(() => dgv.Rows[1].Cells["Select"].Value = false);
+                Assert.Equal("Save Success", p.Click(form, "btn_Save"));
+                Assert.False(TSQLite.getAuthorityExist("2", menu));
             }
         }
     }
