@@ -6,12 +6,12 @@
  *   uint32 count                number of images
  *   uint32 first                the ICL number of the first icon (icl)
  *   uint32 ver                  the ver argument as passed
- *   count entries, ascending by number:
+ *   count entries, in the order given (the caller passes them ascending by number, as the
+ *   maker's library requires):
  *     uint32 number, uint32 length, length bytes of the JPEG file
  * All integers are little-endian.
  */
 #include <stdio.h>
-#include <stdlib.h>
 #include <stdint.h>
 
 static void put32(FILE *f, uint32_t v)
@@ -22,30 +22,19 @@ static void put32(FILE *f, uint32_t v)
 
 void jpg2icl(char **filePath, int *fileNo, int fileNum, const char *fileSave, int ver, int icl)
 {
-    int *order, i, j, t;
+    int i;
     FILE *out;
     if (fileNum <= 0 || !fileSave)
         return;
-    order = malloc(sizeof(int) * fileNum);
-    if (!order)
-        return;
-    for (i = 0; i < fileNum; i++)
-        order[i] = i;
-    for (i = 1; i < fileNum; i++)
-        for (j = i; j > 0 && fileNo[order[j - 1]] > fileNo[order[j]]; j--) {
-            t = order[j]; order[j] = order[j - 1]; order[j - 1] = t;
-        }
     out = fopen(fileSave, "wb");
-    if (!out) {
-        free(order);
+    if (!out)
         return;
-    }
     fwrite("ICL1", 1, 4, out);
     put32(out, (uint32_t)fileNum);
     put32(out, (uint32_t)icl);
     put32(out, (uint32_t)ver);
     for (i = 0; i < fileNum; i++) {
-        FILE *in = fopen(filePath[order[i]], "rb");
+        FILE *in = fopen(filePath[i], "rb");
         long len = 0;
         char buf[8192];
         size_t n;
@@ -54,7 +43,7 @@ void jpg2icl(char **filePath, int *fileNo, int fileNum, const char *fileSave, in
             len = ftell(in);
             fseek(in, 0, SEEK_SET);
         }
-        put32(out, (uint32_t)fileNo[order[i]]);
+        put32(out, (uint32_t)fileNo[i]);
         put32(out, (uint32_t)len);
         while (in && (n = fread(buf, 1, sizeof buf, in)) > 0)
             fwrite(buf, 1, n, out);
@@ -62,5 +51,4 @@ void jpg2icl(char **filePath, int *fileNo, int fileNum, const char *fileSave, in
             fclose(in);
     }
     fclose(out);
-    free(order);
 }
