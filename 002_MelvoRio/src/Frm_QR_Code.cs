@@ -106,7 +106,7 @@ namespace MelvoRio
         }
         /// <summary>
         /// This reloads QR format names into cbo_Name and into lstemp, which mirrors it. With no
-        /// rows, both keep their previous entries.
+        /// rows, both are left empty.
         /// </summary>
         private void initFormatName()
         {
@@ -121,10 +121,10 @@ namespace MelvoRio
                     dataTable = sqLiteHelper.Select("select paraname,paravalue from tab_replace where parakey='QR'");
                 }
             }
+            cbo_Name.Items.Clear();
+            lstemp.Clear();
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
-                cbo_Name.Items.Clear();
-                lstemp.Clear();
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     cbo_Name.Items.Add(dataTable.Rows[i][0].ToString());
