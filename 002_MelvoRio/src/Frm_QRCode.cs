@@ -420,17 +420,16 @@ namespace MelvoRio
         }
         #region 方法；
         /// <summary>
-        /// Replaces cbo_Name items and lstemp only when at least one 'QR' row exists. With none,
-        /// both keep their earlier contents.
+        /// Replaces cbo_Name items and lstemp with the 'QR' rows. With none, both are left empty.
         /// </summary>
         private void initFormatName()
         {
             DataTable dt = null;
             dt = TSQLite.getTable("select paraname,paravalue from tab_replace where parakey='QR'");
+            cbo_Name.Items.Clear();
+            lstemp.Clear();
             if (dt != null && dt.Rows.Count > 0)
             {
-                cbo_Name.Items.Clear();
-                lstemp.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     cbo_Name.Items.Add(new MyListItem(dt.Rows[i][1].ToString(), dt.Rows[i][0].ToString()));
@@ -619,10 +618,9 @@ namespace MelvoRio
                          cnn.Open();
                          SQLiteHelper sqlh = new SQLiteHelper(cmd);
 
-                             // Removes every row with this name, whatever its parakey, before
-                             // inserting. Saving under an existing name therefore replaces it
-                             // instead of adding a second row.
-                             cmd.CommandText = " delete  from tab_replace where paraname=@paraname;";
+                             // Removes the QR row with this name before inserting. Saving under
+                             // an existing name therefore replaces it instead of adding a second row.
+                             cmd.CommandText = " delete  from tab_replace where parakey='QR' and paraname=@paraname;";
                              cmd.Parameters.Clear();
                              cmd.Parameters.AddWithValue("@paraname", cbo_Name.Text);
                              cmd.ExecuteNonQuery();
@@ -696,8 +694,8 @@ namespace MelvoRio
 
         private void Frm_QRCode_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // On close, the shared list is emptied and then pointed at this form's name list.
-            if (GlobalVars4.List5 != null)
+            // On close, an earlier shared list is emptied and then pointed at this form's name list.
+            if (GlobalVars4.List5 != null && !ReferenceEquals(GlobalVars4.List5, lstemp))
             {
                 GlobalVars4.List5.Clear();
             }
