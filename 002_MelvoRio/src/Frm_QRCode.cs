@@ -228,16 +228,19 @@ namespace MelvoRio
                 if (cellAfterValue != null && cellAfterValue.Length > 0)
                 {
                     // Fills Data with a digit sample as long as the typed length, e.g. Length 5
-                    // gives "12345". The sample has 29 characters, so the length must be a whole
-                    // number from 0 to 29, or int.Parse or Substring throws.
-                    dgv.Rows[e.RowIndex].Cells["Data"].Value ="12345678901234567890123456789".Substring(0, int.Parse(cellAfterValue));
+                    // gives "12345". The sample has 29 characters, so only a whole number from 0
+                    // to 29 fills it.
+                    int newLen;
+                    if (int.TryParse(cellAfterValue, out newLen) && newLen >= 0 && newLen <= 29)
+                        dgv.Rows[e.RowIndex].Cells["Data"].Value ="12345678901234567890123456789".Substring(0, newLen);
                     int ntotallength = 0;
                     for (int i = 0; i < dgv.Rows.Count; i++)
                     {
                         object olength = dgv.Rows[i].Cells["Length"].Value;
-                        if (olength != null && olength.ToString().Length > 0)
+                        int rowLen;
+                        if (olength != null && int.TryParse(olength.ToString(), out rowLen))
                         {
-                            ntotallength += int.Parse(olength.ToString());
+                            ntotallength += rowLen;
                         }
                     }
                 }
