@@ -66,5 +66,30 @@ namespace MelvoRio.Tests.Formats
                     Scale.Sql("select group_concat(concat_ws('|',paranum,paraname,parakey,ifnull(paravalue,'')) order by paranum separator ';') from tab_replace"));
             }
         }
+
+        [Fact]
+        public void ASavedFormatComesBackUnderItsOwnType()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Frm_BarCode1.list.Add("NNNNN,EAN5,F5");
+                try
+                {
+                    // Opened with a saved SE_W format, the window shows SE_W, not ITF25.
+                    Frm_BarCode1 form = p.Show(() => new Frm_BarCode1("SWEDENWWWWWW,SE_W,S1"));
+                    Assert.Equal("SE_W", p.Run(() => form.cbo_type.SelectedValue.ToString()));
+                    Assert.Equal("SWEDENWWWWWW", Ui.Find(form, "txt_value").Text);
+
+                    // Picked in the name box, an EAN5 format takes the type EAN5 along.
+                    p.Run(() => ((ComboBox)Ui.Find(form, "cbo_Name")).SelectedItem = "F5");
+                    Assert.Equal("EAN5", p.Run(() => form.cbo_type.SelectedValue.ToString()));
+                    Assert.Equal("NNNNN", Ui.Find(form, "txt_value").Text);
+                }
+                finally
+                {
+                    Frm_BarCode1.list.Remove("NNNNN,EAN5,F5");
+                }
+            }
+        }
     }
 }

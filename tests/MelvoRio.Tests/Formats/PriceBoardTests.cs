@@ -63,5 +63,35 @@ namespace MelvoRio.Tests.Formats
                 Assert.True(again.IsDisposed);
             }
         }
+
+        [Fact]
+        public void ABoardSavedOverItsFileStillAsksOnCloseAfterAnEdit()
+        {
+            using (Ui p = new Ui(true))
+            {
+                string file = Path.Combine(p.Dir, "board.ui");
+                Frm_Price_Billboards form = p.Show(() => new Frm_Price_Billboards());
+                p.Run(() =>
+                {
+                    Ui.Call(form, "texttoolStripButton_Click", null, null);
+                    Ui.SetField(typeof(Frm_Price_Billboards), "path", file);
+                    Ui.SetField(typeof(Frm_Price_Billboards), "FileName", "board.ui");
+                });
+                // Saved twice: the second save writes over a file that already has its rows.
+                for (int i = 1; i <= 2; i++)
+                {
+                    p.Post(() => Ui.Call(form, "saveToolStripMenuItem_Click", null, null));
+                    Ui.WaitFor(() => { lock (p.Messages) return p.Messages.Count >= i ? "" : null; });
+                }
+                p.Run(() => Ui.Call(form, "texttoolStripButton_Click", null, null));
+                Assert.Equal(2, Labels(form));
+
+                // The edit after the save is not lost silently: closing asks again.
+                p.Post(form.Close);
+                Frm_MessageBox box = Ui.Open<Frm_MessageBox>();
+                p.Run(() => ((Button)Ui.Find(box, "btn_Nosave")).PerformClick());
+                Ui.WaitFor(() => form.IsDisposed ? "" : null);
+            }
+        }
     }
 }

@@ -57,5 +57,35 @@ namespace MelvoRio.Tests.Formats
                     Ui.Sql("select paravalue from tab_replace where parakey='QR' and paraname='QR1'"));
             }
         }
+
+        [Fact]
+        public void AQRFormatLeavesOtherEntriesOfItsNameAndGoesWhenDeleted()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Ui.Sql("insert into tab_replace(paranum,paraname,parakey,paravalue) values (7,'Same','B','E30,0,BC,TEXT,AB')");
+                Frm_QRCode form = p.Show(() => new Frm_QRCode());
+                DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
+                ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
+                p.Run(() =>
+                {
+                    Row(dgv, 0, Lang.rmGetString("Fixed Text"), "2", "Center", "AB");
+                    names.Text = "Same";
+                });
+                Assert.Equal("Save Success！", p.Click(form, "btn_save"));
+                Assert.Equal("B,QR", Ui.Sql("select group_concat(parakey) from (select parakey from tab_replace where paraname='Same' order by parakey)"));
+
+                p.Run(() => form.Close());
+
+                // Reopened, deleting the only QR format takes it out of the name box as well.
+                form = p.Show(() => new Frm_QRCode());
+                names = (ComboBox)Ui.Find(form, "cbo_Name");
+                p.Answer = "Yes";
+                p.Run(() => names.SelectedItem = names.Items.Cast<object>().Single(o => o.ToString() == "Same"));
+                p.Click(form, "btn_Delete");
+                Assert.Empty(p.Run(() => names.Items.Cast<object>().ToList()));
+                Assert.Equal("B", Ui.Sql("select group_concat(parakey) from tab_replace where paraname='Same'"));
+            }
+        }
     }
 }
