@@ -571,7 +571,6 @@ namespace MelvoRio
                 FilterredPropertyNames.Add("ContextMenuStrip", null);
                 FilterredPropertyNames.Add("Enabled", null);
                 FilterredPropertyNames.Add("ImeMode", null);
-                FilterredPropertyNames.Add("TabIndex", null);
                 FilterredPropertyNames.Add("TabStop", null);
                 FilterredPropertyNames.Add("Visible", null);
                 FilterredPropertyNames.Add("Outline", null);
@@ -675,9 +674,8 @@ namespace MelvoRio
             }
 
             /// <summary>
-            /// The filter applies to PropertyDescriptor.Name, not the display name. The TabIndex
-            /// declared above under "Tab Order" is named "TabIndex", so it is filtered out of the
-            /// grid too.
+            /// The filter applies to PropertyDescriptor.Name, not the display name. TabIndex is not
+            /// in the table, so the one declared above shows in the grid as "Tab Order".
             /// </summary>
             PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
             {
@@ -774,7 +772,6 @@ namespace MelvoRio
                 FilterredPropertyNames.Add("ContextMenuStrip", null);
                 FilterredPropertyNames.Add("Enabled", null);
                 FilterredPropertyNames.Add("ImeMode", null);
-                FilterredPropertyNames.Add("TabIndex", null);
                 FilterredPropertyNames.Add("TabStop", null);
                 FilterredPropertyNames.Add("Visible", null);
                 FilterredPropertyNames.Add("Outline", null);
@@ -873,7 +870,7 @@ namespace MelvoRio
 
             PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
             {
-                // Filtering is by property name, so TabIndex is removed here too.
+                // Filtering is by property name; TabIndex stays, shown as "Tab Order".
                 return FilterProperties(TypeDescriptor.GetProperties(this.GetType(), attributes));
             }
 
