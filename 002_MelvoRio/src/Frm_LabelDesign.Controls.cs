@@ -416,10 +416,12 @@ namespace MelvoRio
                                                 x += "012345678911121314151617181920".Substring(0, item.Value);
                                                 break;
                                             default:
-                                                // A literal character is written into Code as a TEXT
-                                                // entry and copied unchanged into the sample Text.
-                                                y = y + "TEXT" + "," + ((char)item.Value).ToString() + ",";
-                                                x += ((char)item.Value).ToString();
+                                                // A literal character, or a letter with no case here,
+                                                // is written into Code as a TEXT entry and copied
+                                                // unchanged into the sample Text.
+                                                var lit = item.Key.Length == 1 ? new string(item.Key[0], item.Value) : ((char)item.Value).ToString();
+                                                y = y + "TEXT" + "," + lit + ",";
+                                                x += lit;
                                                 break;
                                         }
                                     }
