@@ -389,14 +389,12 @@ namespace MelvoRio
                                         // Literal characters are written as single-character TEXT
                                         // entries and copied unchanged into the preview text.
                                         default:
-                                            // Only GUID keys can reach this default case, because
-                                            // every uppercase letter without a case in the switch
-                                            // is keyed by the letter itself. An unmapped uppercase
-                                            // letter such as Z is therefore keyed "Z" with its
-                                            // count as the value. Casting that count to char emits
-                                            // a control character instead of the letter.
-                                            Code += "TEXT," + ((char)dr.Value).ToString() + ",";
-                                            str += ((char)dr.Value).ToString();
+                                            // An unmapped uppercase letter such as Z is keyed "Z"
+                                            // with its count as the value, so it is written as the
+                                            // letter repeated; a GUID key holds a character code.
+                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], (int)dr.Value) : ((char)dr.Value).ToString();
+                                            Code += "TEXT," + lit + ",";
+                                            str += lit;
                                             break;
                                     }
                                 }
@@ -456,8 +454,9 @@ namespace MelvoRio
                                         // (for example I, D, S) fall here with their count as the
                                         // value, the same as in the other branch.
                                         default:
-                                            Code += "TEXT," + ((char)dr.Value).ToString() + ",";
-                                            str += ((char)dr.Value).ToString();
+                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], (int)dr.Value) : ((char)dr.Value).ToString();
+                                            Code += "TEXT," + lit + ",";
+                                            str += lit;
                                             break;
                                     }
                                 }
