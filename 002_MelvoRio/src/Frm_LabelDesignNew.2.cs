@@ -741,7 +741,7 @@ namespace MelvoRio
 					{
 						// Example: content "DATA,a,b,c,5" gives CC "DATA,a,b,c,5," and the
 						// compared text "QR,DATA,a,b,c" must equal "QR," plus the stored value.
-						if ("QR," + pair.Value == CC.Substring(0, CC.Length - 3))
+						if ("QR," + pair.Value == CC.Substring(0, CC.LastIndexOf(',', CC.Length - 2)))
 						{
 							Q.QRFormat = pair.Key;
 						}
