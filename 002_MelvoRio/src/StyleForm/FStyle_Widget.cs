@@ -172,7 +172,8 @@ namespace MelvoRio.StyleForm
         #region Print 字体颜色点击事件
         private void btn_color_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
             if (print_selectindex == 1)
             {
                 Print1.ForeColor = colorDialog1.Color;
@@ -287,7 +288,8 @@ namespace MelvoRio.StyleForm
         #region TopBar
         private void TopBar_btn_back_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
             TopBar1.BackColor = colorDialog1.Color;
             style_topbar.backColor = HexConverter(colorDialog1.Color);
         }
