@@ -1,3 +1,4 @@
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,6 +44,33 @@ namespace MelvoRio.Tests.Labels
                 string[] after = Ui.WaitFor(() => p.Run(() => Shape(again)) is string[] s && s.Length == 2 ? s : null);
                 Assert.Equal(before, after);
                 Assert.Empty(p.Messages.Where(m => m.Contains("Err")));
+            }
+        }
+
+        [Fact]
+        public void AQRCodeWithADatabaseFormatIsSavedWithThatFormatWhole()
+        {
+            using (Ui p = new Ui())
+            {
+                // Format windows store a QR format without a trailing comma.
+                using (SQLiteConnection cnn = new SQLiteConnection(Config.DataSource))
+                using (SQLiteCommand cmd = new SQLiteCommand("insert into tab_replace(paranum,paraname,parakey,paravalue,remark) values('9','Shop QR','QR','TEXT,AB,DATA,K,12345,1,5','Shop QR')", cnn))
+                {
+                    cnn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                string file = Path.Combine(p.Dir, "qr.fmt");
+                Frm_LabelDesign1 form = p.Show(() => new Frm_LabelDesign1("test"));
+                p.Run(() =>
+                {
+                    Ui.Field<ToolStripMenuItem>(form, "qRCodeToolStripMenuItem").PerformClick();
+                    Form root = (Form)Ui.Field<global::Designer.Designer>(form, "DesignerCore").DesignSurfaceManager.DesignSurfaces[0].GetIDesignerHost().RootComponent;
+                    root.Controls.OfType<Frm_LabelDesign1.QRCode>().First().QRFormat = "Shop QR";
+                });
+                p.Files.Enqueue(file);
+                p.Post(() => Ui.Field<ToolStripButton>(form, "saveToolStripButton").PerformClick());
+                Ui.WaitFor(() => { lock (p.Messages) return p.Messages.Count > 0 ? "" : null; });
+                Assert.Contains(",,TEXT,AB,DATA,K,12345,1,5,", File.ReadAllText(file));
             }
         }
     }

@@ -60,6 +60,45 @@ namespace MelvoRio.Tests.Labels
         }
 
         [Fact]
+        public void ABarcodeFormatPickedByItsRemarkIsSavedAndReopens()
+        {
+            using (Ui p = new Ui(true))
+            {
+                // The picker lists remarks; the GS1 format window stores "type.name" there.
+                p.Run(() =>
+                {
+                    using (SQLiteConnection cnn = new SQLiteConnection(Config.DataSource))
+                    using (SQLiteCommand cmd = new SQLiteCommand("insert into tab_replace(paranum,paraname,parakey,paravalue,paracondition,remark) values('9','Label1','B','E80','','GS1_EXP.Label1')", cnn))
+                    {
+                        cnn.Open();
+                        cmd.ExecuteNonQuery();
+                    }
+                });
+                string number = (DateTime.Now.Ticks % 1000000).ToString();
+                IP_lABELDe2 form = p.Show(() => new IP_lABELDe2("test", number, "Unit", "Unit"));
+                p.Run(() =>
+                {
+                    TreeView tree = (TreeView)Ui.Find(form, "skinTreeView1");
+                    tree.SelectedNode = tree.Nodes.Find("BarCode", true)[0];
+                    Ui.Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+                    Control bar = Ui.Find(form, "panel1").Controls[0];
+                    MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    Ui.Call(form, "MouseDown", bar, left);
+                    Ui.Call(form, "MouseUp", bar, left);
+                    ((ComboBox)Ui.Find(form, "cbb_barcodeformat")).SelectedItem = "GS1_EXP.Label1";
+                });
+                p.Post(() => ((ToolStrip)Ui.Find(form, "tsr1")).Items["saveToolStripButton"].PerformClick());
+                Assert.Equal("Save Success", Ui.WaitFor(() => { lock (p.Messages) return p.Messages.LastOrDefault(); }));
+                p.Run(() => form.Close());
+
+                IP_lABELDe2 again = p.Show(() => new IP_lABELDe2("test", number, "Unit", "Unit"));
+                string[] after = null;
+                p.Run(() => after = Rows(again));
+                Assert.Equal(new[] { "0,0|||| BarCode |||(Label1)" }, after);
+            }
+        }
+
+        [Fact]
         public void FieldsPlacedFreelyOnTheLabelAreSavedAndReopenWhereTheyWere()
         {
             using (Ui p = new Ui(true))
