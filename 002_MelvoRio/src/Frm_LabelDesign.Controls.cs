@@ -94,8 +94,9 @@ namespace MelvoRio
                                 }
                             }
                             // Every token, the TEXT and DATA markers included, is copied back into
-                            // Code. Only the trailing comma is dropped.
-                            Code = text.Remove(text.ToString().LastIndexOf(','), 1);
+                            // Code. Only the trailing comma is dropped; a value of three fields or
+                            // fewer leaves Code empty.
+                            Code = (text.Length > 0) ? text.Remove(text.ToString().LastIndexOf(','), 1) : text;
                             Text = barText;
                         }
                     }
