@@ -164,9 +164,9 @@ namespace MelvoRio
                         string style = c is Label ? new[] { "0", "2", "1" }[(int)((Label)c).style] : (t.style == TextBox.Style.Bold ? "2" : "0");
                         sb.Append("TB," + at + c.Width + "," + c.Height + "," + (t.FontLevel == TextBox.FScale._Font1 ? 0 : 16) + "," + t._WidthRatio + "," + t._HeightRatio + "," + style + "," + (int)t.rotate + ",");
                         if (c is Label)
-                            sb.Append("TEXT," + c.Text.Replace(Environment.NewLine, "\\n"));
+                            sb.Append("TEXT," + c.Text.Replace(Environment.NewLine, "\\n").Replace(",", "，"));
                         else
-                            sb.Append("DATA," + t.name + "," + c.Text.Replace(Environment.NewLine, "\\n") + "," + ((int)t.alignment + 1) + "," + t.MaxLength);
+                            sb.Append("DATA," + t.name + "," + c.Text.Replace(Environment.NewLine, "\\n").Replace(",", "，") + "," + ((int)t.alignment + 1) + "," + t.MaxLength);
                     }
                     else if (c is BarCode)
                     {
