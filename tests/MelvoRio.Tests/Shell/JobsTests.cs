@@ -132,6 +132,32 @@ namespace MelvoRio.Tests.Shell
         }
 
         [Fact]
+        public void TimedExport_GoesOnToTheNextScale_WhenOneCannotBeReached()
+        {
+            ui.Run(() =>
+            {
+                string dir = LoadProject("Shop1", "AutoExporReport=TRUE\nAutoExportField=add_time  Date,product_name ProductName\nAutoExportField1=add_time,product_name\n");
+                Scale.Sql("delete from tab_bar_report; insert into tab_bar_report (add_time, product_name) values (now(),'Apple');");
+                // The first scale answers pings but runs no database.
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values ('1', 'Scale A', '127.0.0.2', 'TRUE'), ('2', 'Scale B', '127.0.0.1', 'TRUE')");
+                string saveTo = Path.Combine(root, "reports");
+                Directory.CreateDirectory(saveTo);
+                INI ini = new INI(Path.Combine(dir, "Config.ini"));
+                DateTime now = DateTime.Now;
+                ini.WriteValue("OPTIONS", "AutoExportWeekDay", "1," + now.DayOfWeek);
+                ini.WriteValue("OPTIONS", "AutoExportHour", now.Hour.ToString());
+                ini.WriteValue("OPTIONS", "AutoExportMiniutes", now.Minute.ToString());
+                ini.WriteValue("OPTIONS", "AutoExportDays", "1");
+                ini.WriteValue("OPTIONS", "ReportSavePath", saveTo);
+                string file = saveTo + "\\" + "Loop_" + now.ToString("yyyyMMdd") + "_" + now.ToString("yyyyMMdd") + ".xlsx";
+                if (DateTime.Now.Minute != now.Minute) return; // the minute passed while the test ran
+                Click("timer2_Tick");
+                System.Data.DataTable sheet = NPOIExcelHelper.GetExcelTable(file);
+                Assert.Equal(new object[] { "Apple" }, sheet.Rows.Cast<System.Data.DataRow>().Skip(1).Select(r => r[1]));
+            });
+        }
+
+        [Fact]
         public void ElectronicPriceTag_StartsTheProgramOfThatNameFromTheProjectFolder()
         {
             ui.Run(() =>

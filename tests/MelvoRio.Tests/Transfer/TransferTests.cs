@@ -112,6 +112,17 @@ namespace MelvoRio.Tests.Transfer
         }
 
         [Fact]
+        public void APieceProductWithoutACount_GoesToTheScaleAsOnePiece()
+        {
+            DataTable products = Products(new[] { "3", "Egg", "1", "", "" });
+            products.Rows[0][ModelProducts.C_Type._name] = ScaleLibrary.ToolProduct.C_String_Pcs._name;
+            Assert.Equal("Successed", Send(products, TDataSendCondition.delete));
+
+            JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "scale", "product.json")));
+            Assert.Equal("1", (string)arrived[0]["Pcs"]);
+        }
+
+        [Fact]
         public void Receive_PutsTheScalesProductsInTheProductTable()
         {
             Assert.Equal("Successed", Send(Products(new[] { "7", "Plum", "3", "0,5", "lb" }, new[] { "8", "Fig", "4", "", "" }), TDataSendCondition.delete));
