@@ -273,7 +273,8 @@ namespace MelvoRio
         private void btn_Product_Detail_Detail_Export_Click(object sender, EventArgs e)
         {
             SaveAs("dgv1", "Product Report");
-            MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            if (saveAsDone)
+                MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
         }
         #endregion    
         #region Client

@@ -214,8 +214,9 @@ namespace MelvoRio
         private void btn_IDGroups_Detail_Detail_Export_Click(object sender, EventArgs e)
         {
             SaveAs("dgv1", "IDGroups Report");
-            // The success message is shown after SaveAs returns.
-            MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            // The success message is shown once SaveAs has returned after a file was chosen.
+            if (saveAsDone)
+                MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
         }
 
         #endregion

@@ -113,7 +113,8 @@ namespace MelvoRio
         private void btn_Username_Detail_Detail_Export_Click(object sender, EventArgs e)
         {
             SaveAs("dgv1", "Username Report");
-            MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            if (saveAsDone)
+                MessageBox.Show("CSV Files " + rm.GetString("Save") + " " + rm.GetString("Success") + "!", rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         protected override void Dispose(bool disposing)
