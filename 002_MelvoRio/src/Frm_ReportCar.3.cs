@@ -72,11 +72,11 @@ namespace MelvoRio
                 // @To are bound but not referenced.
                 if (From == "All" || To == "All")
                 {
-                    // Rows are grouped by pro_name, so there is one row per pro_name value.
+                    // Rows are grouped by client, so there is one row per client value.
                     // TotalWeight becomes text, for example a sum of 1234.5 gives "1234.5kg".
                     // TotalPcs is always the fixed text "0pcs".
                     dt = SelectRecords(cmd, "SELECT client AS Client, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs "
-                        + " FROM record " + " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY pro_name;",
+                        + " FROM record " + " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY client;",
                         From, To, BeginDate, EndDate);
                 }
                 else
@@ -159,16 +159,16 @@ namespace MelvoRio
                     // one.
                     dt1 =
                         SelectRecords(cmd, "select _ID,client AS client,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net from record " +
-                            " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by pro_name;",
+                            " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by client;",
                             From, To, BeginDate, EndDate);
                 }
                 else
                 {
-                    // The filter is the same lexical pro_name range as the summary query. Rows are
-                    // ordered by pro_name rather than by date.
+                    // The filter is the same lexical client range as the summary query. Rows are
+                    // ordered by client rather than by date.
                     dt1 =
                         SelectRecords(cmd, "select _ID,client AS client,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net FROM record " +
-                            " WHERE pro_name >= @From AND pro_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by pro_name;",
+                            " WHERE client >= @From AND client <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by client;",
                             From, To, BeginDate, EndDate);
                 }
 
@@ -215,8 +215,8 @@ namespace MelvoRio
                     cbo_Client_From.DataSource = dt;
                     cbo_Client_From.DisplayMember = "cmpy_name";
                     cbo_Client_From.ValueMember = "cmpy_num";
-                    // Both combo boxes are bound to the same table instance.
-                    cbo_Client_To.DataSource = dt;
+                    // The To box gets a copy, so picking in one box does not move the other.
+                    cbo_Client_To.DataSource = dt.Copy();
                     cbo_Client_To.DisplayMember = "cmpy_name";
                     cbo_Client_To.ValueMember = "cmpy_num";
                 }
@@ -360,10 +360,10 @@ namespace MelvoRio
 
                 if (From == "All" || To == "All")
                 {
-                    // Rows are grouped by pro_name while idgroup_name is displayed. The weight is
+                    // Rows are grouped by idgroup_name, the name displayed. The weight is
                     // returned as text with a "kg" suffix.
                     dt = SelectRecords(cmd, "SELECT idgroup_name AS IDGroups, COUNT(*) AS TotalItems, sum(exit_wgt)||'kg' AS TotalWeight, '0'||'pcs' AS TotalPcs "
-                       + " FROM record " + " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY pro_name;",
+                       + " FROM record " + " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) GROUP BY idgroup_name;",
                        From, To, BeginDate, EndDate);
                 }
                 else
@@ -441,14 +441,14 @@ namespace MelvoRio
                     // detail lists agree on the same records.
                     dt1 =
                         SelectRecords(cmd, "select _ID,idgroup_name AS IDGroups,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net from record " +
-                        " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by pro_name;",
+                        " WHERE exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by idgroup_name;",
                         From, To, BeginDate, EndDate);
                 }
                 else
                 {
                     dt1 =
                         SelectRecords(cmd, "select _ID,idgroup_name AS IDGroups,exit_date,entry_wgt, exit_wgt ,round((exit_wgt-entry_wgt),5)  as Net FROM record " +
-                        " WHERE pro_name >= @From AND pro_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by pro_name;",
+                        " WHERE idgroup_name >= @From AND idgroup_name <= @To AND exit_date >= datetime(@BeginDate) and exit_date <= datetime(@EndDate) order by idgroup_name;",
                         From, To, BeginDate, EndDate);
                 }
 
@@ -515,7 +515,7 @@ namespace MelvoRio
                 cbo_IDGroups_From.DataSource = dt;
                 cbo_IDGroups_From.DisplayMember = "idgroup_name";
                 cbo_IDGroups_From.ValueMember = "_id";
-                cbo_IDGroups_To.DataSource = dt;
+                cbo_IDGroups_To.DataSource = dt.Copy();
                 cbo_IDGroups_To.DisplayMember = "idgroup_name";
                 cbo_IDGroups_To.ValueMember = "_id";
 
