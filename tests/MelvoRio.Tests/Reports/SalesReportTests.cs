@@ -28,7 +28,7 @@ namespace MelvoRio.Tests.Reports
             fx.Run(() =>
             {
                 DATA.CREATEDATABASE("MARKET");
-                string today = DateTime.UtcNow.ToString("yyyy-MM-dd");
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
                 Ui.Sql("insert into tab_sale_record(list_num,sale_product_name,weight,sale_total,add_time) values"
                     + "('1','Apple',1.5,3,'" + today + " 09:15:00'),('1','Pear',0.5,1.25,'" + today + " 09:16:00'),('2','Nuts',2,10,'" + today + " 13:00:00'),"
                     + "('3','Old',9,9,'2020-01-01 09:00:00')");
