@@ -41,6 +41,17 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal("4.5", Ui.Sql("select PRO_PRICE from GOODS"));
                 // The goods window is refreshed when the import dialog closes.
                 Assert.Equal("Screws", ui.Run(() => grid.Rows[0].Cells["PRO_NAME"].Value.ToString()));
+
+                // A word such as True inside a name is imported as written.
+                Ui.Sql("delete from GOODS");
+                File.WriteAllText(csv, File.ReadAllText(csv).Replace("Screws", "True Blue Screws"));
+                ui.Files.Enqueue(csv);
+                ui.Run(() => { ((Button)goods.Controls.Find("btn_InOut", true)[0]).PerformClick(); ((Button)Application.OpenForms["Frm_Product_InOut1"].Controls["btn_CsvToPlu"]).PerformClick(); });
+                for (int i = 0; i < 100 && ui.Run(() => Application.OpenForms["Frm_Product_InOut1"] != null); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("True Blue Screws", Ui.Sql("select PRO_NAME from GOODS where PRO_NUM=7"));
             }
         }
     }

@@ -39,6 +39,16 @@ namespace MelvoRio.Tests.Products
                     ui.Run(() => { dgv.Rows[0].Cells[0].Value = true; ((Button)f.Controls.Find("btn_Delete", true)[0]).PerformClick(); });
                     Assert.Equal("1", Ui.Sql("select count(*) from t_Product103"));
                     Assert.Equal("2", Ui.Sql("select C00 from t_Product103"));
+
+                    // A new row takes the freed number 1 and is saved; deleting PLU 2 then leaves it.
+                    ui.Run(() => { ((Button)f.Controls.Find("btn_Add", true)[0]).PerformClick(); Ui.Edit(dgv, 1, "C03", "Plum"); ((Button)f.Controls.Find("btn_Save", true)[0]).PerformClick(); });
+                    ui.Run(() =>
+                    {
+                        foreach (DataGridViewRow r in dgv.Rows) r.Cells[0].Value = r.Cells["C00"].Value.ToString() == "2";
+                        ((Button)f.Controls.Find("btn_Delete", true)[0]).PerformClick();
+                    });
+                    Assert.Equal("Plum", Ui.Sql("select C03 from t_Product103 where C00='1'"));
+                    Assert.Equal("1", Ui.Sql("select count(*) from t_Product103"));
                 }
                 finally
                 {

@@ -129,6 +129,11 @@ namespace MelvoRio.Tests.Reports
                 Assert.Equal("A|3|3.75kg|4pcs;B|1|0.5kg|1pcs;", Rows(f));
                 f.GetUsername("admin", "tech", "2026-12-13", "2026-12-13");
                 Assert.Equal("admin|1|2.0kg|2pcs;tech|2|1.75kg|2pcs;", Rows(f));
+                // The client detail lists the records of both tables, numbered in client order.
+                f.GetClientDetail("All", "All", "2026-12-01", "2026-12-31");
+                Assert.Equal("1|Ann;2|Bob;3|Bob;4|Bob;", string.Concat(Ui.Field<DataTable>(f, "dt1").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + ";")));
+                f.GetClientDetail("Bob", "Bob", "2026-12-01", "2026-12-31");
+                Assert.Equal(3, Ui.Field<DataTable>(f, "dt1").Rows.Count);
             });
         }
 
