@@ -47,6 +47,10 @@ namespace MelvoRio.Tests.Reports
                 Assert.Equal(13, lines.Length);
                 Assert.StartsWith("Time,Count,Weight,Total", lines[0]);
                 Assert.StartsWith("'08-10,1,2,4.25", lines[5]);
+
+                // The month lists each day that sold, with its weights and totals summed.
+                Ui.Handler(f, "rdo_Monthly_Click");
+                Assert.Equal(today + "|3|4|14.25", string.Join("|", Ui.Field<DataTable>(f, "dt").Rows[0].ItemArray.Take(4)));
             });
         }
 
