@@ -610,8 +610,9 @@ max(Pay_Way) AS 'Way'
                         conn.Open();
                         SQLiteHelper sh = new SQLiteHelper(cmd);
                         // The range is one Monday-to-Sunday week found with SQLite date modifiers.
-                        // 'now' is UTC, 'start of day' drops the time, and '-6 day' followed by
-                        // 'weekday 1' moves to the first Monday on or after that point. On a
+                        // 'now', 'localtime' is the local time, 'start of day' drops the time, and
+                        // '-6 day' followed by 'weekday 1' moves to the first Monday on or after
+                        // that point. On a
                         // Wednesday the lower bound lands on this week's Monday and the upper
                         // bound, 'weekday 1' from tomorrow, is next Monday, so the current week is
                         // shown. On a Monday the lower bound is today and the upper bound is next
@@ -676,12 +677,14 @@ max(Pay_Way) AS 'Way'
 			WHERE
 				ADD_TIME >= datetime(
 					'now',
+					'localtime',
 					'start of day',
 					'-6 day',
 					'weekday 1'
 				)
 			AND ADD_TIME < datetime(
 				'now',
+				'localtime',
 				'start of day',
 				'+1 day',
 				'weekday 1'
