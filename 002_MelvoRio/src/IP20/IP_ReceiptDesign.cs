@@ -317,10 +317,9 @@ namespace MelvoRio.IP20
                         for (int i = 0; i < drb.Rows.Count; i++)
                         {
                             LI.Add(drb.Rows[i][0].ToString());
-                            // The key is paraname, and Dictionary.Add throws on a key it already
-                            // holds. A repeated QR paraname, or a second load into the same sss,
-                            // raises ArgumentException here.
-                            sss.Add(drb.Rows[i][0].ToString(), drb.Rows[i][1].ToString());
+                            // The key is paraname. A repeated QR paraname, or a second load into
+                            // the same sss, keeps the later row's value.
+                            sss[drb.Rows[i][0].ToString()] = drb.Rows[i][1].ToString();
                         }
                         // A blank entry is appended after the QR field names. When the query
                         // returns no rows, List5 is not assigned at all and keeps whatever value
