@@ -401,10 +401,9 @@ namespace MelvoRio
                         for (int i = 0; i < dataTable.Rows.Count; i++)
                         {
                             listQr.Add(dataTable.Rows[i][0].ToString());
-                            // Dictionary.Add throws on a duplicate paraname, or on a name already
-                            // in sss from an earlier load. That exception skips the rest of this
-                            // block and shows the error message.
-                            sss.Add(dataTable.Rows[i][0].ToString(), dataTable.Rows[i][1].ToString());
+                            // A duplicate paraname, or a name already in sss from an earlier
+                            // load, keeps the later row's value.
+                            sss[dataTable.Rows[i][0].ToString()] = dataTable.Rows[i][1].ToString();
                                 
                         }
                         // The blank entry always goes at the end, after the database names.
