@@ -60,6 +60,7 @@ namespace MelvoRio.Industry
 					{
 						if (control.Name.Contains("Home_Panel"))
 						{
+							list.Clear();
 							foreach (Control control2 in control.Controls)
 							{
 								// Any child whose type name contains "Line" counts as a divider,
@@ -1865,7 +1866,6 @@ namespace MelvoRio.Industry
 						}
 						else
 						{
-							sb.Length = 0;
 							// A control placed directly on the form, outside Home_Panel, is
 							// written with form coordinates and gets no section handling.
 							if (control.GetType().ToString().Contains("Label"))
