@@ -39,6 +39,7 @@ namespace MelvoRio
                     // Opening page line, written as "P,width,height" from the control whose name
                     // contains "Home_Panel". The section branches below clear sb and write their
                     // own P lines, so this line survives only when the panel has no divider line.
+                    int pageStart = sb.Length;
                     sb.Append("P");
                     sb.Append(",");
                     // Every control whose name contains "Home_Panel" appends its own width and
@@ -453,10 +454,10 @@ namespace MelvoRio
                             else if (HorizontalLineLocalY.Count == 1)
                             {
                                 #region ==前段单据的换页框架==
-                                // Clears everything built so far, including the opening P line.
-                                // Each section writes its own P header, and the first section is
-                                // "P,width,lineY".
-                                sb.Length = 0;//清空字符串
+                                // Clears what this surface has built so far, including its opening
+                                // P line. Each section writes its own P header, and the first
+                                // section is "P,width,lineY".
+                                sb.Length = pageStart;//清空字符串
                                 sb.Append("P");
                                 sb.Append(",");
                                 sb.Append(C.Width);
@@ -1027,7 +1028,7 @@ namespace MelvoRio
                                 // With two lines the order in the list is the scan order, not the
                                 // vertical order. Min and Max sort out which line is the upper
                                 // one.
-                                sb.Length = 0;//清空字符串
+                                sb.Length = pageStart;//清空字符串
                                 sb.Append("P");
                                 sb.Append(",");
                                 sb.Append(C.Width);
