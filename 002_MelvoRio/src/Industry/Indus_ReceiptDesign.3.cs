@@ -44,6 +44,7 @@ namespace MelvoRio.Industry
 					// Each surface starts with a P header. With a Home_Panel it carries the
 					// panel's width and height, for example "P,384,600"; without one it is just
 					// "P," followed by the line end.
+					int pageStart = sb.Length;
 					sb.Append("P");
 					sb.Append(",");
 					foreach (Control control3 in form.Controls)
@@ -487,9 +488,9 @@ namespace MelvoRio.Industry
 							else if (list.Count == 1)
 							{
 								// The single P header written before the control loop is
-								// discarded, along with anything else already in sb, because each
-								// section below carries its own P header with its own height.
-								sb.Length = 0;
+								// discarded, along with anything else this surface put in sb, because
+								// each section below carries its own P header with its own height.
+								sb.Length = pageStart;
 								sb.Append("P");
 								sb.Append(",");
 								sb.Append(control.Width);
@@ -1151,7 +1152,7 @@ namespace MelvoRio.Industry
 							}
 							else if (list.Count == 2)
 							{
-								sb.Length = 0;
+								sb.Length = pageStart;
 								sb.Append("P");
 								sb.Append(",");
 								sb.Append(control.Width);
