@@ -690,9 +690,10 @@ namespace MelvoRio.Industry
             int count_next = 0;
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Open,
-                        System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                System.IO.StreamReader reader = new System.IO.StreamReader(fs, System.Text.Encoding.Default);
+                using (System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Open,
+                        System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(fs, System.Text.Encoding.Default))
+                {
                 String line;
 
                 while ((line = reader.ReadLine()) != null)
@@ -814,6 +815,7 @@ namespace MelvoRio.Industry
                             NewPicture(int.Parse(barText[1]), int.Parse(barText[2]) + y, int.Parse(barText[3]), int.Parse(barText[4]), barText[5]);
                             break;
                     }
+                }
                 }
                 // After loading, separator lines are brought to the front and stretched to the
                 // panel width, because the panel may have grown after they were drawn.
