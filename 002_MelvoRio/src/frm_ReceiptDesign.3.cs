@@ -358,8 +358,9 @@ namespace MelvoRio
             try
             {
                 int gg = 0;
-                FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                StreamReader sr = new StreamReader(fs, Encoding.Default);
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+                {
                 string str;
                 while ((str = sr.ReadLine()) != null)
                 {
@@ -470,6 +471,7 @@ namespace MelvoRio
                             NewPicture(int.Parse(help[1]), int.Parse(help[2])+y, int.Parse(help[3]), int.Parse(help[4]), help[5]);
                             break;
                     }
+                }
                 }
                 foreach (IDesignSurfaceExt dsExt in DesignerCore.DesignSurfaceManager.DesignSurfaces)
                 {
