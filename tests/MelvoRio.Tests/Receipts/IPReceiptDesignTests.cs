@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -77,6 +78,52 @@ namespace MelvoRio.Tests.Receipts
                 Assert.Equal("Successed", ui.Transferred);
                 JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "receiptformat.json")));
                 Assert.Equal(File.ReadAllLines(file), Assert.Single(arrived).Select(l => (string)l).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ABarcodeBelowAPageBreakIsWrittenInItsSectionAndReopensInPlace()
+        {
+            using (Ui ui = new Ui())
+            {
+                Directory.CreateDirectory(Path.Combine(ui.Dir, "Receipt"));
+                IP_ReceiptDesign form = Open(ui);
+                ui.Run(() =>
+                {
+                    Pick(form, "tsmi_Receipt", "Page Break");
+                    Pick(form, "tsmi_Receipt", "BarCode");
+                    Placed(form).OfType<IP_ReceiptDesign.BarCode>().Single().Location = new Point(20, 200);
+                });
+                ui.Run(() => Ui.Field<ToolStripItem>(form, "saveToolStripMenuItem").PerformClick());
+                string[] lines = File.ReadAllLines(Path.Combine(ui.Dir, "Receipt", "7.fmt"));
+                // The break at 148 closes the first section; the barcode is written relative to the second.
+                Assert.Equal("P,384,148", lines[0]);
+                Assert.StartsWith("B,20,52,", lines.Single(l => l.StartsWith("B,")));
+                ui.Run(() => form.Close());
+
+                form = Open(ui);
+                List<Control> reopened = Placed(form);
+                Assert.Equal(new Point(20, 200), reopened.OfType<IP_ReceiptDesign.BarCode>().Single().Location);
+            }
+        }
+
+        [Fact]
+        public void TheUserPriceAndTotalPriceNodesPlaceTheirOwnFields()
+        {
+            using (Ui ui = new Ui())
+            {
+                IP_ReceiptDesign form = Open(ui);
+                ui.Run(() =>
+                {
+                    TreeView tree = (TreeView)Ui.Find(form, "skinTreeView1");
+                    foreach (string node in new[] { "User", "Price", "TotalPrice" })
+                    {
+                        tree.SelectedNode = tree.Nodes.Find(node, true)[0];
+                        Ui.Call(form, "skinTreeView1_DoubleClick", tree, EventArgs.Empty);
+                    }
+                });
+                Assert.Equal(new[] { "Price", "TotalPrice", "User" },
+                    Placed(form).OfType<IP_ReceiptDesign.TextBox>().Select(t => t.name).OrderBy(n => n).ToArray());
             }
         }
     }
