@@ -351,7 +351,7 @@ namespace MelvoRio
                 {
                     string result = "";
 
-                    if (_PLUNumber != null || _PLUNumber != "")
+                    if (_PLUNumber != null && _PLUNumber != "")
                     { result = _PLUNumber; }
                     else
                     {
@@ -679,7 +679,7 @@ namespace MelvoRio
                 {
                     string result = "";
 
-                    if (_PLUNumber != null || _PLUNumber != "")
+                    if (_PLUNumber != null && _PLUNumber != "")
                     { result = _PLUNumber; }
                     else
                     {
@@ -901,7 +901,7 @@ namespace MelvoRio
                 {
                     string result = "";
 
-                    if (_category != null || _category != "")
+                    if (_category != null && _category != "")
                     { result = _category; }
                     else
                     {
