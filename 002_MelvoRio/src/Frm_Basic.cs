@@ -1285,10 +1285,9 @@ namespace MelvoRio
 
         private void TopBar_btn_back_Click(object sender, EventArgs e)
         {
-            // The dialog result is not checked, so closing with Cancel applies the colour the
-            // dialog already holds. The choice lives only in str_TopbarBackColor until Save writes
-            // it.
-            colorDialog1.ShowDialog();
+            // The choice lives only in str_TopbarBackColor until Save writes it.
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             TopBar_btn_back.BackColor = colorDialog1.Color;
             str_TopbarBackColor = HexConverter(colorDialog1.Color);
         }
