@@ -112,8 +112,9 @@ namespace MelvoRio
                                    cmd.Parameters.Clear();
                                    for (int k = 0; k < ProductTable.Rows[i].ItemArray.Length; k++)
                                    {
-                                        string value = ProductTable.Rows[i].ItemArray[k].ToString()
-                                             .Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0");
+                                        string value = ProductTable.Rows[i].ItemArray[k].ToString();
+                                        if (value == "True" || value == "TRUE") value = "1";
+                                        else if (value == "False" || value == "FALSE") value = "0";
                                         ProductSql += "@p" + k;
                                         cmd.Parameters.AddWithValue("@p" + k, value);
                                         if (k < ProductTable.Rows[i].ItemArray.Length - 1)
