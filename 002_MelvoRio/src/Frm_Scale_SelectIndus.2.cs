@@ -2859,7 +2859,8 @@ namespace MelvoRio
                                         str = "";
                                         for (int ii = 0; ii < dt.Columns.Count; ii++)
                                         {
-                                            str += dt.Rows[j][ii].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0");
+                                            string v = dt.Rows[j][ii].ToString();
+                                            str += v == "True" || v == "TRUE" ? "1" : v == "False" || v == "FALSE" ? "0" : v;
                                             if (ii < dt.Columns.Count - 1)
                                             {
                                                 str += dk;
