@@ -11,8 +11,8 @@ using MelvoRio.Common;
 namespace MelvoRio
 {
     /// <summary>
-    /// The main window. Its body stands in Frm_IndusMain.cs (project database), Frm_IndusMain.2.cs,
-    /// frm_IndusMain.3.cs and frm_IndusMain.4.cs (menus, buttons, timers); this part holds its
+    /// The main window. Its body stands in Frm_IndusMain.cs (project database), frm_Main.MenusAndSending.cs,
+    /// frm_Main.ProductImport.cs and frm_Main.Buttons.cs (menus, buttons, timers); this part holds its
     /// state, its start and the helpers those files call.
     /// </summary>
     public partial class frm_Main : Form
