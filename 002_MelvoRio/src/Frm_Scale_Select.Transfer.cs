@@ -107,7 +107,7 @@ namespace MelvoRio
                                         #region Content
 
                                         string strJson = string.Empty;
-                                        sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
 
                                         using (SQLiteConnection sqliteQuery = new SQLiteConnection(Config.DataSource))
                                         {
@@ -122,14 +122,14 @@ namespace MelvoRio
                                                 sqliteQuery.Close();
                                             }
                                         }
-                                        sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                         TcpClient tc = new System.Net.Sockets.TcpClient(dgv.Rows[i].Cells["ipaddress"].Value.ToString(), portNum);
                                         NetworkStream stream = tc.GetStream();
                                         byte[] bytQuest = Encoding.Default.GetBytes("post:data:" + strJson + ":" + strJson.Length + "\r\n");
                                         stream.Write(bytQuest, 0, bytQuest.Length);
                                         stream.Close();
                                         tc.Close();
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
 
 
                                         //接続が成功すれば成功メッセージをメッセージ変数に追加する
@@ -156,7 +156,7 @@ namespace MelvoRio
 
                                         #region Config P Series
 
-                                        sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                         //データベースから指定した列を結果で返す
                                         DataTable dt = new DataTable();
                                         DataTable dt2 = new DataTable();
@@ -178,7 +178,7 @@ namespace MelvoRio
                                                 sqliteQuery.Close();
                                             }
                                         }
-                                        sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                         //操作対象のデータベースで削除、挿入を行う
                                         MySqlHelper.ConnectionStringManager = string.Format(
                                     "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
@@ -209,7 +209,7 @@ namespace MelvoRio
                                                 sbdel.Append("delete from  tab_nutritionfacts where product in (" + row + ");--\n");
                                             }
                                         }
-                                        sc1.Post(ProgressBar, "-1,75," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,75," + TableName + ",1/1");
                                         using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
                                         {
                                             string state = string.Empty;
@@ -254,7 +254,7 @@ namespace MelvoRio
                                                 {
                                                     backup = "Image1" + "," + "NULL" + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
                                                 }
-                                                sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                                sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                                 t = new Thread(SendFile);
                                                 t.IsBackground = true;
                                                 t.Start(backup);
@@ -275,7 +275,7 @@ namespace MelvoRio
                                     #region Config P Series Update Price Only
 
 
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                     //データベースから指定した列を結果で返す
                                     DataTable dt = new DataTable();
                                     using (SQLiteConnection sqliteQuery = new SQLiteConnection(Config.DataSource))
@@ -290,7 +290,7 @@ namespace MelvoRio
                                             sqliteQuery.Close();
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                     //operate database
                                     MySqlHelper.ConnectionStringManager = string.Format(
                                 "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
@@ -353,7 +353,7 @@ namespace MelvoRio
                                         //処理対象が最後のスケールであれば、処理結果を表示し、そうでなければ、次のスケールに対して処理を行う
                                         if (i + 1 >= rows.Count)
                                         {
-                                            sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                             MessageBox.Show(message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             using (StreamWriter writeStream = new StreamWriter(Application.StartupPath + "\\log.txt", true))
                                             {
@@ -370,7 +370,7 @@ namespace MelvoRio
                                     #region Other Tables
                                     //添加功能id1-10时候,要先把ID  setting 里面所有名称为id1--id10的关闭掉
                                     TableName = TableName.Replace("#", "");
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                     //データベースから指定した列を結果で返す
                                     DataTable dt = new DataTable();
                                     DataTable idsetting = new DataTable();
@@ -422,7 +422,7 @@ namespace MelvoRio
                                             sqliteQuery.Close();
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                     //操作対象のデータベースで削除、挿入を行う
                                     MySqlHelper.ConnectionStringManager = string.Format(
                                 "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
@@ -485,7 +485,7 @@ namespace MelvoRio
                                                 sbdel.Append(" delete from id_setting where id_num='" + idNumber + "';insert into id_setting(_id,id_num,id_show_name,id_is_used) values ('" + (idsetting.Rows[0]["_id"] == null ? "" : idsetting.Rows[0]["_id"].ToString()) + "'" + ",'" + (idsetting.Rows[0]["id_num"] == null ? "" : idsetting.Rows[0]["id_num"].ToString()) + "'" + ",'" + (idsetting.Rows[0]["id_show_name"] == null ? "" : idsetting.Rows[0]["id_show_name"].ToString()) + "'" + ",'" + idsetting.Rows[0]["id_is_used"].ToString().Replace("True", "1") + "')");
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,75," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,75," + TableName + ",1/1");
                                     using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
                                     {
                                         string state = string.Empty;
@@ -516,7 +516,7 @@ namespace MelvoRio
                                         //接続が成功すれば成功メッセージをメッセージ変数に追加する
                                         if (state == "True")
                                         {
-                                            sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                             message += dgv.Rows[i].Cells["pos_no"].Value.ToString()
 + " | " + dgv.Rows[i].Cells["scalename"].Value.ToString()
 + " | " + dgv.Rows[i].Cells["ipaddress"].Value.ToString()
@@ -590,7 +590,7 @@ namespace MelvoRio
                             //「共通件名 更新 強制削除」を選択したスケールがqlsesとidsが選択されており、テーブル名が選択されていない、列と行の値が選択されていなければ処理を行う
                             else if (TableName != "" && sqls != "" && ids != "" && col != "" && row == "")
                             {
-                                sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
 
                                 //「共通件名 更新 強制削除」を選択したスケールがqlsesのテーブル名が複数選択されていれば、テーブル名で分割して処理を行う
                                 string[] re = TableName.Split(',');
@@ -626,11 +626,11 @@ namespace MelvoRio
                                     {
                                         sbdel.Append("set global net_buffer_length=10000000000; --\n");//设置可写入的最大长度
                                         sbdel.Append("set global max_allowed_packet=10000000000; --\n");//设置可接收的最大包
-                                        if (re[k].ToString() == "tab_category_a")
+                                        if (re[k] == "tab_category_a")
                                         {
                                             sbdel.Append("delete from " + re[k] + ";--\n");
                                         }
-                                        else if (re[k].ToString() == "tab_product")
+                                        else if (re[k] == "tab_product")
                                         {
                                             string PRODUCT_NUM = " where product_num in (''";
                                             for (int x = 0; x < dt2.Rows.Count; x++)
@@ -649,7 +649,7 @@ namespace MelvoRio
                                     {
                                         sbdel.Append("set global net_buffer_length=10000000000; --\n");//设置可写入的最大长度
                                         sbdel.Append("set global max_allowed_packet=10000000000; --\n");//设置可接收的最大包
-                                        if (re[k].ToString() == "tab_print_format")
+                                        if (re[k] == "tab_print_format")
                                         {
                                             string fileName = " where PRINT_FORMAT_NAME in (''";
                                             for (int x = 0; x < dt2.Rows.Count; x++)
@@ -694,7 +694,7 @@ namespace MelvoRio
                                         //接続が成功すれば成功メッセージをメッセージ変数に追加する
                                         if (state == "True")
                                         {
-                                            sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                             message = dgv.Rows[i].Cells["pos_no"].Value.ToString()
                                             + " | " + dgv.Rows[i].Cells["scalename"].Value.ToString()
                                             + " | " + dgv.Rows[i].Cells["ipaddress"].Value.ToString()
@@ -713,9 +713,9 @@ namespace MelvoRio
 
                                         //retrieve and copy file to (dgv.Rows[i].Cells["ipaddress"].Value.ToString())
 
-                                        if (re[k].ToString() == "tab_print_format")
+                                        if (re[k] == "tab_print_format")
                                         {
-                                            sc1.Post(ProgressBar, "100,50," + re[k].ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "100,50," + re[k] + ",1/1");
                                             // Declare a new zip file
                                             using (ZipFile zip = new ZipFile())
                                             {
@@ -754,7 +754,7 @@ namespace MelvoRio
                                             backup = backup + "," + "NULL"
                                             + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
 
-                                            sc1.Post(ProgressBar, "100,100," + re[k].ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "100,100," + re[k] + ",1/1");
                                             t = new Thread(SendFile1);
                                             t.IsBackground = true;
                                             t.Start(backup);
@@ -968,7 +968,7 @@ namespace MelvoRio
                                     //接続が成功すれば成功メッセージをメッセージ変数に追加する
                                     if (state == "True")
                                     {
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                         message += dgv.Rows[i].Cells["pos_no"].Value.ToString()
                                         + " | " + dgv.Rows[i].Cells["scalename"].Value.ToString()
                                         + " | " + dgv.Rows[i].Cells["ipaddress"].Value.ToString()
@@ -999,7 +999,7 @@ namespace MelvoRio
                                 {
                                     if (TableName.Contains("#receipt"))
                                     {
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
 
                                         string backup = ids + ",NULL" + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
 
@@ -1075,7 +1075,7 @@ namespace MelvoRio
 
                                             if (state == "True")
                                             {
-                                                sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                                sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
 
                                                 string backup = ids + ",NULL" + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
 
@@ -1164,7 +1164,7 @@ namespace MelvoRio
 
                                         if (state == "True")
                                         {
-                                            sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                             string backup = ids + ",NULL" + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
                                             t = new Thread(SendFile);
                                             t.IsBackground = true;
@@ -1179,7 +1179,7 @@ namespace MelvoRio
                             {
                                 if (!col.Contains("tab_setting"))
                                 {
-                                    sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                     //操作対象のデータベースで削除、挿入を行う
                                     string backup = col + "," + row + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
                                     t = new Thread(SendFile);
@@ -1229,7 +1229,7 @@ namespace MelvoRio
                                                 conn.Close();
                                             }
                                         }
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                         //操作対象のデータベースで削除、挿入を行う
                                         string backup = "NULL" + "," + row + "," + dgv.Rows[i].Cells["ipaddress"].Value.ToString();
                                         t = new Thread(SendFile);
@@ -1245,7 +1245,7 @@ namespace MelvoRio
                                 {
                                     string[] tn = TableName.Split(';');
                                     string[] sc = sqls.Split(';');
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                     DataTable dt = new DataTable();
                                     for (int h = 0; h < tn.Length; h++)
                                     {
@@ -1348,7 +1348,7 @@ namespace MelvoRio
                                     run = false;
                                     if (i + 1 >= rows.Count)
                                     {
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                         MessageBox.Show(rm.GetString("content6"), rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         using (StreamWriter writeStream = new StreamWriter(Application.StartupPath + "\\log.txt", true))
                                         {
@@ -1362,7 +1362,7 @@ namespace MelvoRio
                                     DataTable dt = new DataTable();
                                     MySqlHelper.ConnectionStringManager = string.Format(
                                     "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
-                                    sc1.Post(ProgressBar1, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar1, "100,-1," + TableName + ",1/1");
                                     StringBuilder sbdel = new StringBuilder();
                                     sbdel.Append(sqls + " from " + TableName + ";--\n");
                                     using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
@@ -1391,7 +1391,7 @@ namespace MelvoRio
                                             }
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                     //接続対象のデータベースからデータを登録する
                                     using (SQLiteConnection sqliteQuery = new SQLiteConnection(Config.DataSource))
                                     {
@@ -1450,9 +1450,9 @@ namespace MelvoRio
                                             Tran.Commit();
                                             sqliteQuery.Close();
                                         }
-                                        sc1.Post(ProgressBar, "-1,75," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,75," + TableName + ",1/1");
                                     }
-                                    sc1.Post(ProgressBar1, "-1,100," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar1, "-1,100," + TableName + ",1/1");
                                     if (MessageBox.Show(rm.GetString("content6"), rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                                     {
                                         using (StreamWriter writeStream = new StreamWriter(Application.StartupPath + "\\log.txt", true))
@@ -1474,7 +1474,7 @@ namespace MelvoRio
                                     for (int j = 1; j <= 10; j++)
                                     {
                                         string strid = ("id" + j.ToString());
-                                        sc1.Post(ProgressBar1, "100,-1," + strid.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar1, "100,-1," + strid + ",1/1");
                                         StringBuilder sbdel = new StringBuilder();
                                         sbdel.Append(sqls + " from " + strid + ";--\n");
                                         using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
@@ -1554,7 +1554,7 @@ namespace MelvoRio
                                                 }
                                             }
                                         }
-                                        sc1.Post(ProgressBar1, "-1,50," + strid.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar1, "-1,50," + strid + ",1/1");
                                         //データベースから指定した列を結果で返す
 
 
@@ -1639,7 +1639,7 @@ namespace MelvoRio
                                                 Tran.Commit();
                                                 sqliteQuery.Close();
                                             }
-                                            sc1.Post(ProgressBar, "-1,75," + strid.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,75," + strid + ",1/1");
 
                                         }
 
@@ -1667,7 +1667,7 @@ namespace MelvoRio
                                 }
                                 else
                                 {
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                     DataTable dt = new DataTable();
                                     DataTable addsetting = new DataTable();
                                     DataTable pro_select_idinfo = new DataTable();
@@ -1764,7 +1764,7 @@ namespace MelvoRio
                                             }
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                     //データベースから指定した列を結果で返す
                                     using (SQLiteConnection sqliteQuery = new SQLiteConnection(Config.DataSource))
                                     {
@@ -1934,7 +1934,7 @@ namespace MelvoRio
                                             Tran.Commit();
                                             sqliteQuery.Close();
                                         }
-                                        sc1.Post(ProgressBar, "-1,75," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,75," + TableName + ",1/1");
 
                                         //get tab_category_a img
                                         if (TableName == "tab_category_a" || TableName == "tab_category_b" || TableName == "tab_category_c")
@@ -2208,7 +2208,7 @@ namespace MelvoRio
                                     //接続が成功すれば成功メッセージをメッセージ変数に追加する
                                     if (a >= rows.Count)
                                     {
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                         if (MessageBox.Show(rm.GetString("content6"), rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                                         {
                                             if (TableName == "tab_bar_report")
@@ -2462,7 +2462,7 @@ namespace MelvoRio
                                 if (TableName.Split(':')[0] == "tab_replace")
                                 {
                                     //tab_replace:paranum,paravalue,paraimage (P Series and J7 series)
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                     //データベースから指定した列を結果で返す
                                     DataTable dt = new DataTable();
                                     string state = string.Empty;
@@ -2479,7 +2479,7 @@ namespace MelvoRio
                                             dt.TableName = TableName.Split(':')[0];
                                         }
                                     }
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.Split(':')[0].ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName.Split(':')[0] + ",1/1");
                                     //操作対象のデータベースで削除、挿入を行う
                                     MySqlHelper.ConnectionStringManager = string.Format(
                                     "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
@@ -2510,7 +2510,7 @@ namespace MelvoRio
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
-                                                sc1.Post(ProgressBar, "-1,75," + TableName.Split(':')[0].ToString() + ",1/1");
+                                                sc1.Post(ProgressBar, "-1,75," + TableName.Split(':')[0] + ",1/1");
                                                 state = MySqlHelper.InsertByDataTableCode(dt);
                                             }
                                             catch (System.Exception e1)
@@ -2530,7 +2530,7 @@ namespace MelvoRio
                                     if (state == "True")
                                     {
                                         b++;
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                         message += dgv.Rows[i].Cells["pos_no"].Value.ToString()
     + " | " + dgv.Rows[i].Cells["scalename"].Value.ToString()
     + " | " + dgv.Rows[i].Cells["ipaddress"].Value.ToString()
@@ -2559,7 +2559,7 @@ namespace MelvoRio
                                 else if (TableName.Split(':')[0] == "PassWord")
                                 {
                                     //操作対象のデータベースで削除、挿入を行う
-                                    sc1.Post(ProgressBar, "100,-1," + TableName.Split(':')[0].ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "100,-1," + TableName.Split(':')[0] + ",1/1");
                                     MySqlHelper.ConnectionStringManager = string.Format(
                                     "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
                                     StringBuilder sbdel = new StringBuilder();
@@ -2568,7 +2568,7 @@ namespace MelvoRio
                                     sbdel.Append("delete from tab_doc where doc_key in ('passwd');--\n");
                                     sbdel.Append("insert into tab_doc (doc_key,doc_value,doc_image,doc_remark) values (@doc_key,@doc_value,@doc_image,@doc_remark); --\n");
 
-                                    sc1.Post(ProgressBar, "-1,50," + TableName.Split(':')[0].ToString() + ",1/1");
+                                    sc1.Post(ProgressBar, "-1,50," + TableName.Split(':')[0] + ",1/1");
                                     using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
                                     {
                                         conn.Open();
@@ -2626,7 +2626,7 @@ namespace MelvoRio
                                             }
                                         }
 
-                                        sc1.Post(ProgressBar, "-1,100," + TableName.Split(':')[0].ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,100," + TableName.Split(':')[0] + ",1/1");
                                         MessageBox.Show(message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         using (StreamWriter writeStream = new StreamWriter(Application.StartupPath + "\\log.txt", true))
                                         {
@@ -2639,7 +2639,7 @@ namespace MelvoRio
                                 {
                                     if (TableName.Split(':')[1] == "ALL")
                                     {
-                                        sc1.Post(ProgressBar, "100,-1," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "100,-1," + TableName + ",1/1");
                                         MySqlHelper.ConnectionStringManager = string.Format(
                                         "Server=" + dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "; UserId=root;Password=YOUR_DB_PASSWORD;Database={0};Allow Zero Datetime=true", s);
                                         StringBuilder sbdel = new StringBuilder();
@@ -2657,7 +2657,7 @@ namespace MelvoRio
                                         sbdel.Append("delete from  tab_product; --\n");
                                         sbdel.Append("delete from  tab_tag; --\n");
                                         sbdel.Append("delete from  tab_tax; --\n");
-                                        sc1.Post(ProgressBar, "-1,50," + TableName.ToString() + ",1/1");
+                                        sc1.Post(ProgressBar, "-1,50," + TableName + ",1/1");
                                         using (MySqlConnection conn = new MySqlConnection(MySqlHelper.ConnectionStringManager))
                                         {
                                             conn.Open();
@@ -2706,7 +2706,7 @@ namespace MelvoRio
                                                     conn.Close();
                                                 }
                                             }
-                                            sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                            sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                             MessageBox.Show(message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             using (StreamWriter writeStream = new StreamWriter(Application.StartupPath + "\\log.txt", true))
                                             {
@@ -2846,7 +2846,7 @@ namespace MelvoRio
                                     }
                                     for (int j = 0; j < dt.Columns.Count; j++)
                                     {
-                                        str += dt.Columns[j].ColumnName.ToString();
+                                        str += dt.Columns[j].ColumnName;
                                         if (j < dt.Columns.Count - 1)
                                         {
                                             str += dk;
@@ -2879,7 +2879,7 @@ namespace MelvoRio
                                 #endregion
 
 
-                                sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
                                 string strCmd = dgv.Rows[i].Cells["ipaddress"].Value.ToString() + "," + sqls;
                                 t = new Thread(DownFile);
                                 t.IsBackground = true;
@@ -2888,7 +2888,7 @@ namespace MelvoRio
                             }
                             else if (TableName == "" && sqls != "" && ids != "" && col == "" && row == "")
                             {
-                                sc1.Post(ProgressBar, "-1,100," + TableName.ToString() + ",1/1");
+                                sc1.Post(ProgressBar, "-1,100," + TableName + ",1/1");
 
                                 string strCmd = "";
                                 if (ids == "ui_dir")
