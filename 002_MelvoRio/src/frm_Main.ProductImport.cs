@@ -713,7 +713,7 @@ namespace MelvoRio
 
 
                         default:
-                             data += rm.GetString(tab.Columns[i].ColumnName.ToString());
+                             data += rm.GetString(tab.Columns[i].ColumnName);
                              break;
 
                    }
