@@ -1,4 +1,4 @@
-// The rest of Frm_LabelDesign's nested TextBox (Frm_LabelDesign.2.cs holds its enums, property
+// The rest of Frm_LabelDesign's nested TextBox (Frm_LabelDesign.TextAndPictures.cs holds its enums, property
 // filter and rotation): the fields and properties that NewRichTextBox sets, as the other label
 // designers' text fields have them; and the static text element (Label) that NewLabel places.
 using System.Collections;
