@@ -52,7 +52,7 @@ namespace MelvoRio
                      {
                          // Only field [1] is inspected, so a value without a comma has no type to
                          // read. A type not listed here leaves barCodeType as it was.
-                         switch (value.ToString().Split(new char[] { ',' })[1])
+                         switch (value.Split(new char[] { ',' })[1])
                          {
                              case "E30":
                                  barCodeType = BarCodeType.E30;
@@ -314,7 +314,7 @@ namespace MelvoRio
                                             paraExtra = "Price";
                                             if (speical == true)
                                             {
-                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + ((int)(dat.Value)).ToString() + ",";
+                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + dat.Value.ToString() + ",";
                                             }
                                             else
                                             {
@@ -326,7 +326,7 @@ namespace MelvoRio
                                             paraExtra = "Total_price";
                                             if (speical == true)
                                             {
-                                                SHR += "DATA,Total_price," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type +  "," + ((int)(dat.Value)).ToString() + ",";
+                                                SHR += "DATA,Total_price," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type +  "," + dat.Value.ToString() + ",";
                                             }
                                             else
                                             {
@@ -365,7 +365,7 @@ namespace MelvoRio
                                             // while the sample stays 4 digits.
                                             if (speical == true)
                                             {
-                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + ((int)(dat.Value) + 1).ToString() + ",";
+                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + (dat.Value + 1).ToString() + ",";
                                             }
                                             else
                                             {
@@ -380,7 +380,7 @@ namespace MelvoRio
                                                 paraExtra = "sale_total";
                                             if (speical == true)
                                             {
-                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + ((int)(dat.Value) + 1).ToString() + ",";
+                                                SHR += "DATA," + paraExtra + "," + "012345678911121314151617181920".Substring(0, dat.Value) + "," + shr_type + "," + (dat.Value + 1).ToString() + ",";
                                             }
                                             else
                                             {
@@ -686,7 +686,7 @@ namespace MelvoRio
                                         // table, and the letter goes into Code as text. Longer
                                         // keys are the GUID keys of literal characters.
                                         default:
-                                        if(dat.Key.ToString().Length<2)
+                                        if(dat.Key.Length<2)
                                         {
                                             SHR += "TEXT," + dat.Key + ",";
                                             sText += dat.Value;
@@ -705,7 +705,7 @@ namespace MelvoRio
                         // This strips the comma after the last entry. SHR must hold at least one
                         // comma here, because LastIndexOf returns -1 on a string with none and
                         // Remove(-1, 1) throws.
-                        SHR = SHR.Remove(SHR.ToString().LastIndexOf(','), 1);
+                        SHR = SHR.Remove(SHR.LastIndexOf(','), 1);
 
 
                          // The base control draws from Code and Text. Both are set only after the
