@@ -238,17 +238,17 @@ namespace MelvoRio
                     {
                         // TEXT values go into the pattern literally, so fixed digits keep their
                         // own characters.
-                        if (content[i].ToString() == "TEXT")//判斷是否為靜態文字
+                        if (content[i] == "TEXT")//判斷是否為靜態文字
                         {
                             c += content[i + 1];//取得靜態文字
                             sum.Add("TEXT");
                             sum.Add(content[i + 1]);
 
-                            code += content[i + 1].ToString();
+                            code += content[i + 1];
                         }
                         else
                         {
-                            if (content[i].ToString() == "DATA")//判斷是否為靜動態文字
+                            if (content[i] == "DATA")//判斷是否為靜動態文字
                             {
                                     c += content[i + 2];
                                     sum.Add("DATA");
@@ -612,7 +612,7 @@ namespace MelvoRio
                                 }
                             }
 
-                            else if ("SUM".Equals(content[i].ToString()))
+                            else if ("SUM".Equals(content[i]))
                             {
                                 // Each SUM adds a single U to the pattern as the checksum slot,
                                 // whatever the mode. "Atron" and "N" choose their own modes, and
@@ -776,7 +776,7 @@ namespace MelvoRio
 
                         for (int i = 0; i < content.Count; i++)
                     {
-                        if (content[i].ToString() == "TEXT")
+                        if (content[i] == "TEXT")
                         {
                             c += content[i + 1];
                             sum.Add("TEXT");
@@ -784,7 +784,7 @@ namespace MelvoRio
                         }
                         else
                         {
-                            if (content[i].ToString() == "DATA")
+                            if (content[i] == "DATA")
                             {
                                 c += content[i + 2];
                                 sum.Add("DATA");

@@ -573,14 +573,14 @@ namespace MelvoRio
 					List<string> BarCodeContent = new List<string>();
 					for (int i = 0; i < content.Count; i++)
 					{
-						if (content[i].ToString() == "TEXT")
+						if (content[i] == "TEXT")
 						{
 							BarContents += content[i + 1];
 							BarCodeContent.Add("TEXT");
 							BarCodeContent.Add(content[i + 1]);
-							BarContent2 += content[i + 1].ToString();
+							BarContent2 += content[i + 1];
 						}
-						else if (content[i].ToString() == "DATA")
+						else if (content[i] == "DATA")
 						{
 							BarContents += content[i + 2];
 							BarCodeContent.Add("DATA");
@@ -719,13 +719,13 @@ namespace MelvoRio
 					string CC = "";
 					for (int i = 0; i < content.Count; i++)
 					{
-						if (content[i].ToString() == "TEXT")
+						if (content[i] == "TEXT")
 						{
 							BarContent += content[i + 1];
 							BarCodeContent.Add("TEXT");
 							BarCodeContent.Add(content[i + 1]);
 						}
-						else if (content[i].ToString() == "DATA")
+						else if (content[i] == "DATA")
 						{
 							BarContent += content[i + 2];
 							BarCodeContent.Add("DATA");

@@ -74,13 +74,13 @@ namespace MelvoRio.Industry
                     // than four following tokens throws and ends the method with Err21.
                     for (int i = 0; i < content.Count; i++)
                     {
-                        if (content[i].ToString() == "TEXT")
+                        if (content[i] == "TEXT")
                         {
                             value += content[i + 1];
                             list.Add("TEXT");
                             list.Add(content[i + 1]);
                         }
-                        else if (content[i].ToString() == "DATA")
+                        else if (content[i] == "DATA")
                         {
                             value += content[i + 2];
                             list.Add("DATA");
