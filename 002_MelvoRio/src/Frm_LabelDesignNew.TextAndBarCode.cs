@@ -948,7 +948,7 @@ namespace MelvoRio
 							}
 							// This drops the trailing comma added by the loop. When paravalue has
 							// three fields or fewer, text2 is empty and the Code is set empty.
-							base.Code = (text2.Length > 0) ? text2.Remove(text2.ToString().LastIndexOf(','), 1) : text2;
+							base.Code = (text2.Length > 0) ? text2.Remove(text2.LastIndexOf(','), 1) : text2;
 							base.Text = text3;
 							return;
 						}
