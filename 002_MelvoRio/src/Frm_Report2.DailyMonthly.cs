@@ -100,7 +100,7 @@ namespace MelvoRio
             {
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    Data += dt.Columns[i].ColumnName.ToString();  //设置输出列名
+                    Data += dt.Columns[i].ColumnName;  //设置输出列名
                     if (i < dt.Columns.Count - 1)
                     {
                         Data += ",";//每个数据之间用逗号隔开
@@ -135,7 +135,7 @@ namespace MelvoRio
             {
                 for (int i = 0; i < dt1.Columns.Count; i++)
                 {
-                    Data += dt1.Columns[i].ColumnName.ToString();
+                    Data += dt1.Columns[i].ColumnName;
                     if (i < dt1.Columns.Count - 1)
                     {
                         Data += ",";
