@@ -237,7 +237,7 @@ namespace MelvoRio.IP20
             str4Send.Append(dt.Rows[i][ModelProducts.C_PrintFormat._name].ToString() + cm);
             str4Send.Append(Comma_Dot(dt.Rows[i][ModelProducts.C_Price._name].ToString()) + cm);
             str4Send.Append(GetPriceUnitText(dt.Rows[i][ModelProducts.C_PriceUnit._name].ToString()) + cm);
-            string pcs = dt.Rows[i][ModelProducts.C_Pcs._name].ToString().ToString();
+            string pcs = dt.Rows[i][ModelProducts.C_Pcs._name].ToString();
             // Type "1" products get a default piece count of 1 and all other types get 0 when the
             // field is empty.
             if (dt.Rows[i][ModelProducts.C_Type._name].ToString() == "1")
