@@ -600,7 +600,7 @@ namespace MelvoRio.IP20
                         byte[] startResponse = GetScaleResponse(ioNetStream, 14);
                         byte[] readStartPack = new byte[2] { startResponse[6], startResponse[7] };
                         OStatus startStatus = ResponseStatus(startResponse);
-                        int startErrorPack = (int)BitConverter.ToInt16(readStartPack, 0);
+                        int startErrorPack = BitConverter.ToInt16(readStartPack, 0);
                         if (startStatus == OStatus.ok)
                         {
                             int package = 512;
