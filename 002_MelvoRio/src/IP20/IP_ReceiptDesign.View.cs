@@ -1,6 +1,6 @@
 // The part of the IP20 receipt designer that the tree lacks: its view (InitializeComponent over the
-// controls that IP_ReceiptDesign.cs declares, wired to the handlers of IP_ReceiptDesign.3-.5.cs and
-// ip_receiptdesign.2.cs), the element kit it places, and the element factories its layout reader
+// controls that IP_ReceiptDesign.cs declares, wired to the handlers of IP_ReceiptDesign.LayoutFile.cs,
+// .Menus.cs and .Pictures.cs), the element kit it places, and the element factories its layout reader
 // and menus call. The layout file is Receipt\<format number>.fmt in the project folder: records
 // P (page), TB (fixed text or data field), B (barcode), QR (QR code), G (picture) and NEXT (section
 // break, drawn as a line), in the form MakeString writes and ReadFile reads.
