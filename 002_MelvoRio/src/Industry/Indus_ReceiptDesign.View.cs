@@ -1,7 +1,7 @@
 // The view of the Industry receipt designer: its InitializeComponent is missing from the tree, so
 // this builds the controls that Indus_ReceiptDesign.cs declares and its code uses, wired to the
-// handlers of Indus_ReceiptDesign.2-.5. The tree's node names are the keys that language() and
-// skinTreeView1_DoubleClick read.
+// handlers of Indus_ReceiptDesign.Elements, .Menus and .Pictures. The tree's node names are the
+// keys that language() and skinTreeView1_DoubleClick read.
 using System;
 using System.Drawing;
 using System.Linq;
