@@ -1,6 +1,7 @@
 // The view of the receipt designer (the (string) version that the main window opens): its
 // InitializeComponent is missing from the tree, so this holds the controls that its code uses,
-// wired to the handlers in frm_ReceiptDesign.2-.7 and its Designer file.
+// wired to the handlers in its other parts (frm_ReceiptDesign.Setup.cs, .LayoutFile.cs, .Menus.cs,
+// .Fields.cs) and its Designer file.
 using System;
 using System.Drawing;
 using System.Text.RegularExpressions;
