@@ -298,46 +298,46 @@ namespace MelvoRio
                                     {
                                         case "I":
                                             strMember = "barcode";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
 
                                         case "N":
                                             strMember = "Product_num";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
 
                                         case "P":
                                             strMember = "Price";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "T":
                                             strMember = "Total_price";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "W":
                                             strMember = "Net";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "D":
                                             strMember = "Branch ID";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
 
                                         case "S":
                                             strMember = "Scale ID";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "G":
                                             strMember = "Gross";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         // X and Y map to different members when scale is "L
                                         // Series".
@@ -350,8 +350,8 @@ namespace MelvoRio
                                             {
                                                 strMember = "sale_price";
                                             }
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "Y":
                                             if (scale == "L Series")
@@ -362,24 +362,24 @@ namespace MelvoRio
                                             {
                                                 strMember = "sale_total";
                                             }
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "B":
                                             strMember = "BarcodeDate";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
 
                                         case "E":
                                             strMember = "BarcodeExpDate";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "R":
                                             strMember = "serial_num";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         // C is counted like any other letter but emits nothing, so
                                         // its positions produce no field and no preview
@@ -392,7 +392,7 @@ namespace MelvoRio
                                             // An unmapped uppercase letter such as Z is keyed "Z"
                                             // with its count as the value, so it is written as the
                                             // letter repeated; a GUID key holds a character code.
-                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], (int)dr.Value) : ((char)dr.Value).ToString();
+                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], dr.Value) : ((char)dr.Value).ToString();
                                             Code += "TEXT," + lit + ",";
                                             str += lit;
                                             break;
@@ -404,48 +404,48 @@ namespace MelvoRio
                                     {
                                         case "N":
                                             strMember = "Product_code";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "P":
                                             strMember = "Price";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "W":
                                             strMember = "Net";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "U":
                                             strMember = "Unit Weight";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "A":
                                             strMember = "Count";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "T":
                                             strMember = "Gross";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "G":
                                             strMember = "total weight";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "B":
                                             strMember = "total count";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
                                         case "L":
                                             strMember = "List NO.";
-                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, (int)dr.Value) + "," + alignment + "," + dr.Value + ",";
-                                            str += "012345678911121314151617181920".Substring(0, (int)dr.Value);
+                                            Code += "DATA," + strMember + "," + "012345678911121314151617181920".Substring(0, dr.Value) + "," + alignment + "," + dr.Value + ",";
+                                            str += "012345678911121314151617181920".Substring(0, dr.Value);
                                             break;
 
                                         case "C":
@@ -454,7 +454,7 @@ namespace MelvoRio
                                         // (for example I, D, S) fall here with their count as the
                                         // value, the same as in the other branch.
                                         default:
-                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], (int)dr.Value) : ((char)dr.Value).ToString();
+                                            var lit = dr.Key.Length == 1 ? new string(dr.Key[0], dr.Value) : ((char)dr.Value).ToString();
                                             Code += "TEXT," + lit + ",";
                                             str += lit;
                                             break;
