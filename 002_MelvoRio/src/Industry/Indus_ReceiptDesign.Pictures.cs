@@ -179,7 +179,7 @@ namespace MelvoRio.Industry
 
         private void skinTreeView1_DoubleClick(object sender, EventArgs e)
         {
-            TreeNode node = ((TreeView)skinTreeView1).SelectedNode;
+            TreeNode node = skinTreeView1.SelectedNode;
             // Only leaf nodes add a field; double-clicking a group node that has children does
             // nothing.
             if (node.Nodes.Count > 0)
