@@ -249,7 +249,7 @@ namespace MelvoRio.Industry
 
                             }
                             // Drops the trailing comma left by the loop above.
-                            this.Code = CodeStr.Length > 0 ? CodeStr.Remove(CodeStr.ToString().LastIndexOf(','), 1) : CodeStr;
+                            this.Code = CodeStr.Length > 0 ? CodeStr.Remove(CodeStr.LastIndexOf(','), 1) : CodeStr;
                             this.Text = Text_;
                         }
                     }
