@@ -300,7 +300,7 @@ namespace MelvoRio.Industry
                             // exactly like a marker would start a new group.
                             for (int i = 0; i < content.Count; i++)
                             {
-                                if (content[i].ToString() == "TEXT")
+                                if (content[i] == "TEXT")
                                 {
                                     // A TEXT group is a marker followed by one value; reading i +
                                     // 1 assumes the marker is never the last item, otherwise the
@@ -308,9 +308,9 @@ namespace MelvoRio.Industry
                                     codedata += content[i + 1];
                                     BarCodeData.Add("TEXT");
                                     BarCodeData.Add(content[i + 1]);
-                                    test += content[i + 1].ToString();
+                                    test += content[i + 1];
                                 }
-                                else if (content[i].ToString() == "DATA")
+                                else if (content[i] == "DATA")
                                 {
                                     // A DATA group is five items: marker, field name, sample
                                     // value, a number, and a length. Only the sample value is
@@ -469,7 +469,7 @@ namespace MelvoRio.Industry
 
                             for (int i = 0; i < content.Count; i++)
                             {
-                                if (content[i].ToString() == "TEXT")
+                                if (content[i] == "TEXT")
                                 {
                                     {
                                         codedata += content[i + 1];
@@ -477,7 +477,7 @@ namespace MelvoRio.Industry
                                         qr_data.Add(content[i + 1]);
                                     }
                                 }
-                                else if (content[i].ToString() == "DATA")
+                                else if (content[i] == "DATA")
                                 {
                                     codedata += content[i + 2];
                                     qr_data.Add("DATA");
