@@ -228,7 +228,7 @@ namespace MelvoRio
                         Dictionary<string, int> w = new Dictionary<string, int>();
                         // Only the part before the first comma is used. The second Split cannot
                         // split it further, so lists always holds a single element.
-                        string[] lists = value.Split(',')[0].ToString().Split(',');
+                        string[] lists = value.Split(',')[0].Split(',');
 
                         char[] chrr = lists[0].ToCharArray();
                         List<string> BarCodeTypeList = new List<string>();
@@ -243,10 +243,10 @@ namespace MelvoRio
                         }
                         // A pattern with no uppercase letter has no fields. The whole prefix is
                         // then shown as the barcode text.
-                        if (!Regex.IsMatch(lists[0].ToString(), @"[A-Z]"))
+                        if (!Regex.IsMatch(lists[0], @"[A-Z]"))
                         {
-                            Code = @"TEXT," + lists[0].ToString();
-                            Text = lists[0].ToString();
+                            Code = @"TEXT," + lists[0];
+                            Text = lists[0];
 
                         }
                         else
@@ -469,7 +469,7 @@ namespace MelvoRio
                             // "TEXT,2,DATA,Price,012,0,3," becomes "TEXT,2,DATA,Price,012,0,3". If
                             // the pattern held only C letters, Code stays empty, LastIndexOf
                             // returns -1 and Remove throws.
-                            Code = Code.Remove(Code.ToString().LastIndexOf(','), 1);
+                            Code = Code.Remove(Code.LastIndexOf(','), 1);
                             this.Code = Code;
                             // The preview text is the literals and the sample digits concatenated
                             // in field order, and this becomes the visible barcode content.

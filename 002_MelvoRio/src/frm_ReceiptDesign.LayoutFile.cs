@@ -85,7 +85,7 @@ namespace MelvoRio
                             string barCodeEdit = null;
                             for (int i = 0; i < content.Count; i++)
                             {
-                                if (content[i].ToString() == "TEXT")
+                                if (content[i] == "TEXT")
                                 {
                                     // TEXT entries take two slots (marker, literal); the literal
                                     // is appended to the encoded data, so a TEXT marker in the
@@ -94,9 +94,9 @@ namespace MelvoRio
                                     list.Add("TEXT");
                                     list.Add(content[i + 1]);
 
-                                    barCodeEdit += content[i + 1].ToString();
+                                    barCodeEdit += content[i + 1];
                                 }
-                                else if (content[i].ToString() == "DATA")
+                                else if (content[i] == "DATA")
                                 {
                                     // DATA entries take five slots: marker, field name, sample
                                     // value, then two numbers. Only the sample value is encoded,
@@ -239,13 +239,13 @@ namespace MelvoRio
                         list.Add("QR");
                         for (int i = 0; i < content.Count; i++)
                         {
-                            if (content[i].ToString() == "TEXT")
+                            if (content[i] == "TEXT")
                             {
                                 content2 += content[i + 1];
                                 list.Add("TEXT");
                                 list.Add(content[i + 1]);
                             }
-                            else if (content[i].ToString() == "DATA")
+                            else if (content[i] == "DATA")
                             {
                                 content2 += content[i + 2];
                                 list.Add("DATA");
