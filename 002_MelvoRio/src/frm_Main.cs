@@ -11,7 +11,7 @@ using MelvoRio.Common;
 namespace MelvoRio
 {
     /// <summary>
-    /// The main window. Its body stands in Frm_IndusMain.cs (project database), frm_Main.MenusAndSending.cs,
+    /// The main window. Its body stands in frm_Main.Database.cs (project database), frm_Main.MenusAndSending.cs,
     /// frm_Main.ProductImport.cs and frm_Main.Buttons.cs (menus, buttons, timers); this part holds its
     /// state, its start and the helpers those files call.
     /// </summary>
