@@ -1,7 +1,7 @@
 // Stand-in scale for 002_MelvoRio (the electronic scales are devices and are not rebuilt).
 // `mono ScaleDevice.exe [port] [textPort] [folder] [host:port]` listens on 127.0.0.1: on port (2000, where
 // IPTrans and IndustryTrans connect) it answers the framed scale protocol of IPTransBase, on
-// textPort (1000, Frm_Scale_SelectIndus) the "post:/set:/get:" text commands. What is sent is
+// textPort (1000, Frm_Scale_Select) the "post:/set:/get:" text commands. What is sent is
 // kept in memory and in folder (one <type>.json a record type, received files as they are, a
 // firmware as firmware.bin, a language file as language<mark>_<name>.csv), and a receive gets it back.
 using System;
