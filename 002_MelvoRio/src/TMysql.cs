@@ -83,16 +83,23 @@ namespace MelvoRio
                 }
 
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 conn.Close();
             }
 
             return count;
+        }
+
+        /// <summary>
+        /// The value an insert sends for a cell: a number has its decimal comma turned into a dot,
+        /// e.g. "3,5" goes out as "3.5"; other text and nulls are sent as they are.
+        /// </summary>
+        internal static object ParameterValue(object cell)
+        {
+            string point = cell.ToString().Replace(",", ".");
+            decimal number;
+            return cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString();
         }
 
         /// <summary>
@@ -132,12 +139,7 @@ namespace MelvoRio
                     // column 1 is @p11_1.
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    // A number has its decimal comma turned into a dot, e.g. "3,5" goes out as
-                    // "3.5". Other text and nulls are sent as they are.
-                    object cell = dataTable.Rows[i][x];
-                    string point = cell.ToString().Replace(",", ".");
-                    decimal number;
-                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
+                    parameters.Add(new MySqlParameter(paramName, ParameterValue(dataTable.Rows[i][x])));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");
@@ -210,10 +212,7 @@ namespace MelvoRio
                 {
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    object cell = dataTable.Rows[i][x];
-                    string point = cell.ToString().Replace(",", ".");
-                    decimal number;
-                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
+                    parameters.Add(new MySqlParameter(paramName, ParameterValue(dataTable.Rows[i][x])));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");

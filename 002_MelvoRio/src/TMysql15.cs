@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace MelvoRio
@@ -82,10 +81,6 @@ namespace MelvoRio
                 }
 
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 conn.Close();
@@ -131,12 +126,7 @@ namespace MelvoRio
                     // column 1 is @p11_1.
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    // A number has its decimal comma turned into a dot, e.g. "3,5" goes out as
-                    // "3.5". Other text and nulls are sent as they are.
-                    object cell = dataTable.Rows[i][x];
-                    string point = cell.ToString().Replace(",", ".");
-                    decimal number;
-                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
+                    parameters.Add(new MySqlParameter(paramName, TMysql.ParameterValue(dataTable.Rows[i][x])));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");
@@ -209,10 +199,7 @@ namespace MelvoRio
                 {
                     string paramName = "@p" + i + "_" + x;
                     strSql.Append(paramName + ",");
-                    object cell = dataTable.Rows[i][x];
-                    string point = cell.ToString().Replace(",", ".");
-                    decimal number;
-                    parameters.Add(new MySqlParameter(paramName, cell == DBNull.Value ? cell : decimal.TryParse(point, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? point : cell.ToString()));
+                    parameters.Add(new MySqlParameter(paramName, TMysql.ParameterValue(dataTable.Rows[i][x])));
                 }
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
                 strSql.Append("),");
