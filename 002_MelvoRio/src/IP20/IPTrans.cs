@@ -28,6 +28,16 @@ namespace MelvoRio.IP20
     public partial class IPTrans : IPTransBase
     {
         /// <summary>
+        /// Reads into buffer; a scale that closed the connection ends the receive as failed
+        /// instead of leaving the caller's header loop spinning on empty reads.
+        /// </summary>
+        private static void ReadOrFail(NetworkStream ns, byte[] buffer)
+        {
+            if (ns.Read(buffer, 0, buffer.Length) <= 0)
+                throw new IOException("connection closed");
+        }
+
+        /// <summary>
         /// 发送Tcp包给秤完成商品从称到PC
         /// </summary>
         public void ScaleToPc()
@@ -86,10 +96,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             dateHead0 = dateHead1;
                             dateHead1 = headtemp[0];
                             if (dateHead0 == commandPrefix[0] && dateHead1 == commandPrefix[1])
@@ -134,10 +141,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             infoHead0 = infoHead1;
                             infoHead1 = headtemp[0];
                             if (infoHead0 == commandPrefix[0] && infoHead1 == commandPrefix[1])
@@ -191,10 +195,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -396,10 +397,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             dateHead0 = dateHead1;
                             dateHead1 = headtemp[0];
                             if (dateHead0 == commandPrefix[0] && dateHead1 == commandPrefix[1])
@@ -444,10 +442,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             infoHead0 = infoHead1;
                             infoHead1 = headtemp[0];
                             if (infoHead0 == commandPrefix[0] && infoHead1 == commandPrefix[1])
@@ -502,10 +497,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -654,10 +646,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -777,10 +766,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -924,10 +910,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1072,10 +1055,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1245,10 +1225,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1386,10 +1363,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1449,10 +1423,7 @@ namespace MelvoRio.IP20
                                         ilong = 0;
                                         PacketProcessLen_send++;
                                         byte[] headtemp = new byte[1];
-                                        if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                        {
-                                            throw new IOException("connection closed");
-                                        }
+                                        ReadOrFail(ns, headtemp);
                                         header0 = header01;
                                         header01 = headtemp[0];
                                         if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1648,10 +1619,7 @@ namespace MelvoRio.IP20
                         while (true)
                         {
                             byte[] headtemp = new byte[1];
-                            if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                            {
-                                throw new IOException("connection closed");
-                            }
+                            ReadOrFail(ns, headtemp);
                             header0 = header01;
                             header01 = headtemp[0];
                             if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1711,10 +1679,7 @@ namespace MelvoRio.IP20
                                         ilong = 0;
                                         PacketProcessLen_send++;
                                         byte[] headtemp = new byte[1];
-                                        if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                        {
-                                            throw new IOException("connection closed");
-                                        }
+                                        ReadOrFail(ns, headtemp);
                                         header0 = header01;
                                         header01 = headtemp[0];
                                         if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
@@ -1928,10 +1893,7 @@ namespace MelvoRio.IP20
                                 while (true)
                                 {
                                     byte[] headtemp = new byte[1];
-                                    if (ns.Read(headtemp, 0, headtemp.Length) <= 0)
-                                    {
-                                        throw new IOException("connection closed");
-                                    }
+                                    ReadOrFail(ns, headtemp);
                                     header0 = header01;
                                     header01 = headtemp[0];
                                     if (header0 == commandPrefix[0] && header01 == commandPrefix[1])
