@@ -432,7 +432,7 @@ namespace MelvoRio
         private void redoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             object obj = new ReceiptReturnData();
-            IDesignerCore.GetOffViewIns().Undo(ref obj);
+            IDesignerCore.GetOffViewIns().Redo(ref obj);
         }
 
         /// <summary>
