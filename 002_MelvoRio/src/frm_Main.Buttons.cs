@@ -198,7 +198,8 @@ namespace MelvoRio
                 //写东西
                 fs = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-                StringBuilder sbWrite = new StringBuilder();
+                // The text read above is written back, so the file keeps its contents.
+                StringBuilder sbWrite = new StringBuilder(sb.ToString());
 
                 sw.Write(sbWrite.ToString());
                 sw.Close();

@@ -213,5 +213,19 @@ namespace MelvoRio.Tests.Shell
                 Assert.Empty(missing);
             });
         }
+
+        [Fact]
+        public void MainWriteFile_KeepsTheFilesText()
+        {
+            ui.Run(() =>
+            {
+                ShowMain();
+                string file = Path.Combine(root, "layout.txt");
+                File.WriteAllText(file, "P,384,600\r\nNEXT\r\n");
+                Ui.Call(main, "MainWriteFile", file);
+                Assert.Empty(Messages);
+                Assert.Equal("P,384,600\r\nNEXT\r\n", File.ReadAllText(file));
+            });
+        }
     }
 }
