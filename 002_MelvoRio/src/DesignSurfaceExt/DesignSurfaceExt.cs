@@ -340,6 +340,7 @@ namespace MelvoRio.DesignSurfaceExt
             private List<KeyValuePair<Action, Action>> _open;
             private bool _replaying;
             private int _depth;
+            private readonly Dictionary<Control, Control> _parents = new Dictionary<Control, Control>();
 
             public UndoUnits(DesignSurfaceExt surface)
             {
@@ -380,6 +381,7 @@ namespace MelvoRio.DesignSurfaceExt
 
             private void TakeOff(Control c)
             {
+                if (c.Parent != null) _parents[c] = c.Parent;
                 c.Parent = null;
                 Host.Container.Remove(c);
             }
@@ -387,7 +389,8 @@ namespace MelvoRio.DesignSurfaceExt
             private void PutBack(Control c, string name)
             {
                 Host.Container.Add(c, name);
-                c.Parent = (Control)Host.RootComponent;
+                Control parent;
+                c.Parent = _parents.TryGetValue(c, out parent) ? parent : (Control)Host.RootComponent;
             }
 
             private void Record(Action undo, Action redo)

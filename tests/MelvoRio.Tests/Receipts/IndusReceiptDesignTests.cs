@@ -72,5 +72,33 @@ namespace MelvoRio.Tests.Receipts
                 p.Run(() => design.Close());
             }
         }
+
+        // Edit > Undo takes a new text off Home_Panel; Edit > Redo puts it back there, not behind the panel.
+        [Fact]
+        public void ATextUndoneAndRedone_StandsOnItsPanelAgain()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Indus_PrintFormatReceipt list = p.Show(() => new Indus_PrintFormatReceipt());
+                DataGridView dgv = Ui.Field<DataGridView>(list, "dgv");
+                p.Run(() =>
+                {
+                    ((Button)Ui.Find(list, "btn_Add")).PerformClick();
+                    dgv.CurrentCell = dgv.Rows[0].Cells["print_format_name"];
+                    dgv.Rows[0].Cells["print_format_num"].Value = 4;
+                    dgv.Rows[0].Cells["print_format_name"].Value = "Redo";
+                });
+                Indus_ReceiptDesign design = Design(p, list);
+                p.Run(() =>
+                {
+                    Pick(design, "tsmi_Receipt", "Text");
+                    Ui.Field<ToolStripMenuItem>(design, "undoToolStripMenuItem").PerformClick();
+                });
+                Assert.Empty(Placed(design).OfType<Indus_ReceiptDesign.Label>());
+                p.Run(() => Ui.Field<ToolStripMenuItem>(design, "redoToolStripMenuItem").PerformClick());
+                Assert.Single(Placed(design).OfType<Indus_ReceiptDesign.Label>());
+                p.Run(() => design.Close());
+            }
+        }
     }
 }
