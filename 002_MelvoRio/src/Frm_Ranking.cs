@@ -51,13 +51,17 @@ namespace MelvoRio
             {
                 nud_column.Value = column;
             }
-            // Refills 1 to 60 whatever type was restored.
-            cbo_start.Items.Clear();
-            cbo_end.Items.Clear();
-            for (int i = 1; i <= 60; i++)
+            // Fills 1 to 60 only when no type was restored; a restored type keeps the lists that
+            // cbo_type_SelectedIndexChanged built for it.
+            if (type == -1)
             {
-                cbo_start.Items.Add(i);
-                cbo_end.Items.Add(i);
+                cbo_start.Items.Clear();
+                cbo_end.Items.Clear();
+                for (int i = 1; i <= 60; i++)
+                {
+                    cbo_start.Items.Add(i);
+                    cbo_end.Items.Add(i);
+                }
             }
         }
 

@@ -74,5 +74,20 @@ namespace MelvoRio.Tests.Controls
             Assert.Equal("jia ge biao qian.png", NPinyin.Pinyin.GetPinyin("价格标签.png"));
             Assert.Equal("Logo_zhong guo 2.jpg", NPinyin.Pinyin.GetPinyin("Logo_中国 2.jpg"));
         }
+        // The ranking drop-down opened again on the letters type it was left on: its start and
+        // end lists are the letters, and the start and end it was left on stay.
+        [Fact]
+        public void Ranking_ReopenedOnLetters_ListsTheLettersAndKeepsItsStartAndEnd()
+        {
+            using (Frm_Ranking ranking = new Frm_Ranking { type = 1, start = "C", end = "F" })
+            {
+                Tests.Ui.Handler(ranking, "Frm_Sort_Load");
+                System.Windows.Forms.ComboBox start = (System.Windows.Forms.ComboBox)Tests.Ui.Find(ranking, "cbo_start");
+                System.Windows.Forms.ComboBox end = (System.Windows.Forms.ComboBox)Tests.Ui.Find(ranking, "cbo_end");
+                Assert.Equal(26, start.Items.Count);
+                Assert.Equal('A', start.Items[0]);
+                Assert.Equal("C|F", start.Text + "|" + end.Text);
+            }
+        }
     }
 }
