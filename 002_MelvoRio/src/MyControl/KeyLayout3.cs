@@ -134,12 +134,12 @@ namespace MelvoRio.MyControl
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            // Every key in Keys is tested, whatever its page, and there is no break. Each key
-            // whose rect contains the point is selected and raises KeyChanged, and all other keys
-            // are deselected.
+            // Only keys on mCurrentPage are tested, and there is no break. Each such key whose
+            // rect contains the point is selected and raises KeyChanged, and all other keys are
+            // deselected.
             foreach (DefinedKey key in Keys)
             {
-                if (key.rect.Contains(e.Location))
+                if (key.page == mCurrentPage && key.rect.Contains(e.Location))
                 {
                     key.selected = true;
                     this.Invalidate();
@@ -210,7 +210,8 @@ namespace MelvoRio.MyControl
 
         public void InvalidateLayout(int keyPage)
         {
-            // Sets the page used by the counting in OnPaint; selection and hover flags are kept.
+            // Sets the page used by the counting in OnPaint and by clicks; selection and hover
+            // flags are kept.
             mCurrentPage = keyPage;
             this.Invalidate();
         }

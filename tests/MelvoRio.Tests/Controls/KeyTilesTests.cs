@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using MelvoRio.IP20.Data;
 using Xunit;
@@ -94,6 +96,25 @@ namespace MelvoRio.Tests.Controls
             Ui.Sql("insert into t_Product5001(C00,C03) values('8','Pear')");
             again.setLabel("10", Common.APPUSER.AU_SY_VTS, "", "1");
             Assert.Equal("8|Pear", Text(again, "lb_pluNumber") + "|" + Text(again, "lb_pluName"));
+        }
+
+        [Fact]
+        public void KeyPad_AClickPicksOnlyTheKeyOfTheShownPage()
+        {
+            // Two keys in the same place of the grid, one on each page.
+            MyControl.KeyLayout3 pad = new MyControl.KeyLayout3();
+            pad.Keys.Add(new MyControl.KeyLayout3.DefinedKey { index = 1, page = 1, rect = new Rectangle(0, 0, 47, 60) });
+            pad.Keys.Add(new MyControl.KeyLayout3.DefinedKey { index = 41, page = 2, rect = new Rectangle(0, 0, 47, 60) });
+            List<int> picked = new List<int>();
+            pad.KeyChanged += (o, e) => picked.Add(e.Index);
+            Ui.Call(pad, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Assert.Equal(new[] { 1 }, picked);
+            Assert.Equal("True|False", pad.Keys[0].selected + "|" + pad.Keys[1].selected);
+
+            pad.InvalidateLayout(2);
+            Ui.Call(pad, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Assert.Equal(new[] { 1, 41 }, picked);
+            Assert.Equal("False|True", pad.Keys[0].selected + "|" + pad.Keys[1].selected);
         }
     }
 }
