@@ -1814,7 +1814,7 @@ namespace MelvoRio.IP20
 
                         if (tabtemp != null && tabtemp.Rows.Count > 0)
                         {
-                            tabtemp.TableName = CommonData.Table_Report;
+                            tabtemp.TableName = CommonData.Table_ReportReceipt;
                             returnOk = TMySQLite.FillDataTable_Delete_Commit(tabtemp);
                         }
                     }

@@ -4,11 +4,14 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using MelvoRio.Industry;
+using MelvoRio.IP20;
+using MelvoRio.IP20.Data;
 using Xunit;
 
 namespace MelvoRio.Tests.Reports
 {
-    /// <summary>The Industry report's "Scale to PC": the stand-in scale's records come into i_Report and the report shows them.</summary>
+    /// <summary>The Industry report's "Scale to PC": the stand-in scale's records come into i_Report and the report shows them;
+    /// the IP scales' receipt records come into t_ReportReceipt.</summary>
     public class ReportReceiveTests : IDisposable
     {
         readonly Ui fx = new Ui();
@@ -51,6 +54,31 @@ namespace MelvoRio.Tests.Reports
                 Ui.Handler(f, "btn_scaleTopc_Click");
 
                 Assert.Equal("1 0.75", Ui.Find(f, "lb_totalitems").Text + " " + Ui.Find(f, "lb_totalNet").Text);
+            });
+        }
+
+        [Fact]
+        public void AReceiptReportReceive_FillsTheReceiptTable_AndLeavesTheReportAlone()
+        {
+            fx.Run(() =>
+            {
+                fx.Show(() => new IP_Reports()).Close();
+                fx.Show(() => new IP_ReportReceipt()).Close();
+                Ui.Sql("insert into t_Report(C00,C01,C05,C09) values('1','2026-12-13','1.5','Apple')");
+                // A receipt record on the scale, put there as a send does.
+                DataTable records = new DataTable("report");
+                foreach (string c in new[] { "SerialNumber", "PLUNumber", "Date", "Time", "GNT", "ReslutWeight", "UnitPrice", "TotalPrice", "PriceUnit" }) records.Columns.Add(c);
+                records.Rows.Add("7", "2", "26-12-13", "10:00:00", "N", "0.75", "2", "1.5", "kg");
+                DataGridView grid = new DataGridView();
+                grid.Columns.Add("chk", "");
+                grid.Columns.Add("Result", "Result");
+                grid.Rows.Add();
+                new IndustryTrans(grid, 0, "report", records, "127.0.0.1", "", "", "", null).PcToScale_1();
+
+                new IPTrans(grid, 0, CommonData.Table_ReportReceipt, null, "127.0.0.1", "", "", "2026-12-13,2026-12-13", TDataSendCondition.none, null).ScaleToPc();
+
+                Assert.Equal("7 2026-12-13 0.75", Ui.Sql("select C00 || ' ' || C02 || ' ' || C05 from t_ReportReceipt"));
+                Assert.Equal("1 Apple", Ui.Sql("select count(*) || ' ' || max(C09) from t_Report"));
             });
         }
     }
