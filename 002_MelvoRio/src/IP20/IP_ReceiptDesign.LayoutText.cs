@@ -1456,6 +1456,73 @@ namespace MelvoRio.IP20
                                     sb.Append(control6.TabIndex.ToString());
                                     sb.Append("\r\n");
                                 }
+                                // Middle-section QR codes rebase Y to the upper divider, like its
+                                // other records; pictures keep their own Y, as in every section.
+                                if (control6.GetType().ToString().Contains("QRCode"))
+                                {
+                                    string[] array10 = ((QRCode)control6).Code.Split(new char[]
+                                    {
+                                        ','
+                                    });
+                                    sb.Append("QR");
+                                    sb.Append(",");
+                                    sb.Append((control6.Left < 0) ? 0 : control6.Left);
+                                    sb.Append(",");
+                                    sb.Append(control6.Top - Math.Min(list[0], list[1]));
+                                    sb.Append(",");
+                                    sb.Append(((QRCode)control6).Version);
+                                    sb.Append(",");
+                                    sb.Append(((QRCode)control6).MatrixSize);
+                                    sb.Append(",");
+                                    sb.Append(((QRCode)control6).FaultTolerant);
+                                    sb.Append(",");
+                                    if (((QRCode)control6).QRFormat != "" && ((QRCode)control6).QRFormat != null)
+                                    {
+                                        sb.Append(((QRCode)control6).QRType + ",");
+                                        using (SQLiteConnection sqliteConnection5 = new SQLiteConnection(Config.DataSource))
+                                        {
+                                            using (SQLiteCommand sqliteCommand5 = new SQLiteCommand())
+                                            {
+                                                sqliteCommand5.Connection = sqliteConnection5;
+                                                sqliteConnection5.Open();
+                                                SQLiteHelper sqliteHelper5 = new SQLiteHelper(sqliteCommand5);
+                                                this.dt = sqliteHelper5.Select("select paraname,paravalue from tab_replace where parakey='QR' and paraname=@name", new Dictionary<string, object> { { "@name", ((QRCode)control6).QRFormat } });
+                                                if (this.dt != null && this.dt.Rows.Count > 0)
+                                                {
+                                                    sb.Append(this.dt.Rows[0][1].ToString());
+                                                }
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        sb.Append(((QRCode)control6).QRType + ",");
+                                        for (int num4 = 0; num4 < array10.Length; num4++)
+                                        {
+                                            sb.Append(array10[num4]);
+                                            sb.Append(",");
+                                        }
+                                        sb.Remove(sb.ToString().LastIndexOf(','), 1);
+                                    }
+                                    sb.Append(",");
+                                    sb.Append(control6.TabIndex.ToString());
+                                    sb.Append("\r\n");
+                                }
+                                if (control6.GetType().ToString().Contains("Picture"))
+                                {
+                                    sb.Append("G");
+                                    sb.Append(",");
+                                    sb.Append((control6.Left < 0) ? 0 : control6.Left);
+                                    sb.Append(",");
+                                    sb.Append(control6.Top);
+                                    sb.Append(",");
+                                    sb.Append(control6.Width);
+                                    sb.Append(",");
+                                    sb.Append(control6.Height);
+                                    sb.Append(",");
+                                    sb.Append(((Picture)control6).ImageName);
+                                    sb.Append("\r\n");
+                                }
                             }
                         }
                         sb.Append("NEXT");

@@ -108,6 +108,37 @@ namespace MelvoRio.Tests.Receipts
         }
 
         [Fact]
+        public void AQRCodeAndAPictureBetweenTwoPageBreaksAreWrittenInTheMiddleSection()
+        {
+            using (Ui ui = new Ui())
+            {
+                Directory.CreateDirectory(Path.Combine(ui.Dir, "Receipt"));
+                IP_ReceiptDesign form = Open(ui);
+                ui.Run(() =>
+                {
+                    Pick(form, "tsmi_Receipt", "Page Break");
+                    Pick(form, "tsmi_Receipt", "Page Break");
+                    Pick(form, "tsmi_Receipt", "QRCode");
+                    Pick(form, "tsmi_Receipt", "Picture");
+                    Placed(form).OfType<IP_ReceiptDesign.QRCode>().Single().Location = new Point(20, 200);
+                    Placed(form).OfType<IP_ReceiptDesign.Picture>().Single().Location = new Point(200, 250);
+                });
+                ui.Run(() => Ui.Field<ToolStripItem>(form, "saveToolStripMenuItem").PerformClick());
+                string[] lines = File.ReadAllLines(Path.Combine(ui.Dir, "Receipt", "7.fmt"));
+                // The breaks at 148 and 297 make three sections; the QR code is written relative to the middle one.
+                Assert.Equal(new[] { "P,384,148", "NEXT", "P,384,149" }, lines.Take(3).ToArray());
+                Assert.StartsWith("QR,20,52,", lines[3]);
+                Assert.StartsWith("G,200,250,", lines[4]);
+                ui.Run(() => form.Close());
+
+                form = Open(ui);
+                List<Control> reopened = Placed(form);
+                Assert.Equal(new Point(20, 200), reopened.OfType<IP_ReceiptDesign.QRCode>().Single().Location);
+                Assert.Equal(new Point(200, 250), reopened.OfType<IP_ReceiptDesign.Picture>().Single().Location);
+            }
+        }
+
+        [Fact]
         public void TheUserPriceAndTotalPriceNodesPlaceTheirOwnFields()
         {
             using (Ui ui = new Ui())
