@@ -137,6 +137,24 @@ namespace MelvoRio.Tests.Reports
             });
         }
 
+        // The numbered rows as "No|IDGroups;", then the weights listed, smallest first.
+        static string DetailRows(Frm_Report2 f)
+        {
+            DataRow[] rows = Ui.Field<DataTable>(f, "dt1").Rows.Cast<DataRow>().ToArray();
+            return string.Concat(rows.Select(r => r[0] + "|" + r[1] + ";")) + " " + string.Join(",", rows.Select(r => Convert.ToDouble(r["Weight"])).OrderBy(w => w));
+        }
+
+        [Fact]
+        public void IDGroupDetail_AllGroups_ListsTheRecordsOfBothTablesNumberedInGroupOrder()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report2 f = Open();
+                f.GetIDGroupsDetail("All", "All", "2026-12-01", "2026-12-31");
+                Assert.Equal("1|A;2|A;3|A;4|B; 0.25,0.5,1.5,2", DetailRows(f));
+            });
+        }
+
         [Fact]
         public void DailyDetailExport_WritesTheDaysRecordsToTheChosenCsvFile()
         {
