@@ -156,6 +156,17 @@ namespace MelvoRio.Tests.Reports
         }
 
         [Fact]
+        public void IDGroupDetail_ARangeOfGroups_ListsOnlyThoseGroupsRecords()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report2 f = Open();
+                f.GetIDGroupsDetail("B", "B", "2026-11-01", "2026-12-31");
+                Assert.Equal("1|B;2|B; 0.5,4", DetailRows(f));
+            });
+        }
+
+        [Fact]
         public void DailyDetailExport_WritesTheDaysRecordsToTheChosenCsvFile()
         {
             fx.Run(() =>
