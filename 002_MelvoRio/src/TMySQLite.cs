@@ -666,7 +666,9 @@ namespace MelvoRio
 
                 for (int colIX = 1; colIX < dataTable.Columns.Count; colIX++)
                 {
-                    strSql.Append("'" + dataTable.Rows[rowIX].ItemArray[colIX].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0").Replace(",", ".").Replace("'","''") + "',");
+                    object cellValue = dataTable.Rows[rowIX].ItemArray[colIX];
+                    string cellText = cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
+                    strSql.Append("'" + cellText.Replace("'", "''") + "',");
                 }
 
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);

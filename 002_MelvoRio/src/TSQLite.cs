@@ -534,7 +534,9 @@ namespace MelvoRio
 
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
-                    strSqltytle.Append("'" + dataTable.Rows[i].ItemArray[j].ToString().Replace("True", "1").Replace("TRUE", "1").Replace("False", "0").Replace("FALSE", "0").Replace(",", ".").Replace("'", "''") + "',");
+                    object cellValue = dataTable.Rows[i].ItemArray[j];
+                    string cellText = cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
+                    strSqltytle.Append("'" + cellText.Replace("'", "''") + "',");
                 }
 
                 strSqltytle.Remove(strSqltytle.ToString().LastIndexOf(','), 1);

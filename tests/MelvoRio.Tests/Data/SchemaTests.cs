@@ -135,5 +135,25 @@ namespace MelvoRio.Tests.Data
             Assert.Equal(new object[] { 2L, "Net's weight", "Net's weight.fmt" }, dt.Rows[1].ItemArray);
             Assert.Equal("Total", dt.Rows[2][1]);
         }
+
+        [Fact]
+        public void BulkInserts_StoreTextAsItIs_AndAFlagAsADigit()
+        {
+            DATA.CREATEDATABASE("ALL");
+            DataTable products = new DataTable("TAB_PRODUCT");
+            products.Columns.Add("_ID");
+            products.Columns.Add("PRODUCT_NUM");
+            products.Columns.Add("PRODUCT_NAME");
+            products.Columns.Add("DISABLED", typeof(bool));
+            products.Rows.Add(null, "0001", "True blue, fresh", true);
+            Assert.True(TMySQLite.FillDataTableFrom1(products));
+            products.Columns.Remove("_ID");
+            products.Rows[0].ItemArray = new object[] { "0002", "Pears, FALSE ripe", false };
+            Assert.True(TSQLite.FillDataTable(products));
+
+            DataTable dt = Query("select PRODUCT_NAME, DISABLED + 0 from TAB_PRODUCT order by PRODUCT_NUM");
+            Assert.Equal(new object[] { "True blue, fresh", 1L }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Pears, FALSE ripe", 0L }, dt.Rows[1].ItemArray);
+        }
     }
 }
