@@ -787,6 +787,9 @@ namespace MelvoRio
 						string str = "";
 						foreach (KeyValuePair<char, int> kv in charDic)
 						{
+							// A symbol with no field name below (a check digit, a fixed
+							// character) carries an empty one, not the previous symbol's.
+							str = "";
 							if (scale != "Industnal")
 							{
 								switch (kv.Key)

@@ -47,6 +47,25 @@ namespace MelvoRio.Tests.Formats
         }
 
         [Fact]
+        public void ACheckDigitCarriesNoFieldNameOfItsOwn()
+        {
+            using (Ui p = new Ui(true))
+            {
+                // Industrial: N product code, W net weight, C the check digit, which has no field name.
+                Frm_BarCode1 form = p.Show(() => new Frm_BarCode1(""));
+                p.Run(() =>
+                {
+                    form.cbo_type.SelectedValue = "E30";
+                    Ui.Find(form, "cbo_Name").Text = "B2";
+                    Ui.Find(form, "txt_value").Text = "NNNNNWWWWWC";
+                });
+                Assert.Contains("B2", p.Click(form, "btn_Add"));
+                Assert.Equal("E30,0,BC,DATA,Product_code,01234,3,5,DATA,Net,01234,3,5,DATA,,0,3,1",
+                    Ui.Sql("select paravalue from tab_replace where paraname='B2'"));
+            }
+        }
+
+        [Fact]
         public void DownloadPutsTheFormatsIntoTheScalesTabReplace()
         {
             using (Ui p = new Ui(true))
