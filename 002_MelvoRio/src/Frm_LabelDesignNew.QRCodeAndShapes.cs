@@ -367,9 +367,9 @@ namespace MelvoRio
                 set
                 {
                     _Content = value;
-                    // This uses the same one-way placeholder rewrite as QRCode.Content. Code must
-                    // be non-null before Content is set.
-                    Code = Code.Replace("remark1", value).Replace("remark2", value).Replace("remark3", value).Replace("remark4", value).Replace("remark5", value).Replace("remark6", value).Replace("remark7", value).Replace("remark8", value);
+                    // This uses the same one-way placeholder rewrite as QRCode.Content. A fresh
+                    // QRDM has no Code yet, and then there is nothing to rewrite.
+                    Code = Code?.Replace("remark1", value).Replace("remark2", value).Replace("remark3", value).Replace("remark4", value).Replace("remark5", value).Replace("remark6", value).Replace("remark7", value).Replace("remark8", value);
                 }
             }
 

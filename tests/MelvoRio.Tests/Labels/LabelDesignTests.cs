@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,6 +56,21 @@ namespace MelvoRio.Tests.Labels
                 string[] after = null;
                 p.Run(() => after = Elements(again).Select(c => c.GetType().Name + "|" + c.Left + "," + c.Top + "|" + c.Size + "|" + c.Text).ToArray());
                 Assert.Equal(before, after);
+            }
+        }
+
+        [Fact]
+        public void AFreshQRDMTakesAContentBeforeItHasACode()
+        {
+            using (Ui p = new Ui())
+            {
+                // Picked in the property grid: a QRDM made bare has no Code for the content to rewrite.
+                Assert.Equal("remark2|", p.Run(() =>
+                {
+                    Frm_LabelDesignNew.QRDM q = new Frm_LabelDesignNew.QRDM();
+                    TypeDescriptor.GetProperties(q)["Content"].SetValue(q, "remark2");
+                    return q.Content + "|" + q.Code;
+                }));
             }
         }
     }
