@@ -721,10 +721,10 @@ namespace MelvoRio
                     string IpOrDomainName = "";
                     byte[] buffer = Encoding.ASCII.GetBytes(IpOrDomainName);
                     int Timeout = 120;
-                    // The grid can be emptied by a reload on the UI thread while this loop runs.
-                    // This check and the ones below end the pass rather than index a row that is
-                    // gone.
-                    if (dgv.RowCount==0)
+                    // The grid can be reloaded with fewer rows on the UI thread while this loop
+                    // runs. This check and the ones below end the pass rather than index a row
+                    // that is gone.
+                    if (i >= dgv.RowCount)
                         return;
                     System.Net.NetworkInformation.PingReply pingReply = ping.Send(dgv.Rows[i].Cells["ipaddress"].Value.ToString(), Timeout, buffer, pingOptions);
 
@@ -742,7 +742,7 @@ namespace MelvoRio
                                 Dictionary<string, object> dic2 = new Dictionary<string, object>();
                                 dic2["connectedstate"] = "TRUE";
                                 dic2["result"] = "TRUE";
-                                if (dgv.RowCount == 0)
+                                if (i >= dgv.RowCount)
                                 {
                                     conn.Close();
                                     return;
@@ -768,7 +768,7 @@ namespace MelvoRio
                                 Dictionary<string, object> dic2 = new Dictionary<string, object>();
                                 dic2["connectedstate"] = "FALSE";
                                 dic2["result"] = "FLASE";
-                                if (dgv.RowCount == 0)
+                                if (i >= dgv.RowCount)
                                     return;
                                 sh.Update(TableName, dic2, "id", dgv.Rows[i].Cells["id"].Value.ToString());
                                 conn.Close();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -91,6 +92,52 @@ namespace MelvoRio.Tests.Dialogs
                 p.Run(() => form.Close());
                 ping.Join();
                 Assert.Null(thrown);
+            }
+        }
+
+        [Fact]
+        public void ADepartmentChosenDuringAPingPass_EndsThePassRatherThanTheProgram()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Ui.Sql("insert into tab_department(department_num,department_name) values(1,'Bakery'),(2,'Fruit')");
+                Frm_Scale form = p.Show(() => new Frm_Scale { Name = "frm_Scale" });
+                // The window's own first pass ran on the empty grid; the scales come after it.
+                Thread.Sleep(1000);
+                Ui.Sql("insert into scales(branch_id,pos_no,scalename,ipaddress) values('1',11,'B1','127.0.0.1'),('1',12,'B2','127.0.0.1'),('2',21,'F1','127.0.0.1')");
+                p.Run(() => Frm_Scale.LoadData());
+                ListView depts = (ListView)Ui.Find(form, "lvw_Dept");
+                DataGridView dgv = Ui.Find(form, "pnl3").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(3, dgv.RowCount);
+
+                // A pass on a thread of the test, as ThreadFun runs it. While it writes the second
+                // row (B2) the user picks Fruit, which leaves one row (F1) in the grid.
+                Exception thrown = null;
+                Thread ping = null;
+                int opened = 0;
+                System.Data.SQLite.SQLiteConnectionEventHandler picked = (o, e) =>
+                {
+                    if (Thread.CurrentThread == ping && e.EventType == System.Data.SQLite.SQLiteConnectionEventType.Opened && ++opened == 2)
+                        p.Run(() => depts.Items[2].Selected = true);
+                };
+                System.Data.SQLite.SQLiteConnection.Changed += picked;
+                try
+                {
+                    ping = new Thread(() => { try { Ui.Call(form, "Ping", new List<int>()); } catch (Exception e) { thrown = e; } });
+                    ping.Start();
+                    ping.Join();
+                }
+                finally
+                {
+                    System.Data.SQLite.SQLiteConnection.Changed -= picked;
+                }
+                string shown = p.Run(() => string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["scalename"].Value)));
+                // Show All again: the filter is kept for the next window.
+                p.Run(() => depts.Items[0].Selected = true);
+                Assert.Equal(2, opened);
+                Assert.Equal("F1", shown);
+                Assert.Null(thrown);
+                Assert.Equal("TRUE", Ui.Sql("select connectedstate from scales where scalename='F1'"));
             }
         }
     }
