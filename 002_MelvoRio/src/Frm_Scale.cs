@@ -726,9 +726,14 @@ namespace MelvoRio
                     // that is gone.
                     if (i >= dgv.RowCount)
                         return;
-                    System.Net.NetworkInformation.PingReply pingReply = ping.Send(dgv.Rows[i].Cells["ipaddress"].Value.ToString(), Timeout, buffer, pingOptions);
+                    System.Net.NetworkInformation.PingReply pingReply = null;
+                    // An address that does not resolve makes Send throw. That counts as a failed
+                    // reply, so the row is marked offline and the pass goes on.
+                    try { pingReply = ping.Send(dgv.Rows[i].Cells["ipaddress"].Value.ToString(), Timeout, buffer, pingOptions); }
+                    catch (PingException) { }
+                    catch (SocketException) { }
 
-                    if (pingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
+                    if (pingReply != null && pingReply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     {
                         p = 0;
                         using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection(Config.DataSource))

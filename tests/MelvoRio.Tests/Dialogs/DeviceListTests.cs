@@ -140,5 +140,27 @@ namespace MelvoRio.Tests.Dialogs
                 Assert.Equal("TRUE", Ui.Sql("select connectedstate from scales where scalename='F1'"));
             }
         }
+
+        [Fact]
+        public void AScaleWithAMistypedAddress_IsMarkedOffline_AndThePassGoesOn()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Frm_Scale form = p.Show(() => new Frm_Scale { Name = "frm_Scale" });
+                // The window's own first pass ran on the empty grid; the scales come after it.
+                Thread.Sleep(1000);
+                Ui.Sql("insert into scales(branch_id,pos_no,scalename,ipaddress,connectedstate) values('1',11,'A','127.0.0.1',''),('1',12,'B','192.168.1.300','')");
+                p.Run(() => Frm_Scale.LoadData());
+
+                // A pass on a thread of the test that sees what it throws, as ThreadFun runs it.
+                Exception thrown = null;
+                Thread ping = new Thread(() => { try { Ui.Call(form, "Ping", new List<int>()); } catch (Exception e) { thrown = e; } });
+                ping.Start();
+                ping.Join();
+                Assert.Null(thrown);
+                Assert.Equal("FALSE", Ui.Sql("select connectedstate from scales where scalename='B'"));
+                Assert.Equal("TRUE", Ui.Sql("select connectedstate from scales where scalename='A'"));
+            }
+        }
     }
 }
