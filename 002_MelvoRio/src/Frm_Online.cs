@@ -137,6 +137,9 @@ namespace MelvoRio
                     {
                         try
                         {
+                            // A connection that gives no answer in time ends in the catch below,
+                            // as one that fails does.
+                            dictConn[connect[a]].ReceiveTimeout = TCommon.timeWait;
                             dictConn[connect[a]].Send(Encoding.Default.GetBytes("get:scale_info\r\n"));
                             bytes = dictConn[connect[a]].Receive(recvBytes, recvBytes.Length, SocketFlags.None);
                         }

@@ -72,5 +72,37 @@ namespace MelvoRio.Tests.Dialogs
                 }
             }
         }
+
+        [Fact]
+        public void Online_AConnectionThatDoesNotAnswerTheModelQuery_IsLetGo()
+        {
+            string known = Path.Combine(Application.StartupPath, "IP.TXT");
+            File.Delete(known);
+            using (Ui p = new Ui())
+            // A device that connects to the program's port 1000 and never answers; closed at the
+            // end, it frees a window that is still waiting for it.
+            using (System.Net.Sockets.TcpClient silent = new System.Net.Sockets.TcpClient())
+            {
+                try
+                {
+                    Frm_Online f = p.Show(() => new Frm_Online());
+                    silent.Connect("127.0.0.1", 1000);
+                    Ui.WaitFor(() => p.Run(() => Ui.Field<List<string>>(f, "connect").Count > 0 ? "" : null));
+                    // F5 looks again, as the window's timer does every ten seconds.
+                    bool done = false;
+                    p.Post(() => { Ui.Call(f, "Frm_Online_KeyDown", null, new KeyEventArgs(Keys.F5)); done = true; });
+                    Ui.WaitFor(() => done ? "" : null);
+                    p.Run(() =>
+                    {
+                        Assert.Empty(Ui.Field<List<string>>(f, "connect"));
+                        Assert.Empty(Ui.Field<List<string>>(f, "ip"));
+                    });
+                }
+                finally
+                {
+                    File.Delete(known);
+                }
+            }
+        }
     }
 }
