@@ -558,6 +558,13 @@ namespace MelvoRio
                 return false;
             }
         }
+        /// <summary>A cell as the bulk inserts write it: a flag as 1/0, text as it is, and a number with a
+        /// point for its comma.</summary>
+        internal static string CellText(object cellValue)
+        {
+            return cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
+        }
+
         /// <summary>
         /// 直接由Datatabe添加
         /// </summary>
@@ -592,9 +599,7 @@ namespace MelvoRio
 
                 for (int colIX = 0; colIX < dataTable.Columns.Count; colIX++)
                 {
-                    object cellValue = dataTable.Rows[rowIX].ItemArray[colIX];
-                    string cellText = cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
-                    strSql.Append("'" + cellText.Replace("'", "''") + "',");
+                    strSql.Append("'" + CellText(dataTable.Rows[rowIX].ItemArray[colIX]).Replace("'", "''") + "',");
                 }
 
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);
@@ -666,9 +671,7 @@ namespace MelvoRio
 
                 for (int colIX = 1; colIX < dataTable.Columns.Count; colIX++)
                 {
-                    object cellValue = dataTable.Rows[rowIX].ItemArray[colIX];
-                    string cellText = cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
-                    strSql.Append("'" + cellText.Replace("'", "''") + "',");
+                    strSql.Append("'" + CellText(dataTable.Rows[rowIX].ItemArray[colIX]).Replace("'", "''") + "',");
                 }
 
                 strSql.Remove(strSql.ToString().LastIndexOf(','), 1);

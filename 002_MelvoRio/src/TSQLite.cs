@@ -534,9 +534,7 @@ namespace MelvoRio
 
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
-                    object cellValue = dataTable.Rows[i].ItemArray[j];
-                    string cellText = cellValue is bool ? ((bool)cellValue ? "1" : "0") : cellValue is string ? (string)cellValue : cellValue.ToString().Replace(",", ".");
-                    strSqltytle.Append("'" + cellText.Replace("'", "''") + "',");
+                    strSqltytle.Append("'" + TMySQLite.CellText(dataTable.Rows[i].ItemArray[j]).Replace("'", "''") + "',");
                 }
 
                 strSqltytle.Remove(strSqltytle.ToString().LastIndexOf(','), 1);
