@@ -35,20 +35,27 @@ namespace MelvoRio.Tests.Receipts
             return design;
         }
 
+        // A format added on the list window under this number and name.
+        static Indus_PrintFormatReceipt Listed(Ui p, int num, string name)
+        {
+            Indus_PrintFormatReceipt list = p.Show(() => new Indus_PrintFormatReceipt());
+            DataGridView dgv = Ui.Field<DataGridView>(list, "dgv");
+            p.Run(() =>
+            {
+                ((Button)Ui.Find(list, "btn_Add")).PerformClick();
+                dgv.CurrentCell = dgv.Rows[0].Cells["print_format_name"];
+                dgv.Rows[0].Cells["print_format_num"].Value = num;
+                dgv.Rows[0].Cells["print_format_name"].Value = name;
+            });
+            return list;
+        }
+
         [Fact]
         public void AReceiptFormatIsListedDesignedSavedAndReopened()
         {
             using (Ui p = new Ui(true))
             {
-                Indus_PrintFormatReceipt list = p.Show(() => new Indus_PrintFormatReceipt());
-                DataGridView dgv = Ui.Field<DataGridView>(list, "dgv");
-                p.Run(() =>
-                {
-                    ((Button)Ui.Find(list, "btn_Add")).PerformClick();
-                    dgv.CurrentCell = dgv.Rows[0].Cells["print_format_name"];
-                    dgv.Rows[0].Cells["print_format_num"].Value = 3;
-                    dgv.Rows[0].Cells["print_format_name"].Value = "Shop";
-                });
+                Indus_PrintFormatReceipt list = Listed(p, 3, "Shop");
                 Indus_ReceiptDesign design = Design(p, list);
                 Assert.Equal("Shop.fmt", Ui.Sql("select file_name from tab_print_format2 where print_format_num=3"));
                 p.Run(() =>
@@ -79,15 +86,7 @@ namespace MelvoRio.Tests.Receipts
         {
             using (Ui p = new Ui(true))
             {
-                Indus_PrintFormatReceipt list = p.Show(() => new Indus_PrintFormatReceipt());
-                DataGridView dgv = Ui.Field<DataGridView>(list, "dgv");
-                p.Run(() =>
-                {
-                    ((Button)Ui.Find(list, "btn_Add")).PerformClick();
-                    dgv.CurrentCell = dgv.Rows[0].Cells["print_format_name"];
-                    dgv.Rows[0].Cells["print_format_num"].Value = 4;
-                    dgv.Rows[0].Cells["print_format_name"].Value = "Redo";
-                });
+                Indus_PrintFormatReceipt list = Listed(p, 4, "Redo");
                 Indus_ReceiptDesign design = Design(p, list);
                 p.Run(() =>
                 {
