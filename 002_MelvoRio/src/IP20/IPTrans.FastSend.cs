@@ -35,13 +35,13 @@ namespace MelvoRio.IP20
                 System.Data.DataTable dt = _DataTable;
 
                 client = new TcpClient(AddressFamily.InterNetwork);
-                // TCommon.timeWait is used both as socket timeouts here and as seconds for the
-                // connect wait below.
+                // TCommon.timeWait, in milliseconds, is used both as socket timeouts here and as
+                // the connect wait below.
                 client.ReceiveTimeout = TCommon.timeWait;
                 client.SendTimeout = TCommon.timeWait;
 
                 IAsyncResult ar = client.BeginConnect(_IP,_Port, null, null);
-                bool connectSuccess = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool connectSuccess = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 // Success is judged from Connected after the wait rather than from the wait
                 // result; EndConnect is only reached once the socket is connected.

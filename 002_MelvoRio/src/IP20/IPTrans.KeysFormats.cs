@@ -31,13 +31,13 @@ namespace MelvoRio.IP20 {
                 sc1.Post(ProgressGrid, "initializing,1");
                 DataTable dt = null;
 
-                // IPv4 only. The same TCommon.timeWait value is used for the socket timeouts and,
-                // as seconds, for the connect wait.
+                // IPv4 only. The same TCommon.timeWait value, in milliseconds, is used for the
+                // socket timeouts and for the connect wait.
                 client = new TcpClient(AddressFamily.InterNetwork);
                 client.ReceiveTimeout = TCommon.timeWait;
                 client.SendTimeout = TCommon.timeWait;
                 IAsyncResult iar = client.BeginConnect(_IP, _Port, null, null);
-                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 // Connected is tested instead of the WaitOne result, so a connect that is still
                 // pending after the wait counts as failure and ends in textFail.
@@ -240,7 +240,7 @@ namespace MelvoRio.IP20 {
                 client.ReceiveTimeout = TCommon.timeWait;
                 client.SendTimeout = TCommon.timeWait;
                 IAsyncResult iar = client.BeginConnect(_IP, _Port, null, null);
-                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 if (client.Connected) {
                     client.EndConnect(iar);
@@ -346,7 +346,7 @@ namespace MelvoRio.IP20 {
                 client.ReceiveTimeout = TCommon.timeWait;
                 client.SendTimeout = TCommon.timeWait;
                 IAsyncResult iar = client.BeginConnect(_IP, _Port, null, null);
-                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 if (client.Connected) {
                     client.EndConnect(iar);
@@ -481,7 +481,7 @@ namespace MelvoRio.IP20 {
                 client.ReceiveTimeout = TCommon.timeWait;
                 client.SendTimeout = TCommon.timeWait;
                 IAsyncResult iar = client.BeginConnect(_IP, _Port, null, null);
-                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 if (client.Connected) {
                     sc1.Post(ProgressGrid, "1%,1");
@@ -670,7 +670,7 @@ namespace MelvoRio.IP20 {
                     client.ReceiveTimeout = TCommon.timeWait;
                     client.SendTimeout = TCommon.timeWait;
                     IAsyncResult iar = client.BeginConnect(_IP, _Port, null, null);
-                    bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    bool success = iar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                     if (client.Connected) {
                         sc1.Post(ProgressGrid, "1%,1");

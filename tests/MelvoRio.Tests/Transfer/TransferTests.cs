@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -156,6 +157,34 @@ namespace MelvoRio.Tests.Transfer
             {
                 TCommon.timeWait = oldWait;
                 silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void AScaleThatDoesNotTakeTheConnection_IsReportedFailedOnceTheWaitIsOver()
+        {
+            int oldWait = TCommon.timeWait;
+            // With no backlog the listener holds one connection it does not take; the next
+            // connect gets no answer and stays pending.
+            TcpListener full = new TcpListener(IPAddress.Parse("127.0.0.2"), IPTransBase.ScalePort);
+            full.Start(0);
+            TcpClient held = new TcpClient("127.0.0.2", IPTransBase.ScalePort);
+            try
+            {
+                TCommon.timeWait = 1000;
+                DataTable headerFooter = new DataTable(CommonData.Table_ReceiptHeaderFooter);
+                headerFooter.Rows.Add();
+                DataGridView dgv = Grid();
+                Stopwatch watch = Stopwatch.StartNew();
+                new IPTrans(dgv, 0, CommonData.Table_ReceiptHeaderFooter, headerFooter, "127.0.0.2", "", "", "", TDataSendCondition.none, null).PcToScale();
+                Assert.Equal("Fail", dgv.Rows[0].Cells[1].Value);
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "the 1000 ms wait took " + watch.Elapsed);
+            }
+            finally
+            {
+                TCommon.timeWait = oldWait;
+                held.Close();
+                full.Stop();
             }
         }
 
