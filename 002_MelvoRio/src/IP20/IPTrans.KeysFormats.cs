@@ -460,10 +460,10 @@ namespace MelvoRio.IP20 {
                     sr = new StreamReader(file, Encoding.GetEncoding(StrCoding));
                     sb = new StringBuilder();
                     string strLine = null;
-                    // Each line becomes a quoted JSON string followed by a comma. The trailing
-                    // comma is removed below, which makes the list the body of a JSON array.
+                    // Each line becomes a quoted, escaped JSON string followed by a comma. The
+                    // trailing comma is removed below, which makes the list the body of a JSON array.
                     while ((strLine = sr.ReadLine()) != null) {
-                        sb.Append("\"" + strLine + "\"");
+                        sb.Append(JsonConvert.ToString(strLine));
                         sb.Append(",");
                     }
                     // For an empty file, Length is 0, Remove(-1, 1) throws, and the empty catch
@@ -645,7 +645,7 @@ namespace MelvoRio.IP20 {
                             sb = new StringBuilder();
                             string strLine = null;
                             while ((strLine = sr.ReadLine()) != null) {
-                                sb.Append("\"" + strLine + "\"");
+                                sb.Append(JsonConvert.ToString(strLine));
                                 sb.Append(",");
                             }
                             sb.Remove(sb.Length - 1, 1);

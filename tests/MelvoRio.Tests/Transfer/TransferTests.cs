@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -185,6 +186,29 @@ namespace MelvoRio.Tests.Transfer
                 TCommon.timeWait = oldWait;
                 held.Close();
                 full.Stop();
+            }
+        }
+
+        [Fact]
+        public void ALabelWithQuotesAndBackslashes_ReachesTheScaleLineForLine()
+        {
+            string oldDirectory = Config.DataBaseDirectory;
+            Config.DataBaseDirectory = scale.Folder;
+            try
+            {
+                string[] lines = { "SIZE 60 mm,40 mm", "TEXT 10,10,\"3\",0,1,1,\"Apple\"", "PUTBMP 10,60,\"C:\\logo.bmp\"" };
+                Directory.CreateDirectory(Path.Combine(scale.Folder, "Label"));
+                File.WriteAllLines(Path.Combine(scale.Folder, "Label", "Quoted.lab"), lines);
+                DataGridView dgv = Grid();
+                new IPTrans(dgv, 0, CommonData.Table_Print_Format, null, "127.0.0.1", "", "3", "Quoted.lab", TDataSendCondition.none, null).PcToScale();
+
+                Assert.Equal("Successed", dgv.Rows[0].Cells[1].Value);
+                JArray arrived = JArray.Parse(File.ReadAllText(Path.Combine(scale.Folder, "scale", "labelformat.json")));
+                Assert.Equal(lines, arrived.Last.Select(l => (string)l));
+            }
+            finally
+            {
+                Config.DataBaseDirectory = oldDirectory;
             }
         }
 
