@@ -3,7 +3,7 @@ namespace MelvoRio
     /// <summary>Shared transfer settings and checks.</summary>
     public class TCommon
     {
-        /// <summary>Wait of a scale transfer: the socket timeouts read it as milliseconds, the connect waits as seconds.</summary>
+        /// <summary>Wait of a scale transfer: in milliseconds, for the socket timeouts and the connect waits alike.</summary>
         public static int timeWait = 5000;
 
         /// <summary>The same wait for a retry after a failed transfer.</summary>

@@ -45,7 +45,7 @@ namespace MelvoRio.IP20
                 TcpClient1.SendTimeout = TCommon.timeWait;
                 IAsyncResult ar = TcpClient1.BeginConnect(_IP, _Port, null, null);
 
-                bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
 
                 // Success is judged by Connected, not by the wait result. If the connect has not
                 // finished within timeWait, the method falls through to failure without calling
@@ -259,7 +259,7 @@ namespace MelvoRio.IP20
                     TcpClient1.ReceiveTimeout = TCommon.timeWait;
                     TcpClient1.SendTimeout = TCommon.timeWait;
                     IAsyncResult ar = TcpClient1.BeginConnect(_IP, _Port, null, null);
-                    bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (success)
                     {
                         TcpClient1.EndConnect(ar);
@@ -439,7 +439,7 @@ namespace MelvoRio.IP20
                     TcpClient1.ReceiveTimeout = TCommon.timeWait;
                     TcpClient1.SendTimeout = TCommon.timeWait;
                     IAsyncResult ar = TcpClient1.BeginConnect(_IP, _Port, null, null);
-                    bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (success)
                     {
                         TcpClient1.EndConnect(ar);
@@ -617,7 +617,7 @@ namespace MelvoRio.IP20
                 TcpClient1.ReceiveTimeout = TCommon.timeWait;
                 TcpClient1.SendTimeout = TCommon.timeWait;
                 IAsyncResult ar = TcpClient1.BeginConnect(_IP, _Port, null, null);
-                bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (success)
                 {
                     TcpClient1.EndConnect(ar);

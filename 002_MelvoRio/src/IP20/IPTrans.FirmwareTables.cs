@@ -65,9 +65,9 @@ namespace MelvoRio.IP20
                     tcpClient.ReceiveTimeout = TCommon.timeWait;
                     tcpClient.SendTimeout = TCommon.timeWait;
                     IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                    // TCommon.timeWait is used here as seconds, but the same value is given in
-                    // milliseconds to the socket and stream timeouts above and below.
-                    bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                    // TCommon.timeWait is used here in milliseconds, as it is given to the socket and
+                    // stream timeouts above and below.
+                    bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                     if (flag)
                     {
                         tcpClient.EndConnect(result);
@@ -288,7 +288,7 @@ namespace MelvoRio.IP20
                 tcpClient.ReceiveTimeout = TCommon.timeWait;
                 tcpClient.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 // Success here depends on tcpClient.Connected, not on the wait result. If the wait
                 // times out while the connect is still pending, the method logs a connect failure.
                 if (tcpClient.Connected)
@@ -434,7 +434,7 @@ namespace MelvoRio.IP20
                 tcpClient.ReceiveTimeout = TCommon.timeWait;
                 tcpClient.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(result);
@@ -556,7 +556,7 @@ namespace MelvoRio.IP20
                 tcpClient.ReceiveTimeout = TCommon.timeWait;
                 tcpClient.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(result);
@@ -685,7 +685,7 @@ namespace MelvoRio.IP20
                 tcpClient.ReceiveTimeout = TCommon.timeWait;
                 tcpClient.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(result);
@@ -732,7 +732,7 @@ namespace MelvoRio.IP20
                 tcpClient.ReceiveTimeout = TCommon.timeWait;
                 tcpClient.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool flag = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(result);

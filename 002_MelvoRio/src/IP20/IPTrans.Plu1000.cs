@@ -45,7 +45,7 @@ namespace MelvoRio.IP20
                 IAsyncResult asyncResult = tcpClient.BeginConnect(this._IP, this._Port, null, null);
                 // The wait result is not used. Whether the connection succeeded is decided only by
                 // tcpClient.Connected.
-                bool success = asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds((double)TCommon.timeWait));
+                bool success = asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds((double)TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(asyncResult);

@@ -52,7 +52,7 @@ namespace MelvoRio.IP20
                     {
                         // Each line of the file becomes one quoted JSON string, so the lines
                         // together form the "body" array built further down.
-                        sb.Append("\"" + buffer + "\"");
+                        sb.Append(JsonConvert.ToString(buffer));
                         sb.Append(",");
                     }
                     // Drops the comma left after the last element so the array is valid JSON.
@@ -72,7 +72,7 @@ namespace MelvoRio.IP20
                 tcpC.ReceiveTimeout = TCommon.timeWait;
                 tcpC.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpC.BeginConnect(_IP, _Port, null, null);
-                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (tcpC.Connected)
                 {
                     sc1.Post(ProgressGrid, "1%,1");
@@ -230,7 +230,7 @@ namespace MelvoRio.IP20
                 tcpC.ReceiveTimeout = TCommon.timeWait;
                 tcpC.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpC.BeginConnect(_IP, _Port, null, null);
-                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (tcpC.Connected)
                 {
 
@@ -478,7 +478,7 @@ namespace MelvoRio.IP20
 
                     foreach (var str in lines)
                     {
-                        sb.Append("\"" + str + "\"");
+                        sb.Append(JsonConvert.ToString(str));
                         sb.Append(",");
                     }
                     sb.Remove(sb.Length - 1, 1);
@@ -486,7 +486,7 @@ namespace MelvoRio.IP20
                     tcpC.ReceiveTimeout = TCommon.timeWait;
                     tcpC.SendTimeout = TCommon.timeWait;
                     IAsyncResult result = tcpC.BeginConnect(_IP, _Port, null, null);
-                    bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tcpC.Connected)
                     {
                         tcpC.EndConnect(result);
@@ -604,7 +604,7 @@ namespace MelvoRio.IP20
                 tcpC.ReceiveTimeout = TCommon.timeWait;
                 tcpC.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpC.BeginConnect(_IP, _Port, null, null);
-                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 // Unlike the other senders, this one branches on the WaitOne result rather than on
                 // Connected.
                 if (success)
@@ -785,7 +785,7 @@ namespace MelvoRio.IP20
                 tcpC.ReceiveTimeout = TCommon.timeWait;
                 tcpC.SendTimeout = TCommon.timeWait;
                 IAsyncResult result = tcpC.BeginConnect(_IP, _Port, null, null);
-                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (tcpC.Connected)
                 {
 

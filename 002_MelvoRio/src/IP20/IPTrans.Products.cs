@@ -286,7 +286,7 @@ namespace MelvoRio.IP20
                 IAsyncResult tcpLink = tcpClient.BeginConnect(_IP, _Port, null, null);
                 // WaitOne takes this value as seconds, while ReceiveTimeout, SendTimeout and
                 // ReadTimeout take the same value as milliseconds.
-                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWaitRetry));
+                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWaitRetry));
                 // Success is judged by Connected, not by the wait result. EndConnect is called
                 // only when the socket is connected.
                 if (tcpClient.Connected)
@@ -334,7 +334,7 @@ namespace MelvoRio.IP20
                 tcpClient.SendTimeout = TCommon.timeWait;
 
                 IAsyncResult tcpLink = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(tcpLink);
@@ -443,7 +443,7 @@ namespace MelvoRio.IP20
                 tcpClient.SendTimeout = TCommon.timeWait;
 
                 IAsyncResult tcpLink = tcpClient.BeginConnect(_IP, _Port, null, null);
-                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                 if (tcpClient.Connected)
                 {
                     tcpClient.EndConnect(tcpLink);
@@ -557,7 +557,7 @@ namespace MelvoRio.IP20
                     tcpClient.SendTimeout = TCommon.timeWait;
 
                     IAsyncResult tcpLink = tcpClient.BeginConnect(_IP, _Port, null, null);
-                    bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    bool teamLinED = tcpLink.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (teamLinED)
                     {
                         tcpClient.EndConnect(tcpLink);

@@ -65,7 +65,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -366,7 +366,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -616,7 +616,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -729,7 +729,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -873,7 +873,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -1018,7 +1018,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -1188,7 +1188,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -1334,7 +1334,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -1590,7 +1590,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);
@@ -1856,7 +1856,7 @@ namespace MelvoRio.IP20
                     tc.ReceiveTimeout = TCommon.timeWait;
                     tc.SendTimeout = TCommon.timeWait;
                     IAsyncResult connectResult = tc.BeginConnect(_IP, 2000, null, null);
-                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+                    connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
                     if (tc.Connected)
                     {
                         tc.EndConnect(connectResult);

@@ -35,7 +35,7 @@ namespace MelvoRio.Industry
             client.ReceiveTimeout = TCommon.timeWait;
             client.SendTimeout = TCommon.timeWait;
             IAsyncResult ar = client.BeginConnect(_IP, _Port, null, null);
-            ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(TCommon.timeWait));
+            ar.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(TCommon.timeWait));
             if (client.Connected)
                 client.EndConnect(ar);
             return client;
