@@ -166,6 +166,23 @@ namespace MelvoRio.Tests.Reports
             });
         }
 
+        // The weight and unit of each detail row, smallest weight first.
+        static string Units(Frm_Report2 f)
+        {
+            return string.Join(",", Ui.Field<DataTable>(f, "dt1").Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["Weight"])).Select(r => r["Weight"] + "" + r["Unit"]));
+        }
+
+        [Fact]
+        public void ClientDetail_ShowsTheUnitOfTheRecordsOfBothTables()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report2 f = Open();
+                f.GetClientDetail("Bob", "Bob", "2026-12-01", "2026-12-31");
+                Assert.Equal("0.25kg,1.5kg,2kg", Units(f));
+            });
+        }
+
         [Fact]
         public void DailyDetailExport_WritesTheDaysRecordsToTheChosenCsvFile()
         {
