@@ -83,22 +83,22 @@ namespace MelvoRio
                     if (From == "All" || To == "All")
                     {
                         // UNION ALL keeps every row from both tables, so a record present in both
-                        // appears twice. Weight unit codes 0, 1, 3, 4 and 5 become kg, g, lb, oz
-                        // and t. Any other code, including NULL, is shown as kg.
+                        // appears twice. Weight unit codes 0 to 4 become kg, g, lb, oz and t, as
+                        // for limit_unit. Any other code, including NULL, is shown as kg.
                         cmd.CommandText = "SELECT '0' No,client AS Client, weight AS Weight,weight_unit as Unit, result AS Result,pcs as Quantity,date(date) as Date," + strRecord_check_column + " FROM ( " +
                                               "SELECT pro_name, supplier, client, id1_name, id2_name, id3_name, id4_name, weight, " +
 
                         "CASE weight_unit WHEN '0' THEN 'kg' " +
                         "WHEN '1' THEN 'g' " +
-                        "WHEN '3' THEN 'lb' " +
-                        "WHEN '4' THEN 'oz' " +
-                        "WHEN '5' THEN 't' " +
+                        "WHEN '2' THEN 'lb' " +
+                        "WHEN '3' THEN 'oz' " +
+                        "WHEN '4' THEN 't' " +
                         "ELSE 'kg' END AS weight_unit, " +
 
                         "result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
                           "FROM record_check " +
                           "UNION ALL " +
-                          "SELECT pro_name, supplier, client, id1_name, id2_name, id3_name, id4_name, weight, CASE weight_unit WHEN '0' THEN 'kg' WHEN '1' THEN 'g' WHEN '3' THEN 'lb' WHEN '4' THEN 'oz' WHEN '5' THEN 't' ELSE 'kg' END AS weight_unit, result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
+                          "SELECT pro_name, supplier, client, id1_name, id2_name, id3_name, id4_name, weight, CASE weight_unit WHEN '0' THEN 'kg' WHEN '1' THEN 'g' WHEN '2' THEN 'lb' WHEN '3' THEN 'oz' WHEN '4' THEN 't' ELSE 'kg' END AS weight_unit, result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
                           "FROM temp_record_chk " +
                           ") a WHERE date >= datetime(@BeginDate) and date <= datetime(@EndDate) " +
                           "order by client;";
@@ -112,15 +112,15 @@ namespace MelvoRio
 
                          "CASE weight_unit WHEN '0' THEN 'kg' " +
                         "WHEN '1' THEN 'g' " +
-                        "WHEN '3' THEN 'lb' " +
-                        "WHEN '4' THEN 'oz' " +
-                        "WHEN '5' THEN 't' " +
+                        "WHEN '2' THEN 'lb' " +
+                        "WHEN '3' THEN 'oz' " +
+                        "WHEN '4' THEN 't' " +
                         "ELSE 'kg' END AS weight_unit, " +
 
                         "result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
                           "FROM record_check " +
                           "UNION ALL " +
-                          "SELECT pro_name, supplier, client, id1_name, id2_name, id3_name, id4_name, weight, CASE weight_unit WHEN '0' THEN 'kg' WHEN '1' THEN 'g' WHEN '3' THEN 'lb' WHEN '4' THEN 'oz' WHEN '5' THEN 't' ELSE 'kg' END AS weight_unit, result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
+                          "SELECT pro_name, supplier, client, id1_name, id2_name, id3_name, id4_name, weight, CASE weight_unit WHEN '0' THEN 'kg' WHEN '1' THEN 'g' WHEN '2' THEN 'lb' WHEN '3' THEN 'oz' WHEN '4' THEN 't' ELSE 'kg' END AS weight_unit, result, tare, date, time, user_name, hide, unit_weight, pcs, picture, idgroup_name, prt_list_no, id5_name, id6_name, hi_limit, low_limit, limit_unit, pro_code, pro_desc, cmpy_addr, cmpy_people, cmpy_tel, cmpy_desc, pro_abbr, use_date, third_date, pro_price_unit, product_groups, id1_remark, id2_remark, id3_remark, id4_remark, id5_remark, id6_remark, product_target, product_targetunit, product_percent, total_price, total_priceunit, product_target_current, cmpy_barcode, id1_barcode, id2_barcode, id3_barcode, id4_barcode, id5_barcode, id6_barcode, product_format_path, swift_serial " +
                           "FROM temp_record_chk " +
                           ") a WHERE client >= @From AND client <= @To AND date >= datetime(@BeginDate) and date <= datetime(@EndDate) " +
                           "order by client;";

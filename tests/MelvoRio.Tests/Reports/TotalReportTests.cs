@@ -184,6 +184,22 @@ namespace MelvoRio.Tests.Reports
         }
 
         [Fact]
+        public void UserAndClientDetail_ShowUnitCodes2To4AsLbOzAndT()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report2 f = Open();
+                Ui.Sql("insert into record_check(pro_name,client,weight,weight_unit,date,time,user_name,pcs) values"
+                    + "('Fig','Cy',1,1,'2026-12-13 00:00:00','10:00:00','cy',1),('Fig','Cy',2,2,'2026-12-13 00:00:00','10:00:00','cy',1),"
+                    + "('Fig','Cy',3,3,'2026-12-13 00:00:00','10:00:00','cy',1),('Fig','Cy',4,4,'2026-12-13 00:00:00','10:00:00','cy',1)");
+                f.GetUsernameDetail("cy", "cy", "2026-12-01", "2026-12-31");
+                Assert.Equal("1g,2lb,3oz,4t", Units(f));
+                f.GetClientDetail("Cy", "Cy", "2026-12-01", "2026-12-31");
+                Assert.Equal("1g,2lb,3oz,4t", Units(f));
+            });
+        }
+
+        [Fact]
         public void DailyDetailExport_WritesTheDaysRecordsToTheChosenCsvFile()
         {
             fx.Run(() =>
