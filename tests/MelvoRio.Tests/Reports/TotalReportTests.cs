@@ -200,6 +200,20 @@ namespace MelvoRio.Tests.Reports
         }
 
         [Fact]
+        public void UserDetail_ListsTheRecordsOfBothTables_AsTheUserSummaryCountsThem()
+        {
+            fx.Run(() =>
+            {
+                Frm_Report2 f = Open();
+                f.GetUsername("All", "All", "2026-12-01", "2026-12-31");
+                Assert.Equal("admin|1|2.0kg|2pcs;tech|3|2.25kg|3pcs;", Rows(f));
+                f.GetUsernameDetail("All", "All", "2026-12-01", "2026-12-31");
+                Assert.Equal("1|admin;2|tech;3|tech;4|tech; 0.25,0.5,1.5,2", DetailRows(f));
+                Assert.Equal("0.25kg,0.5kg,1.5kg,2kg", Units(f));
+            });
+        }
+
+        [Fact]
         public void DailyDetailExport_WritesTheDaysRecordsToTheChosenCsvFile()
         {
             fx.Run(() =>
