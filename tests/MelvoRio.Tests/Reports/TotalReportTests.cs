@@ -167,9 +167,9 @@ namespace MelvoRio.Tests.Reports
         }
 
         // The weight and unit of each detail row, smallest weight first.
-        static string Units(Frm_Report2 f)
+        static string Units(Frm_Report2 f, string table = "dt1")
         {
-            return string.Join(",", Ui.Field<DataTable>(f, "dt1").Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["Weight"])).Select(r => r["Weight"] + "" + r["Unit"]));
+            return string.Join(",", Ui.Field<DataTable>(f, table).Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["Weight"])).Select(r => r["Weight"] + "" + r["Unit"]));
         }
 
         [Fact]
@@ -184,7 +184,7 @@ namespace MelvoRio.Tests.Reports
         }
 
         [Fact]
-        public void UserAndClientDetail_ShowUnitCodes2To4AsLbOzAndT()
+        public void UserClientProductAndDailyDetail_ShowUnitCodes2To4AsLbOzAndT()
         {
             fx.Run(() =>
             {
@@ -196,6 +196,10 @@ namespace MelvoRio.Tests.Reports
                 Assert.Equal("1g,2lb,3oz,4t", Units(f));
                 f.GetClientDetail("Cy", "Cy", "2026-12-01", "2026-12-31");
                 Assert.Equal("1g,2lb,3oz,4t", Units(f));
+                f.GetProductDetail("Fig", "Fig", "2026-12-01", "2026-12-31");
+                Assert.Equal("1g,2lb,3oz,4t", Units(f));
+                f.GetDailyDetail("2026-12-13");
+                Assert.Equal("1g,1.5kg,2kg,2lb,3oz,4t", Units(f, "dt"));
             });
         }
 
