@@ -65,6 +65,45 @@ namespace MelvoRio.Tests.Dialogs
         }
 
         [Fact]
+        public void TheCheckedScaleIsTheOneDeleted_AfterARowIsDeletedOrADepartmentPicked()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Ui.Sql("insert into tab_department(department_num,department_name) values(1,'Bakery'),(2,'Fruit')");
+                Ui.Sql("insert into scales(branch_id,pos_no,scalename,ipaddress) values('1',11,'A','127.0.0.1'),('1',12,'B','127.0.0.1'),('1',13,'C','127.0.0.1')");
+                Frm_Scale form = p.Show(() => new Frm_Scale { Name = "frm_Scale" });
+                ListView depts = (ListView)Ui.Find(form, "lvw_Dept");
+                DataGridView dgv = Ui.Find(form, "pnl3").Controls.OfType<DataGridView>().Single();
+                Func<string> shown = () => p.Run(() => string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["scalename"].Value)));
+                Func<string> kept = () => Ui.Sql("select group_concat(scalename) from (select scalename from scales order by scalename)");
+                p.Answer = "Yes";
+
+                // B checked, then C deleted by its own Delete image: the reloaded grid shows none
+                // checked, and the bulk Delete deletes none.
+                Assert.Equal("C,B,A", shown());
+                ClickCell(p, dgv, "Select", 1);
+                ClickCell(p, dgv, "Delete", 0);
+                Assert.Equal("B,A", shown());
+                p.Click(form, "btn_Delete");
+                p.Run(() => { });
+                Assert.Equal("A,B", kept());
+
+                // F checked, then Bakery picked: the same.
+                Ui.Sql("insert into scales(branch_id,pos_no,scalename,ipaddress) values('2',21,'F','127.0.0.1'),('1',14,'D','127.0.0.1')");
+                p.Run(() => ((Button)Ui.Find(form, "btn_Search")).PerformClick());
+                Assert.Equal("D,F,B,A", shown());
+                ClickCell(p, dgv, "Select", 1);
+                p.Run(() => depts.Items[1].Selected = true);
+                Assert.Equal("D,B,A", shown());
+                p.Click(form, "btn_Delete");
+                p.Run(() => { });
+                // Show All again: the filter is kept for the next window.
+                p.Run(() => depts.Items[0].Selected = true);
+                Assert.Equal("A,B,D,F", kept());
+            }
+        }
+
+        [Fact]
         public void TheScalesTileListsTheDepartments_OneShowsItsScales_AndTheClosedWindowStopsItsPing()
         {
             using (Ui p = new Ui(true))
