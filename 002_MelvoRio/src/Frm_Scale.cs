@@ -999,6 +999,7 @@ namespace MelvoRio
                                                 Image myImage = Image.FromStream(strmImage);
                                                 System.IO.MemoryStream st = new System.IO.MemoryStream();
                                                 myImage.Save(st, ImageFormat.Png);
+                                                st.Position = 0;
                                                 myImage.Dispose();
                                                 Image myImage1 = Image.FromStream(st);
                                                 strmImage = null;
@@ -1034,6 +1035,7 @@ namespace MelvoRio
                                                 Image myImage = Image.FromStream(strmImage);
                                                 System.IO.MemoryStream st = new System.IO.MemoryStream();
                                                 myImage.Save(st, ImageFormat.Png);
+                                                st.Position = 0;
                                                 myImage.Dispose();
                                                 Image myImage1 = Image.FromStream(st);
                                                 strmImage = null;
