@@ -414,7 +414,6 @@ namespace MelvoRio
 					                        }
 					            		}
     								}
-                   				}
 	                            // This scan runs once per matching connection, so num1 can rise by
 	                            // more than one in a single call when several lst1 entries contain
 	                            // str3.
@@ -426,6 +425,7 @@ namespace MelvoRio
 	                            		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content11")+"  "+Environment.NewLine;
 	                            	}
 				            	}
+                   				}
                    			}
                     	}
                     	catch (Exception ex)
@@ -752,7 +752,6 @@ namespace MelvoRio
 					                        }
 					            		}
     								}
-                   				}
 	                            for(int i2 = 0; i2<dgv.RowCount; i2++)
 	                            {
 	                            	if(dgv.Rows[i2].Cells["ipaddress"].Value.ToString().Contains(str3))
@@ -761,6 +760,7 @@ namespace MelvoRio
 	                            		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content11")+"  "+Environment.NewLine;
 	                            	}
 				            	}
+                   				}
                    			}
                     	}
                     	catch (Exception ex)

@@ -1,6 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
+using Ionic.Zip;
 using MelvoRio;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -54,6 +59,57 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal("Successed", ui.Transferred);
                 Assert.Equal("1", Ui.Sql("select count(*) from t_Product"));
                 Assert.Equal("Pear", Ui.Sql("select ProductName from t_Product"));
+            }
+        }
+
+        /// <summary>The scale select window on the project's scales (pos_no, name, address), shown.</summary>
+        static Frm_Scale_Select Select(Ui p, Func<Frm_Scale_Select> make, params string[] scales)
+        {
+            for (int i = 0; i < scales.Length; i += 3)
+                Ui.Sql("insert into SCALES (POS_NO, SCALENAME, IPADDRESS, ENABLE) values (@p0, @p1, @p2, '1')", scales[i], scales[i + 1], scales[i + 2]);
+            return p.Show(make);
+        }
+
+        static void Start(Ui p, Frm_Scale_Select select)
+        {
+            DataGridView dgv = Ui.Find(select, "pnl1").Controls.OfType<DataGridView>().Single();
+            p.Run(() => { foreach (DataGridViewRow r in dgv.Rows) r.Cells["Select"].Value = true; });
+            p.Post(() => ((Button)Ui.Find(select, "btn_Start")).PerformClick());
+        }
+
+        static string Summary(Ui p, string part)
+        {
+            return Ui.WaitFor(() => { lock (p.Messages) return p.Messages.FirstOrDefault(m => m != null && m.Contains(part)); });
+        }
+
+        [Fact]
+        public void ServerMode_OnlyTheConnectionOfTheChosenScaleCountsAsSent()
+        {
+            using (Ui p = new Ui())
+            using (TcpClient counter = new TcpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            using (TcpClient other = new TcpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
+            {
+                new INI(Path.Combine(p.Dir, "Config.ini")).WriteValue("OPTIONS", "ISSERVER", "TRUE");
+                string package = Path.Combine(p.Dir, "imagePackage.zip");
+                File.WriteAllText(package, "package");
+                Frm_Scale_Select select = Select(p, () => new Frm_Scale_Select("", "", "", package, "NULL"), "1", "Counter", "127.0.0.1");
+                // The chosen scale and another device have connected to the program.
+                counter.Connect(IPAddress.Loopback, 1000);
+                other.Connect(IPAddress.Loopback, 1000);
+                Ui.WaitFor(() => Ui.Field<System.Collections.Generic.List<string>>(select, "lst1").Count == 2 ? "" : null);
+                // Both sends to the one scale are awaited before the summary.
+                Ui.SetField(select, "num2", 2);
+                Func<int> sent = () => Ui.Field<string>(select, "message").Split('\n').Count(l => l.Contains("1 | Counter | 127.0.0.1 | Success"));
+
+                Ui.Call(select, "SendFile", package + ",NULL,127.0.0.1");
+                Assert.Equal(1, sent());
+                byte[] head = new byte[64];
+                int n = counter.GetStream().Read(head, 0, head.Length);
+                Assert.StartsWith("set:data:imagePackage.zip:7\r\n", System.Text.Encoding.ASCII.GetString(head, 0, n));
+
+                Ui.Call(select, "SendFile1", package + ",NULL,127.0.0.1");
+                Assert.Equal(2, sent());
+                Assert.Equal(2, Summary(p, "127.0.0.1").Split('\n').Count(l => l.Contains("127.0.0.1 | Success")));
             }
         }
     }
