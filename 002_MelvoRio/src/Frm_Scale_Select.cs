@@ -259,6 +259,7 @@ namespace MelvoRio
             }
             catch (Exception ex)
             {
+                num1++;
                 message += ip + " | " + rm.GetString("content12") + ex.Message + "  " + Environment.NewLine;
             }
             if (num1 >= num2)
@@ -434,6 +435,7 @@ namespace MelvoRio
 					        {
 					        	if(dgv.Rows[i2].Cells["ipaddress"].Value.ToString().Contains(str3))
 					        	{
+					        		num1++;
 					        		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content12")+ex.Message+"  "+Environment.NewLine;
 					        	}
 					        }
@@ -446,7 +448,7 @@ namespace MelvoRio
 		            		{
 				            	// num1 and message are fields that build up across calls, and the
 				            	// summary fires only once num1 reaches num2. A failed scale adds a
-				            	// line in the catch but never raises num1.
+				            	// line in the catch and raises num1 too.
 				            	if(num1>=num2)
 				            	{
 		                           	 // MessageBox.Show blocks this thread until it is closed, so
@@ -600,6 +602,7 @@ namespace MelvoRio
 					        {
 					        	if(dgv.Rows[i2].Cells["ipaddress"].Value.ToString().Contains(str3))
 					        	{
+					        		num1++;
 					        		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content12")+ex.Message+"  "+Environment.NewLine;
 					        	}
 					        }
@@ -769,6 +772,7 @@ namespace MelvoRio
 					        {
 					        	if(dgv.Rows[i2].Cells["ipaddress"].Value.ToString().Contains(str3))
 					        	{
+					        		num1++;
 					        		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content12")+ex.Message+"  "+Environment.NewLine;
 					        	}
 					        }
@@ -917,6 +921,7 @@ namespace MelvoRio
 					        {
 					        	if(dgv.Rows[i2].Cells["ipaddress"].Value.ToString().Contains(str3))
 					        	{
+					        		num1++;
 					        		message += dgv.Rows[i2].Cells["pos_no"].Value.ToString()+" | "+dgv.Rows[i2].Cells["scalename"].Value.ToString()+" | "+dgv.Rows[i2].Cells["ipaddress"].Value.ToString()+" | "+rm.GetString("content12")+ex.Message+"  "+Environment.NewLine;
 					        	}
 					        }

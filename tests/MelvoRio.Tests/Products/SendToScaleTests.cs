@@ -83,6 +83,24 @@ namespace MelvoRio.Tests.Products
         }
 
         [Fact]
+        public void AFileForAScaleThatCannotBeReached_EndsInTheSummaryWithTheScalesThatGotIt()
+        {
+            using (Ui p = new Ui())
+            using (Scale scale = new Scale(Path.Combine(p.Dir, "scale")))
+            {
+                string package = Path.Combine(p.Dir, "imagePackage.zip");
+                File.WriteAllText(package, "package");
+                // 127.0.0.2 answers a ping, but nothing takes files there.
+                Frm_Scale_Select select = Select(p, () => new Frm_Scale_Select("", "", "", package, "NULL"), "1", "Counter", "127.0.0.1", "2", "Back room", "127.0.0.2");
+                Start(p, select);
+                string summary = Summary(p, "127.0.0.2");
+                Assert.Contains("1 | Counter | 127.0.0.1 |  Success", summary);
+                Assert.Contains("2 | Back room | 127.0.0.2 | Failed: ", summary);
+                Assert.Equal("package", File.ReadAllText(Path.Combine(scale.Folder, "imagePackage.zip")));
+            }
+        }
+
+        [Fact]
         public void ServerMode_OnlyTheConnectionOfTheChosenScaleCountsAsSent()
         {
             using (Ui p = new Ui())
