@@ -483,13 +483,13 @@ namespace MelvoRio
     								{
 					            		DirectoryInfo d = new DirectoryInfo(path +"\\image_product");
 			            				// Here the list comes from rowImage with ".jpeg" and
-			            				// quotes removed, and it is compared with the full file
-			            				// name, extension included.
+			            				// quotes removed, and it is compared with the file's base
+			            				// name, as in the other branches.
 			            				string[] file=rowImage.Replace(".jpeg","").Replace("'","").Split(',');
 			            				List<string> file1=new List<string>(file);
 					            		foreach (FileInfo fi in d.GetFiles())
 					            		{
-					            			if(file1.Contains(fi.Name))
+					            			if(file1.Contains(fi.Name.Replace(fi.Extension,"")))
 					            			{
 					            				zip.AddFile(fi.FullName,"image_product");
 					                		}

@@ -130,5 +130,26 @@ namespace MelvoRio.Tests.Products
                 Assert.Equal(2, Summary(p, "127.0.0.1").Split('\n').Count(l => l.Contains("127.0.0.1 | Success")));
             }
         }
+
+        [Fact]
+        public void TheImagesOfTheSentProducts_GoToTheScaleWithThem()
+        {
+            using (Ui p = new Ui())
+            using (Scale scale = new Scale(Path.Combine(p.Dir, "scale")))
+            {
+                Scale.Sql("delete from tab_product;");
+                Ui.Sql("insert into tab_product (_id, product_num, product_name) values (1, 'A01', 'Apple'), (2, 'A02', 'Pear')");
+                Directory.CreateDirectory(Path.Combine(p.Dir, "image_product"));
+                File.WriteAllText(Path.Combine(p.Dir, "image_product", "A01.jpeg"), "apple");
+                File.WriteAllText(Path.Combine(p.Dir, "image_product", "A02.jpeg"), "pear");
+                Frm_Scale_Select select = Select(p, () => new Frm_Scale_Select("tab_product", "select product_num, product_name", "1", "product_num", "'A01'"), "1", "Counter", "127.0.0.1");
+                Start(p, select);
+                Summary(p, "127.0.0.1 |  Success");
+                Assert.Equal("Apple", Scale.Sql("select product_name from tab_product where product_num = 'A01'"));
+                string sent = Directory.GetFiles(scale.Folder).Single(f => f.EndsWith(".zip") && f.Contains("data-"));
+                using (ZipFile zip = ZipFile.Read(sent))
+                    Assert.Equal(new[] { "image_product/A01.jpeg" }, zip.EntryFileNames.ToArray());
+            }
+        }
     }
 }
