@@ -224,12 +224,13 @@ namespace MelvoRio
                                                 try
                                                 {
                                                     cmd.ExecuteNonQuery();
-                                                    Tran.Commit();
-                                                    state = MySqlHelper.InsertByDataTable(dt);
-                                                    if (scale == "P Series" && TableName == "tab_product")
+                                                    state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                    if (scale == "P Series" && TableName == "tab_product" && state == "True")
                                                     {
-                                                        MySqlHelper.InsertByDataTable(dt2);
+                                                        state = MySqlHelper.InsertByDataTable(dt2, cmd);
                                                     }
+                                                    if (state == "True") Tran.Commit();
+                                                    else Tran.Rollback();
                                                 }
                                                 catch (Exception e3)
                                                 {
@@ -492,13 +493,17 @@ namespace MelvoRio
                                         conn.Open();
                                         using (MySqlCommand cmd = new MySqlCommand())
                                         {
+                                            MySqlTransaction Tran = conn.BeginTransaction();
                                             //Connection对象
                                             cmd.Connection = conn;
                                             cmd.CommandText = sbdel.ToString();
+                                            cmd.Transaction = Tran;
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
-                                                state = MySqlHelper.InsertByDataTable(dt);
+                                                state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                if (state == "True") Tran.Commit();
+                                                else Tran.Rollback();
                                             }
                                             catch (System.Exception e1)
                                             {
@@ -670,14 +675,18 @@ namespace MelvoRio
                                         conn.Open();
                                         using (MySqlCommand cmd = new MySqlCommand())
                                         {
+                                            MySqlTransaction Tran = conn.BeginTransaction();
                                             //Connection对象
                                             cmd.Connection = conn;
                                             cmd.CommandText = sbdel.ToString();
+                                            cmd.Transaction = Tran;
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
                                                 sc1.Post(ProgressBar, "-1,75," + re[k] + ",1/1");
-                                                state = MySqlHelper.InsertByDataTable(dt2);
+                                                state = MySqlHelper.InsertByDataTable(dt2, cmd);
+                                                if (state == "True") Tran.Commit();
+                                                else Tran.Rollback();
                                             }
                                             catch (Exception e1)
                                             {
@@ -935,8 +944,9 @@ namespace MelvoRio
                                                 {
                                                     cmd.ExecuteNonQuery();
 
-                                                    Tran.Commit();
-                                                    state = MySqlHelper.InsertByDataTable(dt);
+                                                    state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                    if (state == "True") Tran.Commit();
+                                                    else Tran.Rollback();
                                                 }
                                                 catch (System.Exception e1)
                                                 {
@@ -1047,8 +1057,9 @@ namespace MelvoRio
                                                 try
                                                 {
                                                     cmd.ExecuteNonQuery();
-                                                    Tran.Commit();
-                                                    state = MySqlHelper.InsertByDataTable(dt);
+                                                    state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                    if (state == "True") Tran.Commit();
+                                                    else Tran.Rollback();
                                                 }
                                                 catch (System.Exception e1)
                                                 {
@@ -1128,16 +1139,17 @@ namespace MelvoRio
                                         conn.Open();
                                         using (MySqlCommand cmd = new MySqlCommand())
                                         {
-                                            //Connection对象
                                             MySqlTransaction Tran = conn.BeginTransaction();
+                                            //Connection对象
                                             cmd.Connection = conn;
                                             cmd.CommandText = sbdel.ToString();
                                             cmd.Transaction = Tran;
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
-                                                Tran.Commit();
-                                                state = MySqlHelper.InsertByDataTable(dt);
+                                                state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                if (state == "True") Tran.Commit();
+                                                else Tran.Rollback();
                                             }
                                             catch (System.Exception e1)
                                             {
@@ -2505,13 +2517,17 @@ namespace MelvoRio
                                         conn.Open();
                                         using (MySqlCommand cmd = new MySqlCommand())
                                         {
+                                            MySqlTransaction Tran = conn.BeginTransaction();
                                             cmd.Connection = conn;
                                             cmd.CommandText = sbdel.ToString();
+                                            cmd.Transaction = Tran;
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
                                                 sc1.Post(ProgressBar, "-1,75," + TableName.Split(':')[0] + ",1/1");
-                                                state = MySqlHelper.InsertByDataTableCode(dt);
+                                                state = MySqlHelper.InsertByDataTable(dt, cmd);
+                                                if (state == "True") Tran.Commit();
+                                                else Tran.Rollback();
                                             }
                                             catch (System.Exception e1)
                                             {

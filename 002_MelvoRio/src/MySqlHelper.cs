@@ -40,22 +40,40 @@ namespace MelvoRio
                     {
                         cmd.Connection = conn;
                         cmd.Transaction = tran;
-                        StringBuilder sql = new StringBuilder("insert into `" + dt.TableName + "` (");
-                        for (int c = 0; c < dt.Columns.Count; c++)
-                            sql.Append(c > 0 ? "," : "").Append('`').Append(dt.Columns[c].ColumnName).Append('`');
-                        sql.Append(") values (");
-                        for (int c = 0; c < dt.Columns.Count; c++)
-                            sql.Append(c > 0 ? "," : "").Append("@p").Append(c);
-                        cmd.CommandText = sql.Append(")").ToString();
-                        foreach (DataRow row in dt.Rows)
-                        {
-                            cmd.Parameters.Clear();
-                            for (int c = 0; c < dt.Columns.Count; c++)
-                                cmd.Parameters.AddWithValue("@p" + c, row[c]);
-                            cmd.ExecuteNonQuery();
-                        }
-                        tran.Commit();
+                        string result = InsertByDataTable(dt, cmd);
+                        if (result == "True")
+                            tran.Commit();
+                        return result;
                     }
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// The same insert on a command of the caller's, and so in its transaction (a delete before
+        /// it can be rolled back with it); "True" on success, else the error's message.
+        /// </summary>
+        public static string InsertByDataTable(DataTable dt, MySqlCommand cmd)
+        {
+            try
+            {
+                StringBuilder sql = new StringBuilder("insert into `" + dt.TableName + "` (");
+                for (int c = 0; c < dt.Columns.Count; c++)
+                    sql.Append(c > 0 ? "," : "").Append('`').Append(dt.Columns[c].ColumnName).Append('`');
+                sql.Append(") values (");
+                for (int c = 0; c < dt.Columns.Count; c++)
+                    sql.Append(c > 0 ? "," : "").Append("@p").Append(c);
+                cmd.CommandText = sql.Append(")").ToString();
+                foreach (DataRow row in dt.Rows)
+                {
+                    cmd.Parameters.Clear();
+                    for (int c = 0; c < dt.Columns.Count; c++)
+                        cmd.Parameters.AddWithValue("@p" + c, row[c]);
+                    cmd.ExecuteNonQuery();
                 }
                 return "True";
             }

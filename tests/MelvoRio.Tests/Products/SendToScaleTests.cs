@@ -132,6 +132,21 @@ namespace MelvoRio.Tests.Products
         }
 
         [Fact]
+        public void ACategoryTheScaleCannotTake_LeavesTheScalesCategoryInPlace()
+        {
+            using (Ui p = new Ui())
+            {
+                Scale.Sql("delete from tab_category_a; insert into tab_category_a (category_num, category_name) values (1, 'Fruit');");
+                // Longer than the scale's 255 characters.
+                Ui.Sql("insert into tab_category_a (_id, category_num, category_name) values (1, 1, @p0)", new string('F', 300));
+                Frm_Scale_Select select = Select(p, () => new Frm_Scale_Select("tab_category_a", "select category_num, category_name", "1", "category_num", "1"), "1", "Counter", "127.0.0.1");
+                Start(p, select);
+                Summary(p, "send error!!!");
+                Assert.Equal("Fruit", Scale.Sql("select group_concat(category_name) from tab_category_a where category_num = 1"));
+            }
+        }
+
+        [Fact]
         public void TheImagesOfTheSentProducts_GoToTheScaleWithThem()
         {
             using (Ui p = new Ui())
