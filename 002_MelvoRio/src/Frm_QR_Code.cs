@@ -163,7 +163,7 @@ namespace MelvoRio
                     DialogResult Opt = MessageBox.Show(rm.GetString("Format Name") + " \" " + cbo_Name.Text + " \" " + rm.GetString("already exists!") + " " + rm.GetString("Is it replaced?"), rm.GetString("title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                     if (Opt == DialogResult.Yes)//替换
                     {
-                        shSql(" delete  from tab_replace where parakey='QR' and paraname=@paraname;", cbo_Name.Text);
+                        if (!shSql(" delete  from tab_replace where parakey='QR' and paraname=@paraname;", cbo_Name.Text)) return;
                     }
                     else
                     {
@@ -259,8 +259,9 @@ namespace MelvoRio
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, rm.GetString("title"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
         }

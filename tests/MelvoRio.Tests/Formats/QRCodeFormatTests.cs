@@ -87,5 +87,34 @@ namespace MelvoRio.Tests.Formats
                 Assert.Equal("B", Ui.Sql("select group_concat(parakey) from tab_replace where paraname='Same'"));
             }
         }
+
+        [Fact]
+        public void AQRFormatTheDatabaseRefusesIsShownAsFailed()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Ui.Sql("create trigger no_qr_insert before insert on tab_replace when new.parakey='QR' begin select raise(abort, 'insert refused'); end");
+                Frm_QR_Code form = p.Show(() => new Frm_QR_Code());
+                ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
+                p.Run(() =>
+                {
+                    // The text tab's Insert, with its default text.
+                    Ui.Handler(form, "btn_textinsert_Click");
+                    names.Text = "F1";
+                    ((Button)Ui.Find(form, "btn_nameadd")).PerformClick();
+                });
+                Assert.Contains(p.Messages, m => m.Contains("insert refused"));
+                Assert.Equal("0", Ui.Sql("select count(*) from tab_replace where parakey='QR'"));
+
+                // Replacing a format whose old row cannot be removed adds no second row.
+                Ui.Sql("drop trigger no_qr_insert");
+                Ui.Sql("insert into tab_replace(paraname,parakey,paravalue) values ('F1','QR','TEXT,OLD')");
+                Ui.Sql("create trigger no_qr_delete before delete on tab_replace when old.parakey='QR' begin select raise(abort, 'delete refused'); end");
+                p.Answer = "Yes";
+                p.Run(() => ((Button)Ui.Find(form, "btn_nameadd")).PerformClick());
+                Assert.Contains(p.Messages, m => m.Contains("delete refused"));
+                Assert.Equal("TEXT,OLD", Ui.Sql("select group_concat(paravalue, '|') from tab_replace where parakey='QR'"));
+            }
+        }
     }
 }
