@@ -651,6 +651,11 @@ namespace MelvoRio
                          cnn.Close();
                      }
                  }
+                // The names are read again so a new format is listed here and in lstemp, which is
+                // handed to GlobalVars4.List5; the saved name stays in the box.
+                string savedName = cbo_Name.Text;
+                initFormatName();
+                cbo_Name.Text = savedName;
                 MessageBox.Show("Save Success！");
 
             }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MelvoRio.Language;
@@ -85,6 +86,28 @@ namespace MelvoRio.Tests.Formats
                 p.Click(form, "btn_Delete");
                 Assert.Empty(p.Run(() => names.Items.Cast<object>().ToList()));
                 Assert.Equal("B", Ui.Sql("select group_concat(parakey) from tab_replace where paraname='Same'"));
+            }
+        }
+
+        [Fact]
+        public void ASavedQRFormatIsListedAtOnce()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Frm_QRCode form = p.Show(() => new Frm_QRCode());
+                DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
+                ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
+                p.Run(() =>
+                {
+                    Row(dgv, 0, Lang.rmGetString("Fixed Text"), "2", "Center", "AB");
+                    names.Text = "New1";
+                });
+                Assert.Equal("Save Success！", p.Click(form, "btn_save"));
+                // Listed in the name box and in the list handed to the label designers, and the
+                // name stays in the box.
+                Assert.Equal(new[] { "New1" }, p.Run(() => names.Items.Cast<object>().Select(o => o.ToString()).ToArray()));
+                Assert.Equal(new[] { "New1" }, Ui.Field<List<string>>(form, "lstemp"));
+                Assert.Equal("New1", p.Run(() => names.Text));
             }
         }
 
