@@ -475,7 +475,8 @@ namespace MelvoRio
                   row.Cells[3].ValueType = typeof(string);
                   row.Cells[3].Value = id[i + 1];
                   dgv.Rows.Add(row);
-
+                  // The text is not read again as a keyword, e.g. a fixed text "DATA".
+                  i += 1;
               }
               else if (id[i] == "DATA")
               {
@@ -497,6 +498,7 @@ namespace MelvoRio
                   row.Cells[3].ValueType = typeof(string);
                   row.Cells[3].Value = id[i + 2];
                   dgv.Rows.Add(row);
+                  i += 4;
               }
           }
           cbb_Variable.Visible = false;
@@ -598,14 +600,16 @@ namespace MelvoRio
                     }
 
                     // A fixed-text row stores only its data. Length and alignment are dropped and
-                    // get rebuilt on load from the text length and Center.
+                    // get rebuilt on load from the text length and Center. A comma in the data
+                    // would split the comma-joined string, so it is stored as a full-width "，",
+                    // as the label and receipt designers store text.
                     if (dgv.Rows[i].Cells["Variable"].Value.ToString() == getVariableText("Fixed Text"))
                     {
-                        saveValue += "TEXT," + dgv.Rows[i].Cells["Data"].Value.ToString() + ",";
+                        saveValue += "TEXT," + dgv.Rows[i].Cells["Data"].Value.ToString().Replace(",", "，") + ",";
                     }
                     else
                     {
-                        saveValue += "DATA," + getVariableKey(dgv.Rows[i].Cells["Variable"].Value.ToString()) + "," + dgv.Rows[i].Cells["Data"].Value + "," + alignment + "," + dgv.Rows[i].Cells["Length"].Value + ",";
+                        saveValue += "DATA," + getVariableKey(dgv.Rows[i].Cells["Variable"].Value.ToString()) + "," + dgv.Rows[i].Cells["Data"].Value.ToString().Replace(",", "，") + "," + alignment + "," + dgv.Rows[i].Cells["Length"].Value + ",";
                     }
                 }
                 // With no rows saveValue is empty, so Substring throws and the catch shows the

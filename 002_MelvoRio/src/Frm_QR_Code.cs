@@ -96,12 +96,12 @@ namespace MelvoRio
                 }
                 // Each segment is "DATA,name,default,length,align," and ends with a comma so
                 // segments can be chained. With the designer defaults it reads
-                // "DATA,<name>,000000,6,0,".
-                tb_qrcodeContent.Text += "DATA," + cbb_variable.Text + "," + tb_defalutValue.Text + "," + cbb_length.Text + "," + text + ",";
+                // "DATA,<name>,000000,6,0,". A comma in the default is stored as a full-width "，".
+                tb_qrcodeContent.Text += "DATA," + cbb_variable.Text + "," + tb_defalutValue.Text.Replace(",", "，") + "," + cbb_length.Text + "," + text + ",";
                 // This parallel string carries the field key in place of the display name. It must
                 // be appended in step with the text box, or saving stores a format that differs
                 // from what is shown.
-                tb_qrcodeContentnName += "DATA," + sss[cbb_variable.Text] + "," + tb_defalutValue.Text + "," + cbb_length.Text + "," + text + ",";
+                tb_qrcodeContentnName += "DATA," + sss[cbb_variable.Text] + "," + tb_defalutValue.Text.Replace(",", "，") + "," + cbb_length.Text + "," + text + ",";
             }
         }
         /// <summary>
@@ -329,9 +329,10 @@ namespace MelvoRio
         private void btn_textinsert_Click(object sender, EventArgs e)
         {
             // Fixed text uses the same comma-terminated form, "TEXT,value,". Both strings get the
-            // same segment, since fixed text needs no key mapping.
-            tb_qrcodeContent.Text += "TEXT," + tb_text.Text + ",";
-            tb_qrcodeContentnName += "TEXT," + tb_text.Text + ",";
+            // same segment, since fixed text needs no key mapping. A comma in the text is stored as
+            // a full-width "，" so that it does not split the segment.
+            tb_qrcodeContent.Text += "TEXT," + tb_text.Text.Replace(",", "，") + ",";
+            tb_qrcodeContentnName += "TEXT," + tb_text.Text.Replace(",", "，") + ",";
         }
 
         private void btn_clear_Click(object sender, EventArgs e)

@@ -112,6 +112,47 @@ namespace MelvoRio.Tests.Formats
         }
 
         [Fact]
+        public void AFixedTextWithACommaOrAKeywordComesBackWhole()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Frm_QRCode form = p.Show(() => new Frm_QRCode());
+                DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
+                p.Run(() =>
+                {
+                    ((Button)Ui.Find(form, "btn_AddRow")).PerformClick();
+                    Row(dgv, 0, Lang.rmGetString("Fixed Text"), "3", "Center", "A,B");
+                    Row(dgv, 1, Lang.rmGetString("Fixed Text"), "4", "Center", "DATA");
+                    Ui.Find(form, "cbo_Name").Text = "QRC";
+                });
+                Assert.Equal("Save Success！", p.Click(form, "btn_save"));
+                Assert.Equal("TEXT,A，B,TEXT,DATA", Ui.Sql("select paravalue from tab_replace where parakey='QR' and paraname='QRC'"));
+                p.Run(() => form.Close());
+
+                form = p.Show(() => new Frm_QRCode());
+                dgv = Ui.Field<DataGridView>(form, "dgv");
+                p.Run(() =>
+                {
+                    ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
+                    names.SelectedItem = names.Items.Cast<object>().Single(o => o.ToString() == "QRC");
+                });
+                Assert.Equal(2, dgv.RowCount);
+                Assert.Equal("A，B", dgv.Rows[0].Cells["Data"].Value);
+                Assert.Equal("DATA", dgv.Rows[1].Cells["Data"].Value);
+                p.Run(() => form.Close());
+
+                // The other QR editor keeps a fixed text with a comma in one piece too.
+                Frm_QR_Code qr = p.Show(() => new Frm_QR_Code());
+                p.Run(() =>
+                {
+                    Ui.Find(qr, "tb_text").Text = "A,B";
+                    Ui.Handler(qr, "btn_textinsert_Click");
+                });
+                Assert.Equal("TEXT,A，B,", Ui.Field<string>(qr, "tb_qrcodeContentnName"));
+            }
+        }
+
+        [Fact]
         public void AQRFormatTheDatabaseRefusesIsShownAsFailed()
         {
             using (Ui p = new Ui(true))
