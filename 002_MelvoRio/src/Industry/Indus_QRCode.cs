@@ -180,8 +180,9 @@ namespace MelvoRio.Industry
                     {
                         // Fixed text stores only its text, so a cell holding AB gives TEXT,AB,
                         // here. Length and alignment are not saved; they are rebuilt when the
-                        // format is loaded.
-                        replaceStr = replaceStr + ("TEXT," + dgv.Rows[i].Cells["Data"].Value.ToString()) + ",";
+                        // format is loaded. A comma in the text or data would split the string, so
+                        // it is stored as a full-width "，", as the label and receipt designers do.
+                        replaceStr = replaceStr + ("TEXT," + dgv.Rows[i].Cells["Data"].Value.ToString().Replace(",", "，")) + ",";
                     }
                     else
                     {
@@ -190,7 +191,7 @@ namespace MelvoRio.Industry
                         // from the hidden VariableValue cell. For a key K aligned Left with length
                         // 5, the piece is DATA,K,12345,1,5, and like every piece it is followed by
                         // a comma.
-                        replaceStr = replaceStr + ("DATA," + dgv.Rows[i].Cells["VariableValue"].Value.ToString() + "," + dgv.Rows[i].Cells["Data"].Value + "," + align + "," + dgv.Rows[i].Cells["Length"].Value) + ",";
+                        replaceStr = replaceStr + ("DATA," + dgv.Rows[i].Cells["VariableValue"].Value.ToString() + "," + dgv.Rows[i].Cells["Data"].Value.ToString().Replace(",", "，") + "," + align + "," + dgv.Rows[i].Cells["Length"].Value) + ",";
                     }
                 }
                 // Drops the comma left after the last piece, so TEXT,AB,DATA,K,12345,1,5, becomes
@@ -293,9 +294,9 @@ namespace MelvoRio.Industry
             string replaceStr = ((ClassListItem)this.cbo_Name.SelectedItem).Key;
             dgv.Rows.Clear();
 
-            // Every token is checked. TEXT starts a two-token piece and DATA a five-token piece,
-            // and the following fields are read by offset, so this must mirror the layout written
-            // in btn_save_Click.
+            // TEXT starts a two-token piece and DATA a five-token piece; the following fields are
+            // read by offset and then stepped over, so this must mirror the layout written in
+            // btn_save_Click.
             string[] strArray = replaceStr.Split(new char[] { ',' });
             for (int i = 0; i < strArray.Length; i++)
             {
@@ -317,7 +318,8 @@ namespace MelvoRio.Industry
                     row.Cells[3].Value = strArray[(i + 1)];
                     row.Cells[5].Value =  this.getVariableText("Fixed Text");
                     this.dgv.Rows.Add(row);
-                    
+                    // The text is not read again as a keyword, e.g. a fixed text "DATA".
+                    i += 1;
                 }
                 else if (strArray[i] == "DATA")
                 {
@@ -345,6 +347,7 @@ namespace MelvoRio.Industry
                     // following the column order set in dataGridView_Initialize.
                     row2.Cells[5].Value = strArray[(i + 1)];
                     this.dgv.Rows.Add(row2);
+                    i += 4;
                 }
 
             }

@@ -153,6 +153,37 @@ namespace MelvoRio.Tests.Formats
         }
 
         [Fact]
+        public void AnIndustryQRFormatWithACommaOrAKeywordComesBackWhole()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Industry.Indus_QRCode form = p.Show(() => new Industry.Indus_QRCode());
+                DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
+                p.Run(() =>
+                {
+                    ((Button)Ui.Find(form, "btn_AddRow")).PerformClick();
+                    Row(dgv, 0, "Fixed Text", "3", "Center", "A,B");
+                    Row(dgv, 1, "Fixed Text", "4", "Center", "DATA");
+                    Ui.Find(form, "cbo_Name").Text = "QRI";
+                });
+                Assert.Equal("Save Success！", p.Click(form, "btn_save"));
+                Assert.Equal("TEXT,A，B,TEXT,DATA", Ui.Sql("select paravalue from tab_replace where parakey='QR' and paraname='QRI'"));
+                p.Run(() => form.Close());
+
+                form = p.Show(() => new Industry.Indus_QRCode());
+                dgv = Ui.Field<DataGridView>(form, "dgv");
+                p.Run(() =>
+                {
+                    ComboBox names = (ComboBox)Ui.Find(form, "cbo_Name");
+                    names.SelectedItem = names.Items.Cast<object>().Single(o => o.ToString() == "QRI");
+                });
+                Assert.Equal(2, dgv.RowCount);
+                Assert.Equal("A，B", dgv.Rows[0].Cells["Data"].Value);
+                Assert.Equal("DATA", dgv.Rows[1].Cells["Data"].Value);
+            }
+        }
+
+        [Fact]
         public void AQRFormatTheDatabaseRefusesIsShownAsFailed()
         {
             using (Ui p = new Ui(true))
