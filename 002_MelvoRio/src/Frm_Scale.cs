@@ -27,9 +27,9 @@ namespace MelvoRio
         private static System.Windows.Forms.DataGridView dgv = new DataGridView();
         /// <summary>
         /// Indexes of checked grid rows. They are valid only until the next LoadData, which is why
-        /// every reload path clears it.
+        /// LoadData clears it, also when the data form reloads the grid after a save.
         /// </summary>
-        List<int> rows = new List<int>();
+        static List<int> rows = new List<int>();
         private static System.Data.DataTable dt = new System.Data.DataTable();
         private static System.Data.DataTable dt1 = new System.Data.DataTable();
 
@@ -354,6 +354,7 @@ namespace MelvoRio
         /// </summary>
         public static void LoadData()
         {
+            rows.Clear();
             try
             {
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection(Config.DataSource))

@@ -65,7 +65,7 @@ namespace MelvoRio.Tests.Dialogs
         }
 
         [Fact]
-        public void TheCheckedScaleIsTheOneDeleted_AfterARowIsDeletedOrADepartmentPicked()
+        public void TheCheckedScaleIsTheOneDeleted_AfterARowIsDeletedADepartmentPickedOrAScaleAdded()
         {
             using (Ui p = new Ui(true))
             {
@@ -100,6 +100,15 @@ namespace MelvoRio.Tests.Dialogs
                 // Show All again: the filter is kept for the next window.
                 p.Run(() => depts.Items[0].Selected = true);
                 Assert.Equal("A,B,D,F", kept());
+                // The data form open, A checked, then the new scale saved: the same.
+                Assert.Equal("D,F,B,A", shown());
+                p.Run(() => ((Button)Ui.Find(form, "btn_Add")).PerformClick());
+                ClickCell(p, dgv, "Select", 3);
+                Fill(p, Ui.Open<Frm_Scale_Data>(), "E", "127.0.0.1");
+                Assert.Equal("E,D,F,B,A", shown());
+                p.Click(form, "btn_Delete");
+                p.Run(() => { });
+                Assert.Equal("A,B,D,E,F", kept());
             }
         }
 
