@@ -1055,7 +1055,7 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
-												sb.Append(control3.Top);
+												sb.Append(control3.Top - list[0]);
 												sb.Append(",");
 												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");

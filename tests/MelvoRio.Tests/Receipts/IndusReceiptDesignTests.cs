@@ -80,6 +80,34 @@ namespace MelvoRio.Tests.Receipts
             }
         }
 
+        // Places the controls, saves with File > Save and gives back the saved format's lines.
+        static string[] Saved(Ui p, Indus_ReceiptDesign design, string name, Action<List<Control>> place)
+        {
+            p.Run(() => place(Placed(design)));
+            p.Run(() => Pick(design, "fileToolStripMenuItem", "Save"));
+            return File.ReadAllLines(Path.Combine(Config.DataBaseDirectory, "Receipt", name + ".fmt"));
+        }
+
+        // One page break at 148: a QR code at Y 200 lies 52 below it in the lower section.
+        [Fact]
+        public void AQRCodeBelowOnePageBreakIsWrittenRelativeToIt()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Indus_ReceiptDesign design = Design(p, Listed(p, 5, "OneBreak"));
+                p.Run(() =>
+                {
+                    Pick(design, "tsmi_Receipt", "Page Break");
+                    Pick(design, "tsmi_Receipt", "QRCode");
+                });
+                string[] lines = Saved(p, design, "OneBreak",
+                    placed => placed.OfType<Indus_ReceiptDesign.QRCode>().Single().Location = new System.Drawing.Point(20, 200));
+                Assert.Equal(new[] { "148", "NEXT" }, new[] { lines[0].Split(',')[2], lines[1] });
+                Assert.StartsWith("QR,20,52,", lines.Single(l => l.StartsWith("QR,")));
+                p.Run(() => design.Close());
+            }
+        }
+
         // Edit > Undo takes a new text off Home_Panel; Edit > Redo puts it back there, not behind the panel.
         [Fact]
         public void ATextUndoneAndRedone_StandsOnItsPanelAgain()
