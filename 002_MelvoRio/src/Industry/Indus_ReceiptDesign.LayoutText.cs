@@ -1688,7 +1688,7 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
-												sb.Append(control3.Top);
+												sb.Append(control3.Top - Math.Max(list[0], list[1]));
 												sb.Append(",");
 												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
 												{
@@ -1768,7 +1768,7 @@ namespace MelvoRio.Industry
 												sb.Append(",");
 												sb.Append(control3.Left);
 												sb.Append(",");
-												sb.Append(control3.Top);
+												sb.Append(control3.Top - Math.Max(list[0], list[1]));
 												sb.Append(",");
 												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
 												sb.Append(",");

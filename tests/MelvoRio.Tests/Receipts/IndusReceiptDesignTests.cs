@@ -108,6 +108,34 @@ namespace MelvoRio.Tests.Receipts
             }
         }
 
+        // Page breaks at 148 and 297: a barcode at Y 320 and a QR code at Y 350 lie 23 and 53 below the lower one.
+        // The barcode is picked last so that it is written first: with no QR format list loaded, the save
+        // stops just after the QR code's top.
+        [Fact]
+        public void ABarCodeAndAQRCodeBelowTwoPageBreaksAreWrittenRelativeToTheLowerOne()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Indus_ReceiptDesign design = Design(p, Listed(p, 6, "TwoBreaks"));
+                p.Run(() =>
+                {
+                    Pick(design, "tsmi_Receipt", "Page Break");
+                    Pick(design, "tsmi_Receipt", "Page Break");
+                    Pick(design, "tsmi_Receipt", "QRCode");
+                    Pick(design, "tsmi_Receipt", "BarCode");
+                });
+                string[] lines = Saved(p, design, "TwoBreaks", placed =>
+                {
+                    placed.OfType<Indus_ReceiptDesign.BarCode>().Single().Location = new System.Drawing.Point(20, 320);
+                    placed.OfType<Indus_ReceiptDesign.QRCode>().Single().Location = new System.Drawing.Point(200, 350);
+                });
+                Assert.Equal(new[] { "148", "NEXT", "149", "NEXT" }, new[] { lines[0].Split(',')[2], lines[1], lines[2].Split(',')[2], lines[3] });
+                Assert.StartsWith("B,20,23,", lines.Single(l => l.StartsWith("B,")));
+                Assert.StartsWith("QR,200,53,", lines.Single(l => l.StartsWith("QR,")));
+                p.Run(() => design.Close());
+            }
+        }
+
         // Edit > Undo takes a new text off Home_Panel; Edit > Redo puts it back there, not behind the panel.
         [Fact]
         public void ATextUndoneAndRedone_StandsOnItsPanelAgain()
