@@ -1567,6 +1567,184 @@ namespace MelvoRio.Industry
 												sb.Append(((Indus_ReceiptDesign.TextBox)control3).MaxLength);
 												sb.Append("\r\n");
 											}
+											if (control3.GetType().ToString().Contains("BarCode"))
+											{
+												string[] strContent = ((Indus_ReceiptDesign.BarCode)control3).Code.Split(',');
+												sb.Append("B");
+												sb.Append(",");
+												sb.Append(control3.Left);
+												sb.Append(",");
+												sb.Append(control3.Top - Math.Min(list[0], list[1]));
+												sb.Append(",");
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
+												{
+													case MelvoRio.MyControl.BarCode.Rotate._0:
+														sb.Append(control3.Height);
+														sb.Append(",");
+														sb.Append(control3.Width);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._90:
+														sb.Append(control3.Width);
+														sb.Append(",");
+														sb.Append(control3.Height);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._180:
+														sb.Append(control3.Height);
+														sb.Append(",");
+														sb.Append(control3.Width);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._270:
+														sb.Append(control3.Width);
+														sb.Append(",");
+														sb.Append(control3.Height);
+														break;
+												}
+												sb.Append(",");
+												sb.Append("2");
+												sb.Append(",");
+												string barcode = ((Indus_ReceiptDesign.BarCode)control3).barCodeType.ToString();
+												sb.Append(barcode.Replace("_", ""));
+												sb.Append(",");
+												switch (((Indus_ReceiptDesign.BarCode)control3).rotate)
+												{
+													case MelvoRio.MyControl.BarCode.Rotate._0:
+														sb.Append(0);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._90:
+														sb.Append(1);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._180:
+														sb.Append(2);
+														break;
+													case MelvoRio.MyControl.BarCode.Rotate._270:
+														sb.Append(3);
+														break;
+													default:
+														sb.Append(0);
+														break;
+												}
+												sb.Append(",");
+												switch (((Indus_ReceiptDesign.BarCode)control3).hrAlignment)
+												{
+													case MelvoRio.MyControl.BarCode.Alignment.BOTTOM_CENTER:
+														sb.Append("BC");
+														break;
+													case MelvoRio.MyControl.BarCode.Alignment.TOP_CENTER:
+														sb.Append("TC");
+														break;
+													case MelvoRio.MyControl.BarCode.Alignment.NONE:
+														sb.Append("N");
+														break;
+												}
+												sb.Append(",");
+												for (int i = 0; i < strContent.Length; i++)
+												{
+													sb.Append(strContent[i]);
+													sb.Append(",");
+												}
+												sb.Remove(sb.ToString().LastIndexOf(','), 1);
+												sb.Append(",");
+												sb.Append(control3.TabIndex);
+												sb.Append("\r\n");
+											}
+											if (control3.GetType().ToString().Contains("QRCode"))
+											{
+												string[] strContent = ((Indus_ReceiptDesign.QRCode)control3).Code.Split(',');
+												sb.Append("QR");
+												sb.Append(",");
+												sb.Append(control3.Left);
+												sb.Append(",");
+												sb.Append(control3.Top - Math.Min(list[0], list[1]));
+												sb.Append(",");
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).Version);
+												sb.Append(",");
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).MatrixSize);
+												sb.Append(",");
+												sb.Append(((Indus_ReceiptDesign.QRCode)control3).FaultTolerant);
+												sb.Append(",");
+												if (((Indus_ReceiptDesign.QRCode)control3).QRFormat != "" && ((Indus_ReceiptDesign.QRCode)control3).QRFormat != null)
+												{
+													sb.Append(",");
+													using (SQLiteConnection conn = new SQLiteConnection(Config.DataSource))//建立新连接
+													{
+														using (SQLiteCommand cmd = new SQLiteCommand())
+														{
+															cmd.Connection = conn;
+															conn.Open();
+															cmd.CommandText = "select paraname,paravalue from tab_replace where parakey='QR' and paraname=@paraname";
+															cmd.Parameters.AddWithValue("@paraname", ((Indus_ReceiptDesign.QRCode)control3).QRFormat);
+															dt = new DataTable();
+															using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
+															{
+																adapter.Fill(dt);
+															}
+															if (dt != null && dt.Rows.Count > 0)
+															{
+																sb.Append(dt.Rows[0][1].ToString());
+															}
+														}
+													}
+												}
+												else
+												{
+													sb.Append(",");
+													for (int i = 0; i < strContent.Length; i++)
+													{
+														sb.Append(strContent[i]);
+														sb.Append(",");
+													}
+												}
+												sb.Append(",");
+												sb.Append(control3.TabIndex);
+												sb.Append("\r\n");
+
+											}
+											if (control3.GetType().ToString().Contains("Picture"))
+											{
+												if (((Indus_ReceiptDesign.Picture)control3).image != null && ((Indus_ReceiptDesign.Picture)control3).image != string.Empty)
+												{
+													sb.Append("G");
+													sb.Append(",");
+													sb.Append(control3.Left);
+													sb.Append(",");
+													sb.Append(control3.Top - Math.Min(list[0], list[1]));
+													sb.Append(",");
+													sb.Append(control3.Width);
+													sb.Append(",");
+													sb.Append(control3.Height);
+													sb.Append(",");
+													if (!File.Exists(path.Replace(FileName, "") + "\\Image"))
+													{
+														Directory.CreateDirectory(path.Replace(FileName, "") + "\\Image");
+													}
+													if (((Indus_ReceiptDesign.Picture)control3).image.Contains(Path.DirectorySeparatorChar.ToString()))
+													{
+														//拷贝图片
+														Image image = Image.FromFile(((Indus_ReceiptDesign.Picture)control3).image);
+														Image img1 = new Bitmap(image);
+														image.Dispose();
+														img1.Save(path.Replace(FileName, "") + "\\Image\\" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"), ImageFormat.Jpeg);
+													}
+													if (scale == "Industnal")
+													{
+													if (Sender.Contains(rm.GetString("Total Design")))
+													{
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelTotal/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
+													}
+													else
+													{
+														sb.Append("/opt/GarvoLioFileForCar/Format/checkWeighting/LabelFormat/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
+													}
+												}
+												else
+													{
+														sb.Append("/opt/Garvolio/format_receipt/" + NPinyin.Pinyin.GetPinyin(Path.GetFileName(((Indus_ReceiptDesign.Picture)control3).image)).Replace(" ", "").Replace(Path.GetExtension(((Indus_ReceiptDesign.Picture)control3).image), ".jpeg"));
+													}
+													sb.Append("\r\n");
+												}
+
+
+											}
 										}
 									}
 								sb.Append("NEXT");

@@ -136,6 +136,33 @@ namespace MelvoRio.Tests.Receipts
             }
         }
 
+        // Page breaks at 148 and 297: a barcode at Y 200 and a QR code at Y 220 between them are written in the
+        // middle section, 52 and 72 below the upper break (the barcode picked last, for the reason above).
+        [Fact]
+        public void ABarCodeAndAQRCodeBetweenTwoPageBreaksAreWrittenInTheMiddleSection()
+        {
+            using (Ui p = new Ui(true))
+            {
+                Indus_ReceiptDesign design = Design(p, Listed(p, 7, "Between"));
+                p.Run(() =>
+                {
+                    Pick(design, "tsmi_Receipt", "Page Break");
+                    Pick(design, "tsmi_Receipt", "Page Break");
+                    Pick(design, "tsmi_Receipt", "QRCode");
+                    Pick(design, "tsmi_Receipt", "BarCode");
+                });
+                string[] lines = Saved(p, design, "Between", placed =>
+                {
+                    placed.OfType<Indus_ReceiptDesign.BarCode>().Single().Location = new System.Drawing.Point(20, 200);
+                    placed.OfType<Indus_ReceiptDesign.QRCode>().Single().Location = new System.Drawing.Point(200, 220);
+                });
+                Assert.Equal(new[] { "148", "NEXT", "149" }, new[] { lines[0].Split(',')[2], lines[1], lines[2].Split(',')[2] });
+                Assert.StartsWith("B,20,52,", lines[3]);
+                Assert.StartsWith("QR,200,72,", lines[4]);
+                p.Run(() => design.Close());
+            }
+        }
+
         // Edit > Undo takes a new text off Home_Panel; Edit > Redo puts it back there, not behind the panel.
         [Fact]
         public void ATextUndoneAndRedone_StandsOnItsPanelAgain()
