@@ -799,9 +799,7 @@ namespace MelvoRio.Industry
                             {
                                 BarCodeDatas.Add(barText[j]);
                             }
-                            // Barcode and QR tops do not add y, so they keep the position from the
-                            // file instead of being moved into their section.
-                            NewBarCode(int.Parse(barText[1]), int.Parse(barText[2]), int.Parse(barText[3]), int.Parse(barText[4]), int.Parse(barText[5]), barText[6], barText[7], barText[8], BarCodeDatas, bar_order);
+                            NewBarCode(int.Parse(barText[1]), int.Parse(barText[2]) + y, int.Parse(barText[3]), int.Parse(barText[4]), int.Parse(barText[5]), barText[6], barText[7], barText[8], BarCodeDatas, bar_order);
                             break;
                         case "QR":
                             List<string> QRCodeDates = new List<string>();
@@ -809,7 +807,7 @@ namespace MelvoRio.Industry
                             {
                                 QRCodeDates.Add(barText[j]);
                             }
-                            NewQRCode(int.Parse(barText[1]), int.Parse(barText[2]), int.Parse(barText[3]), int.Parse(barText[4]), int.Parse(barText[5]), QRCodeDates);
+                            NewQRCode(int.Parse(barText[1]), int.Parse(barText[2]) + y, int.Parse(barText[3]), int.Parse(barText[4]), int.Parse(barText[5]), QRCodeDates);
                             break;
                         case "G":
                             NewPicture(int.Parse(barText[1]), int.Parse(barText[2]) + y, int.Parse(barText[3]), int.Parse(barText[4]), barText[5]);

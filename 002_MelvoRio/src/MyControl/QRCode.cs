@@ -58,7 +58,7 @@ namespace MelvoRio.MyControl
     class GlobalVars4
     {
         internal static List<string> List4;
-        internal static List<string> List5;
+        internal static List<string> List5 = new List<string>();
     }
     [Designer(typeof(QRCodeDesigner))]
     [ToolboxBitmap("QRCode.bmp")]

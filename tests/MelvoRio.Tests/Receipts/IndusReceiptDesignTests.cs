@@ -88,29 +88,40 @@ namespace MelvoRio.Tests.Receipts
             return File.ReadAllLines(Path.Combine(Config.DataBaseDirectory, "Receipt", name + ".fmt"));
         }
 
-        // One page break at 148: a QR code at Y 200 lies 52 below it in the lower section.
+        // One page break at 148: a QR code at Y 200 and a barcode at Y 180 lie 52 and 32 below it in the lower
+        // section, are written whole, and stand there again when the format is reopened.
         [Fact]
-        public void AQRCodeBelowOnePageBreakIsWrittenRelativeToIt()
+        public void AQRCodeBelowOnePageBreakIsWrittenRelativeToItAndReopenedInPlace()
         {
             using (Ui p = new Ui(true))
             {
-                Indus_ReceiptDesign design = Design(p, Listed(p, 5, "OneBreak"));
+                Indus_PrintFormatReceipt list = Listed(p, 5, "OneBreak");
+                Indus_ReceiptDesign design = Design(p, list);
                 p.Run(() =>
                 {
                     Pick(design, "tsmi_Receipt", "Page Break");
                     Pick(design, "tsmi_Receipt", "QRCode");
+                    Pick(design, "tsmi_Receipt", "BarCode");
                 });
-                string[] lines = Saved(p, design, "OneBreak",
-                    placed => placed.OfType<Indus_ReceiptDesign.QRCode>().Single().Location = new System.Drawing.Point(20, 200));
+                string[] lines = Saved(p, design, "OneBreak", placed =>
+                {
+                    placed.OfType<Indus_ReceiptDesign.QRCode>().Single().Location = new System.Drawing.Point(20, 200);
+                    placed.OfType<Indus_ReceiptDesign.BarCode>().Single().Location = new System.Drawing.Point(20, 180);
+                });
                 Assert.Equal(new[] { "148", "NEXT" }, new[] { lines[0].Split(',')[2], lines[1] });
                 Assert.StartsWith("QR,20,52,", lines.Single(l => l.StartsWith("QR,")));
+                Assert.StartsWith("B,20,32,", lines.Single(l => l.StartsWith("B,")));
+                Assert.Equal("NEXT", lines.Last());
+                p.Run(() => design.Close());
+
+                List<Control> placed2 = Placed(design = Design(p, list));
+                Assert.Equal(200, placed2.OfType<Indus_ReceiptDesign.QRCode>().Single().Top);
+                Assert.Equal(180, placed2.OfType<Indus_ReceiptDesign.BarCode>().Single().Top);
                 p.Run(() => design.Close());
             }
         }
 
         // Page breaks at 148 and 297: a barcode at Y 320 and a QR code at Y 350 lie 23 and 53 below the lower one.
-        // The barcode is picked last so that it is written first: with no QR format list loaded, the save
-        // stops just after the QR code's top.
         [Fact]
         public void ABarCodeAndAQRCodeBelowTwoPageBreaksAreWrittenRelativeToTheLowerOne()
         {
@@ -137,7 +148,7 @@ namespace MelvoRio.Tests.Receipts
         }
 
         // Page breaks at 148 and 297: a barcode at Y 200 and a QR code at Y 220 between them are written in the
-        // middle section, 52 and 72 below the upper break (the barcode picked last, for the reason above).
+        // middle section, 52 and 72 below the upper break.
         [Fact]
         public void ABarCodeAndAQRCodeBetweenTwoPageBreaksAreWrittenInTheMiddleSection()
         {
