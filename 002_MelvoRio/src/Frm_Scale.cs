@@ -225,9 +225,7 @@ namespace MelvoRio
                                         cmd.ExecuteNonQuery();
                                         conn.Close();
                                         // Reloads so the grid and dt no longer hold the deleted
-                                        // row. rows is cleared first, as the old indexes no
-                                        // longer point at the same scales.
-                                        rows.Clear();
+                                        // row; LoadData also clears the old indexes in rows.
                                         LoadData();
                                     }
 
@@ -1172,7 +1170,6 @@ namespace MelvoRio
                     lvw_Dept.Items[lvw_Dept.SelectedIndices[0]].BackColor = Color.FromArgb(44, 129, 195);
                     i = lvw_Dept.SelectedIndices[0];
                     dept = lvw_Dept.SelectedItems[0].SubItems[0].Text;
-                    rows.Clear();
                     LoadData();
                 }
                 else
