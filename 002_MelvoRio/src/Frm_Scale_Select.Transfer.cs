@@ -1139,8 +1139,8 @@ namespace MelvoRio
                                         conn.Open();
                                         using (MySqlCommand cmd = new MySqlCommand())
                                         {
-                                            MySqlTransaction Tran = conn.BeginTransaction();
                                             //Connection对象
+                                            MySqlTransaction Tran = conn.BeginTransaction();
                                             cmd.Connection = conn;
                                             cmd.CommandText = sbdel.ToString();
                                             cmd.Transaction = Tran;

@@ -82,11 +82,5 @@ namespace MelvoRio
                 return ex.Message;
             }
         }
-
-        /// <summary>The same insert for the code-format rows of tab_replace.</summary>
-        public static string InsertByDataTableCode(DataTable dt)
-        {
-            return InsertByDataTable(dt);
-        }
     }
 }
